@@ -1,0 +1,72 @@
+using System;
+using System.Reflection;
+using System.Web;
+using SYLAREL.IO;
+using SYLAREL.Data;
+
+namespace PriteRex
+{
+    public class CaInitialization
+    {
+      #region 常量
+        //plugin 要實作的界面
+        const string PLUGIN_INTERFACE_NAME = "PriteRex.Plugin.IContentInlinePlugin";
+        const string SIDE_PLUGIN_INTERFACE_NAME = "PriteRex.Plugin.ISideAreaPlugin";
+        #endregion
+
+        #region 静态方法
+
+        public static void InitApp()
+        {
+            //加入 init App 时要执行的程序
+            string path = HttpContext.Current.Server.MapPath(CaSettings.BackupPath);
+            if (!DirectoryIO.FolderExists(path))
+                DirectoryIO.CreateFolder(path);
+        }
+
+        public static void InitPlugin()
+        {
+            Assembly asm = Assembly.GetExecutingAssembly();
+
+            Type[] typeList = asm.GetTypes();
+            foreach (Type typeToCheck in typeList)
+            {
+                //Tips : 因為 assembly 內其他引用到的 type , 沒有 extend 其他的 type , 所以這邊可以很簡單的判定
+                if (typeToCheck.GetInterfaces().Length == 0)
+                {
+                    continue;
+                }
+
+                Type typeUtility = typeToCheck.GetInterfaces()[0];
+
+                if (string.Equals(typeUtility.FullName, PLUGIN_INTERFACE_NAME))
+                {
+                    CaContext.Current.PluginList.Add(typeToCheck);
+                }
+                else if (string.Equals(typeUtility.FullName, SIDE_PLUGIN_INTERFACE_NAME))
+                {
+                    CaContext.Current.SidePluginList.Add(typeToCheck);
+                }
+            }
+        }
+
+        public static void InitUtilityContext()
+        {
+            XMLKeyOfValueData temp = new XMLKeyOfValueData(HttpContext.Current.Server.MapPath("~/App_Data/ContentsSetting.xml"));
+
+            //加入語言群組
+            SupportCulture.Init();
+            if (!SupportCulture.LanguageList.Contains(CaSettings.PageDefaultCulture))
+                SupportCulture.LanguageList.Add(CaSettings.PageDefaultCulture);
+
+            CaContext.Current.CompanyName = temp.GetValue("CompanyName");
+            foreach (string culture in SupportCulture.LanguageList)
+            {
+                CaContext.Current.PageFooter[culture] = temp.GetValue("Footer_" + culture);
+                CaContext.Current.SideArea[culture] = temp.GetValue("Side_" + culture);
+                CaContext.Current.MemberTopPage[culture] = temp.GetValue("Member_" + culture);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,35 @@
+using SYLAREL.DataAccess;
+
+namespace PriteRex.Dal.BBS
+{
+    /// <summary>
+    /// One forum row from a forum listing.
+    /// </summary>
+    public class ListForumDalResultElement : DalSelectResultElement
+    {
+        private int _ID;
+        private string _ForumName;
+        private int _ClickCount;
+
+        public int ID
+        {
+            get { return _ID; }
+            set { _ID = value; }
+        }
+
+        public string ForumName
+        {
+            get { return _ForumName; }
+            set { _ForumName = value; }
+        }
+
+        /// <summary>
+        /// Held as an int, so it cannot exceed int.MaxValue.
+        /// </summary>
+        public int ClickCount
+        {
+            get { return _ClickCount; }
+            set { _ClickCount = value; }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace SYLAREL.Core
+{
+    public class NumericalDisplay
+    {
+        public static double PointDigits(double value, int digits)
+        {
+            double p = Math.Pow(10, digits);
+            double dValue = Math.Round(value * p) / p;
+            return dValue;
+        }
+    }
+}

@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using SYLAREL.Log;
+using System.Reflection;
+
+namespace SYLAREL.Core
+{
+    public sealed class SettingManager : IDisposable
+    {
+        /// <summary>
+        /// 全局配置文件应该提供的配置
+        /// </summary>
+        static List<string> settingNeedList_ = new List<string>();
+
+        Configuration config_ = null;
+
+        public SettingManager()
+        {
+            Assembly asm = Assembly.GetEntryAssembly();
+            if (asm != null)
+            {
+                config_ = ConfigurationManager.OpenExeConfiguration(".\\" +asm.GetName().Name + ".exe");
+            }
+            else
+            {
+                config_ = System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~/");
+            }
+            if (!config_.HasFile)
+            {
+                throw new SylarelException(CoreResourceMessageKey.E0010, new string[0]);
+            }
+        }
+
+        static SettingManager()
+        {
+            init();
+        }
+
+        private static void init()
+        {
+        }
+
+
+        /// <summary>
+        /// 保存修改
+        /// </summary>
+        public void Save()
+        {
+            config_.Save(ConfigurationSaveMode.Minimal);
+
+        }
+
+        #region 设置配置项方法
+
+        public static string GetSettingValue(string key, params string[] param)
+        {
+            string value = getSettingValue(key);
+            if (param.Length > 0)
+            {
+                for (int i = 0; i < param.Length; i++)
+                {
+                    value = value.Replace("{" + i + "}", param[i]);
+                }
+            }
+            return value;
+        }
+
+        public static List<string> GetListValue(string key)
+        {
+            string value = getSettingValue(key);
+            List<string> retValue = new List<string>();
+            if (string.IsNullOrEmpty(value))
+                return retValue;
+            if (value.IndexOf(';') > 0)
+            {
+                string[] parts = new string[] { "" };
+                parts = value.Split(new char[] { ';' });
+                foreach (string part in parts)
+                {
+                    if (string.IsNullOrEmpty(part))
+                    {
+                        continue;
+                    }
+                    retValue.Add(part);
+                }
+            }
+            else
+            {
+                retValue.Add(value);
+            }
+
+
+            return retValue;
+
+        }
+
+        public static string GetCryptoSettingValue(string key, params string[] param)
+        {
+            string value = getSettingValue(key);
+            if (!string.IsNullOrEmpty(value))
+                value = Security.DesCryptogram.Decrypt(value);
+            if (param.Length > 0)
+            {
+                for (int i = 0; i < param.Length; i++)
+                {
+                    value = value.Replace("{" + i + "}", param[i]);
+                }
+            }
+            return value;
+        }
+
+        private static string getSettingValue(string key)
+        {
+            string returnValue = string.Empty;
+            if (CoreContext.Application.IsFormApplication)
+            {
+                returnValue = ConfigurationManager.AppSettings[key];
+            }
+            else
+            {
+                returnValue = System.Web.Configuration.WebConfigurationManager.AppSettings[key];
+            }
+
+            if (string.IsNullOrEmpty(returnValue))
+            {
+                checkConfig(key);
+            }
+            return returnValue;
+        }
+
+        /// <summary>
+        /// 更改配置
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="value"></param>
+        public void SetSettingValue(string key, string value)
+        {
+            try
+            {
+                config_.AppSettings.Settings.LockItem = false;
+                config_.AppSettings.Settings[key].LockItem = false;
+            }
+            catch (NullReferenceException)
+            {
+                config_.AppSettings.Settings.Add(key, value);
+            }
+            config_.AppSettings.Settings.Remove(key);
+            config_.AppSettings.Settings.Add(key, value);
+            ConfigurationManager.AppSettings[key] = value;
+        }
+
+        /// <summary>
+        /// 更改加密的配置
+        /// /// </summary>
+        /// <param name="key"></param>
+        /// <param name="value"></param>
+        public void SetCryptoSettingValue(string key, string value)
+        {
+            config_.AppSettings.Settings.LockItem = false;
+            config_.AppSettings.Settings[key].LockItem = false;
+            config_.AppSettings.Settings.Remove(key);
+            config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
+            ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+        }
+        #endregion
+
+
+
+        /// <summary>
+        /// 检查配置文件
+        /// </summary>
+        private static void checkConfig(string emptyKey)
+        {
+            if (settingNeedList_.Contains(emptyKey))
+            {
+                Logger.Fatal(CoreResouceStringManager.GetValue(CoreResourceMessageKey.E0050, emptyKey));
+                throw new SylarelException(CoreResourceMessageKey.E0050, emptyKey);
+            }
+        }
+
+        public void Dispose()
+        {
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+    }
+}

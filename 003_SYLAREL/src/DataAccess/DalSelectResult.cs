@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace SYLAREL.DataAccess
+{
+    public class DalSelectResult: List<DalSelectResultElement>
+    {
+        public DalSelectResult():base()
+        {
+        }
+    }
+}

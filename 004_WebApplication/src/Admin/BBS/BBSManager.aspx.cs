@@ -1,0 +1,118 @@
+using System;
+using SYLAREL.Web.Controls;
+using PriteRex.Logic.BBS;
+using SYLAREL;
+using SYLAREL.BusinessLogic;
+
+namespace WebApplication.Admin.BBS
+{
+    public partial class BBSManager : PriteRex.Pages.SecurityPage
+    {
+        private const string ForumPrefix = "Forum";
+        private const string BlogPrefix = "Blog";
+        private const String TransitionDefinition_OperationResult = "BBSManager.aspx";
+
+
+
+        protected void Page_Init(object sender, EventArgs e)
+        {
+            this.initInterface();
+        }
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            this.initPage();
+        }
+
+
+
+        private void initInterface()
+        {
+            ButtonAdd.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0165", null);
+        }
+        private void initPage()
+        {
+            ListForumBizLogic logic = new ListForumBizLogic();
+            ListForumBizResult result = (ListForumBizResult)logic.Execute(null);
+
+
+            MenuTable.InitTable(MenuTableDisplayType.Vertical);
+            MenuTable.RowCount = result.DataList.Count + 1;
+            MenuTable.TurnBackNumber = 4;
+            MenuTable.CssClass = "AdminTable";
+
+            if (result.DataList.Count > 0)
+            {
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0166", null));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0179", null));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073", null));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073", null));
+            }
+            int queue = 1;
+            foreach (ListForumBizResultElement i in result.DataList)
+            {
+                //Ãû³Æ
+                Label nameLabel = new Label();
+                nameLabel.Text = i.ForumName;
+                MenuTable.AddControl(nameLabel);
+
+
+                Label contentLabel = new Label();
+
+
+                contentLabel.Text =
+                    "++" + ForumPrefix + "(" + i.ID + ")++" +
+                    "<br />" +
+                    "++" + BlogPrefix + "(" + i.ID + ")++";
+                MenuTable.AddControl(contentLabel);
+
+
+
+                //µÝ¼õÒÆ¶¯°´Å¥
+                ValidatorButton upButton = new ValidatorButton();
+                upButton.UserDatas["TagID"] = i.ID.ToString();
+                upButton.UserDatas["RowIndex"] = queue.ToString();
+                upButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0008", null);
+                upButton.Click += new EventHandler(this.updateButton_Click);
+                MenuTable.AddControl(upButton);
+
+
+                ValidatorButton delButton = new ValidatorButton();
+                delButton.UserDatas["TagID"] = i.ID.ToString();
+                delButton.ConfirmMessage = SYLAREL.Core.MessageManager.GetValue("AdminD0037", null);
+                delButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0031", null);
+                delButton.Click += new EventHandler(this.delButton_Click);
+                MenuTable.AddControl(delButton);
+
+                queue++;
+            }
+            MenuTable.Flush();
+
+        }
+
+
+        private void updateButton_Click(object sender, EventArgs e)
+        {
+            this.Response.Redirect("BbsEdit.aspx?BbsID=" + ((SylarelButtonBase)sender).UserDatas["TagID"]);
+        }
+        private void delButton_Click(object sender, EventArgs e)
+        {
+            DeleteForumBizProcess process = new DeleteForumBizProcess();
+            process.ID = ((SylarelButtonBase)sender).UserDatas["TagID"];
+
+            DeleteForumBizLogic logic = new DeleteForumBizLogic();
+            BizResult result = logic.Execute(process);
+
+            if (result.Result)
+            {
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+                    TransitionDefinition_OperationResult);
+            }
+
+        }
+        protected void ButtonAdd_Click(object sender, EventArgs e)
+        {
+            this.Response.Redirect("BbsEdit.aspx");
+        }
+
+    }
+}

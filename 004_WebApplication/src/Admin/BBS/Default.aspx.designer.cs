@@ -1,0 +1,8 @@
+namespace WebApplication.Admin.BBS
+{
+    public partial class Default
+    {
+        protected SYLAREL.Web.Controls.HyperLink HyperLinkItemManager;
+        protected SYLAREL.Web.Controls.HyperLink HyperLinkSettings;
+    }
+}

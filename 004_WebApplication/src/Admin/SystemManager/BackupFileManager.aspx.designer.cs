@@ -1,0 +1,7 @@
+namespace WebApplication.Admin.SystemManager
+{
+    public partial class BackupFileManager
+    {
+        protected global::WebApplication.WebParts.FileGridView SylarelGridView1;
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using PriteRex.Logic.NewsLetter.News;
+using SYLAREL.Web.Controls;
+using SYLAREL.Security;
+using PriteRex;
+using PriteRex.Logic.UserInfo;
+using SYLAREL;
+using SYLAREL.BusinessLogic;
+using PriteRex.Logic.GroupInfo;
+
+namespace WebApplication.Admin.UserManager
+{
+    public partial class UserAppend : PriteRex.Pages.SecurityPage
+    {
+        private const String TransitionDefinition_OperationResult = "UserManagement.aspx";
+
+        protected void Page_Init(object sender, EventArgs e)
+        {
+            this.InitInterface();
+
+
+            ListGroupInfoBizLogic groupInfoBizLogic = new ListGroupInfoBizLogic();
+            ListGroupInfoBizResult groupInfoBizResult =
+                (ListGroupInfoBizResult)groupInfoBizLogic.Execute(null);
+
+            foreach (ListGroupInfoBizResultElement i in groupInfoBizResult.DataList)
+            {
+                this.DropDownListUserGroup.AddItem(i.GroupName, i.GroupID.ToString());
+            }
+
+            this.DropDownListUserGroup.SelectedValue = CaSettings.NewRegistUserGroup.ToString();
+        }
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+
+
+
+        private void InitInterface()
+        {
+            this.DisplayLabelUserNameTitle.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0001", null);
+            this.DisplayLabelPassword.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0002", null);
+            this.CustomButtonRegist.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0004", null);
+            this.LabelFriendlyName.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0041", null);
+            this.LabelUserGroup.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0007", null);
+        }
+        protected void CustomButtonUpdate_Click(object sender, EventArgs e)
+        {
+            // ¼ì²éÁ½´ÎÃÜÂëÐÅÏ¢
+            if (!String.Equals(this.CustomTextBoxPassword.Text, this.CustomTextBoxPasswordConfirm.Text))
+            {
+                SYLAREL.Web.Controls.WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminE0011", null));
+                return;
+            }
+
+            //¼ì²éÓû§Ãû
+            UserExistCheckBizProcess include = new UserExistCheckBizProcess();
+            include.UserID = this.CustomTextBoxUsername.Text;
+            UserExistCheckBizLogic includeLogic = new UserExistCheckBizLogic();
+            BizResult includeResult = includeLogic.Execute(include);
+
+            if(includeResult.Result)
+            {
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("UserLoginS0015", null));
+                return;
+            }
+
+
+            // ×¢²áÓÃ»§ÐÅÏ¢
+            InsertUserBizProcess putIn = new InsertUserBizProcess();
+            putIn.Password = Md5Cryptogram.Md5Hash(this.CustomTextBoxPassword.Text);
+            putIn.UserName = this.CustomTextBoxUsername.Text;
+            putIn.FriendlyName = this.TextBoxFriendlyName.Text;
+            putIn.UserGroup = Convert.ToInt32(DropDownListUserGroup.SelectedValue);
+        
+            InsertUserBizLogic putInLogic = new InsertUserBizLogic();
+            putInLogic.Execute(putIn);
+
+
+            // ÌáÊ¾ÒÑ×¢²á
+            WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+                TransitionDefinition_OperationResult);
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Web.UI;
+using SYLAREL;
+using SYLAREL.Core;
+using SYLAREL.Security;
+using SYLAREL.Web.Controls;
+using SYLAREL.Web.Security;
+using PriteRex;
+using PriteRex.Logic.BBS;
+using PriteRex.Logic.NewsLetter.News;
+using PriteRex.Logic.NewsLetter.NewsTags;
+
+namespace WebApplication.Contents
+{
+    public partial class Forum : PriteRex.Pages.GuestPage
+    {
+
+
+        protected void Page_Init(Object sender, EventArgs e)
+        {
+            this.Master.SetMiddlePageTemplate("Page_Middle_Forum.htm");
+
+        }
+        protected void Page_Load(Object sender, EventArgs e)
+        {
+            Forum_Init();
+        }
+
+
+        private void Forum_Init()
+        {
+            ListForumBizProcess process = new ListForumBizProcess();
+            process.MancheterType = ManchesterType.Forum;
+            ListForumBizLogic logic = new ListForumBizLogic();
+            ListForumBizResult result = (ListForumBizResult)logic.Execute(process);
+
+
+
+            if (result.DataList.Count == 0)
+            {
+                return;
+            }
+
+
+            MenuTable forumListTable = new MenuTable();
+            forumListTable.RowCount = result.DataList.Count;
+            forumListTable.TurnBackNumber = result.DataList.Count;
+
+            forumListTable.AddContex(MessageManager.GetValue("PageD0123", null));
+            forumListTable.AddContex(MessageManager.GetValue("PageD0124", null));
+
+
+
+            foreach (ListForumBizResultElement i in result.DataList)
+            {
+                //à“ÿ¶¼
+                SylarelLinkHyperLink nameLink = new SylarelLinkHyperLink();
+                nameLink.Text = i.ForumName;
+                nameLink.NavigateUrl= WebSiteDefinition.ContentsPageDirectory + "Gallery.aspx?BbsId=" + i.ID;
+                forumListTable.AddControl(nameLink);
+
+                Label Description = new Label();
+                Description.Text = i.Description;
+                forumListTable.AddControl(Description);
+
+                if (i.Moderator == 1)
+                {
+                    ReplaceHyperLink itemEditLink = new ReplaceHyperLink();
+                    itemEditLink.Text = MessageManager.GetValue("AdminD0008", null);
+                    itemEditLink.NavigateUrl = "~/Admin/BBSManager/BbsEdit.aspx?BbsID=" + i.ID;
+                    forumListTable.AddControl(itemEditLink);
+                }
+
+                forumListTable.CurrentRowCount++;
+
+            }
+
+            forumListTable.Flush();
+            this.MiddlePagePlaceHolder.Controls.Add(new LiteralControl("<BR>" + MessageManager.GetValue("PageD0125", null) + "<BR>"));
+            this.MiddlePagePlaceHolder.Controls.Add(forumListTable);
+
+
+            SylarelLinkButton AddBBS = new SylarelLinkButton();
+            AddBBS.Text = MessageManager.GetValue("AdminD0050", null);
+            AddBBS.NavigateUrl = "~/Admin/BBSManager/BbsEdit.aspx";
+            this.MiddlePagePlaceHolder.Controls.Add(new LiteralControl("<BR>"));
+            this.MiddlePagePlaceHolder.Controls.Add(AddBBS);
+    
+
+
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WebApplication.Internal
+{
+    public partial class InternalPage
+    {
+        protected SYLAREL.Web.Controls.Label LabelHelp;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Web.UI.WebControls;
+
+namespace SYLAREL.Web.Controls
+{
+    /// <summary>
+    /// ログイン画面
+    /// </summary>
+    public class GenericLogin : Login
+    {
+    }
+}

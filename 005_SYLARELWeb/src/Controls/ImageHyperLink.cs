@@ -1,0 +1,22 @@
+using System.ComponentModel.Design;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using SYLAREL.UI;
+
+namespace SYLAREL.Web.Controls
+{
+    /// <summary>
+    /// ImageHyperLinkクラス
+    /// </summary>
+    [ToolboxData("<{0}:ImageHyperLink ID='ImageHyperLink' Text='ImageHyperLink' runat=\"server\" />")]
+    [SupportsEventValidation]
+    public class ImageHyperLink : SylarelHyperLinkBase
+    {
+        protected override void Render(HtmlTextWriter writer)
+        {
+            string h = string.Empty;
+            h = "<a href=\"" + NavigateUrl + "\"><img width=\"" + Width.Value.ToString() + "\" src=\"" + ImageUrl + "\"/>" + this.Text+"</a>";
+            writer.WriteLine(h);
+        }       
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Web.UI.WebControls;
+using System.Web.UI;
+
+namespace SYLAREL.Web.Controls
+{
+    public abstract partial class SylarelGridViewBase : GridView
+    {
+        public SylarelGridViewBase()
+            : base()
+        { }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            //==================================
+            //属性设置
+            //==================================
+            this.EnableSortingAndPagingCallbacks = false;
+            InitInterface();
+        }
+
+        /// <summary>
+        /// 初始化页面布局
+        /// </summary>
+        private void InitInterface()
+        {
+            TemplateField checkbox = new TemplateField();
+            checkbox.ItemTemplate = new SylarelTemplateCheckbox();
+            checkbox.HeaderText = "Select";
+            this.Columns.Add(checkbox);
+        }
+        /// <summary>
+        /// 插入コントロール
+        /// </summary>
+        protected virtual void InsertCommandControl(HtmlTextWriter writer)
+        {
+        }
+        protected override void Render(HtmlTextWriter writer)
+        {
+            ValidatorButton selectButton = new ValidatorButton();
+            selectButton.Text = "Select All";
+            selectButton.RenderControl(writer);
+            selectButton.Click += new EventHandler(selectAllButton_Click);
+
+            ValidatorButton cancelButton = new ValidatorButton();
+            cancelButton.Text = "Cancel All";
+            cancelButton.RenderControl(writer);
+            cancelButton.Click += new EventHandler(cancelAllButton_Click);
+
+            InsertCommandControl(writer);
+            base.Render(writer);
+        }
+    }
+}

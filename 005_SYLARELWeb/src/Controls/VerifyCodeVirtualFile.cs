@@ -1,0 +1,55 @@
+using System.IO;
+using System.Reflection;
+using System.Web;
+using System.Web.Hosting;
+
+namespace SYLAREL.Web.Controls
+{
+    public class VerifyCodeVirtualFile : VirtualFile
+    {
+        string virPath;
+
+        public VerifyCodeVirtualFile(string virtualPath)
+            : base(virtualPath)
+        {
+            virPath = virtualPath;
+        }
+
+        /// <summary>
+        /// ファイルオープン
+        /// </summary>
+        /// <returns>ストリーム</returns>
+        public override Stream Open()
+        {
+            if (HttpContext.Current != null)
+            {
+                if (HttpContext.Current.Cache[virPath] == null)
+                {
+                    HttpContext.Current.Cache.Insert(virPath, ReadResource(virPath));
+                }
+                return (Stream)HttpContext.Current.Cache[virPath];
+            }
+            else
+            {
+                return ReadResource(virPath);
+
+            }
+        }
+
+        private static Stream ReadResource(string embeddedFileName)
+        {
+
+            string fileName = VirtualPathUtility.GetFileName(embeddedFileName);
+
+            Assembly assem = Assembly.GetExecutingAssembly();
+
+            string resourcename = "SYLAREL.Web.Embedded." + fileName;
+
+            return assem.GetManifestResourceStream(resourcename);
+
+        }
+
+
+
+    }
+}
