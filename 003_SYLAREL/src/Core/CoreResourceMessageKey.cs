@@ -226,6 +226,31 @@ namespace SYLAREL.Core
 
 		/// <summary>[{0}] は{1}以下で入力してください。</summary>
 		V0008 = 70,
+
+		// ****************************************
+		// 追加メッセージ
+		// ****************************************
+		/// <summary>設定 [{0}] がありません。</summary>
+		E0050 = 71,
+
+		/// <summary>ロールバックに失敗しました：[{0}]</summary>
+		E0051 = 72,
+
+		/// <summary>[{0}] のメッセージ [{1}] が重複しています。</summary>
+		E0061 = 73,
+
+		/// <summary>[{0}] は対応していない画像形式です。</summary>
+		CoreMessage_FileMissingFormat = 74,
+
+		/// <summary>[{0}] を作成する権限がありません。</summary>
+		CoreMessage_NotAuthorizedFileCreate = 75,
+
+		/// <summary>[{0}] にアクセスする権限がありません。</summary>
+		CoreMessage_NotAuthorizedFileAccess = 76,
+
+		/// <summary>[{0}] を作成できませんでした。</summary>
+		CoreMessage_FailedCreateFile = 77,
+
 		
 	}
 }

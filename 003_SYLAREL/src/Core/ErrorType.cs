@@ -24,6 +24,62 @@ namespace SYLAREL.Core
 		TimeOut,
 		
 		/// <summary>ライセンス不正</summary>
-		LicenseInvalidity
+		LicenseInvalidity,
+		/// <summary>ALERT</summary>
+		ALERT,
+		/// <summary>BizException</summary>
+		BizException,
+		/// <summary>Caution</summary>
+		Caution,
+		/// <summary>ContrabandInformation</summary>
+		ContrabandInformation,
+		/// <summary>CriticalError</summary>
+		CriticalError,
+		/// <summary>DataError</summary>
+		DataError,
+		/// <summary>ErrorRequestTampering</summary>
+		ErrorRequestTampering,
+		/// <summary>FatalError</summary>
+		FatalError,
+		/// <summary>Forbidden</summary>
+		Forbidden,
+		/// <summary>Format</summary>
+		Format,
+		/// <summary>Friendly</summary>
+		Friendly,
+		/// <summary>Illegal</summary>
+		Illegal,
+		/// <summary>IllegalAccess</summary>
+		IllegalAccess,
+		/// <summary>InvalidParameter</summary>
+		InvalidParameter,
+		/// <summary>Logic</summary>
+		Logic,
+		/// <summary>NoRetry</summary>
+		NoRetry,
+		/// <summary>NotMatch</summary>
+		NotMatch,
+		/// <summary>NotPermit</summary>
+		NotPermit,
+		/// <summary>Page</summary>
+		Page,
+		/// <summary>PageDoesNotExist</summary>
+		PageDoesNotExist,
+		/// <summary>ParameterException</summary>
+		ParameterException,
+		/// <summary>Security</summary>
+		Security,
+		/// <summary>SecurityError</summary>
+		SecurityError,
+		/// <summary>StopSystem</summary>
+		StopSystem,
+		/// <summary>System</summary>
+		System,
+		/// <summary>SystemError</summary>
+		SystemError,
+		/// <summary>URLCrack</summary>
+		URLCrack,
+		/// <summary>UserError</summary>
+		UserError
 	}
 }

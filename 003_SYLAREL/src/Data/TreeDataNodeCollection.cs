@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
 
-using NVelocity;
-using NVelocity.App;
 
 using SYLAREL.Data;
 using SYLAREL.Core;

@@ -21,6 +21,20 @@ namespace SYLAREL.DataAccess
 		Cancel = 4,
 
 		/// <summary>更新データ(更新)</summary>
-		Updated = 5
+		Updated = 5,
+		/// <summary>Active</summary>
+		Active,
+		/// <summary>Available</summary>
+		Available,
+		/// <summary>Delete</summary>
+		Delete,
+		/// <summary>Deleted</summary>
+		Deleted,
+		/// <summary>Enable</summary>
+		Enable,
+		/// <summary>Modified</summary>
+		Modified,
+		/// <summary>Valid</summary>
+		Valid
 	}
 }

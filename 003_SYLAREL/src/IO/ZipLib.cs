@@ -5,7 +5,8 @@ using SYLAREL.Core;
 using SYLAREL.Resource;
 
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace SYLAREL.IO
 {

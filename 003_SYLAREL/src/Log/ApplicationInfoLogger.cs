@@ -6,9 +6,7 @@ using log4net.Core;
 using log4net.Util;
 using log4net.Repository.Hierarchy;
 using Microsoft.VisualBasic;
-using SYLAREL.Core.Config;
 using SYLAREL.Resource;
-using SYLAREL.Localization;
 
 namespace SYLAREL.Log
 {

@@ -24,6 +24,14 @@ namespace SYLAREL.UI
 		Date,
 
 		/// <summary>通貨値のみ</summary>
-		Currency
+		Currency,
+		/// <summary>自由入力</summary>
+		FreeInput,
+		/// <summary>整数のみ</summary>
+		Integer,
+		/// <summary>自然数のみ</summary>
+		NaturialNumber,
+		/// <summary>必須の整数</summary>
+		RequiredInteger
 	}
 }

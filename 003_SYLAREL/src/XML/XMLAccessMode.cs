@@ -10,6 +10,12 @@ namespace SYLAREL.XML
 		/// <summary>XML検索処理(書き込み)</summary>
 		Write,
 		/// <summary>XML検索処理(読み書き)</summary>
-		Update
+		Update,
+		/// <summary>Readと同じ</summary>
+		READ = Read,
+		/// <summary>Writeと同じ</summary>
+		WRITE = Write,
+		/// <summary>Updateと同じ</summary>
+		UPDATE = Update
 	}
 }

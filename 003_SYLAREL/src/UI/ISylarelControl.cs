@@ -1,0 +1,9 @@
+namespace SYLAREL.UI
+{
+	/// <summary>
+	/// SYLARELのコントロールを示すインターフェースです。
+	/// </summary>
+	public interface ISylarelControl
+	{
+	}
+}
