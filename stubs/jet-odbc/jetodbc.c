@@ -15,6 +15,10 @@
  *   3. ( SELECT ... ) UNION [ALL] ( SELECT ... )  ->  the members without
  *      their outer brackets.
  * Text inside '...', "..." and [...] is never rewritten.
+ * SQLExecDirectW and SQLPrepareW are defined too: they turn the UTF-16 text
+ * into UTF-8 themselves (SQLite's driver has only the ANSI calls), so that the
+ * statement text does not depend on the process locale, as the driver
+ * manager's own conversion does.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -24,6 +28,7 @@
 #include <strings.h>
 #include <sql.h>
 #include <sqlext.h>
+#include <sqlucode.h>
 
 #ifndef SQLITEODBC_LIB
 #define SQLITEODBC_LIB "libsqlite3odbc.so"
@@ -353,4 +358,59 @@ SQLRETURN SQL_API SQLPrepare(SQLHSTMT stmt, SQLCHAR *text, SQLINTEGER len)
 {
     static text_fn fn;
     return forward_text("SQLPrepare", &fn, stmt, text, len);
+}
+
+/* UTF-16 (SQLWCHAR) -> malloc'ed UTF-8 */
+static char *utf16_to_utf8(const SQLWCHAR *w, SQLINTEGER len)
+{
+    size_t n = 0, k, o = 0;
+    char *out;
+    if (len == SQL_NTS) while (w[n]) n++;
+    else n = (size_t)len;
+    if (!(out = malloc(n * 3 + 1))) return NULL;
+    for (k = 0; k < n; k++) {
+        unsigned long c = w[k];
+        if (c >= 0xD800 && c < 0xDC00 && k + 1 < n && w[k + 1] >= 0xDC00 && w[k + 1] < 0xE000)
+            c = 0x10000 + ((c - 0xD800) << 10) + (w[++k] - 0xDC00);
+        if (c < 0x80) out[o++] = (char)c;
+        else if (c < 0x800) {
+            out[o++] = (char)(0xC0 | (c >> 6));
+            out[o++] = (char)(0x80 | (c & 0x3F));
+        } else if (c < 0x10000) {
+            out[o++] = (char)(0xE0 | (c >> 12));
+            out[o++] = (char)(0x80 | ((c >> 6) & 0x3F));
+            out[o++] = (char)(0x80 | (c & 0x3F));
+        } else {
+            out[o++] = (char)(0xF0 | (c >> 18));
+            out[o++] = (char)(0x80 | ((c >> 12) & 0x3F));
+            out[o++] = (char)(0x80 | ((c >> 6) & 0x3F));
+            out[o++] = (char)(0x80 | (c & 0x3F));
+        }
+    }
+    out[o] = '\0';
+    return out;
+}
+
+static SQLRETURN forward_wtext(const char *name, text_fn *cache, SQLHSTMT stmt,
+                               SQLWCHAR *text, SQLINTEGER len)
+{
+    SQLRETURN rc;
+    char *sql;
+    if (!text || (len < 0 && len != SQL_NTS)) return SQL_ERROR;
+    if (!(sql = utf16_to_utf8(text, len))) return SQL_ERROR;
+    rc = forward_text(name, cache, stmt, (SQLCHAR *)sql, SQL_NTS);
+    free(sql);
+    return rc;
+}
+
+SQLRETURN SQL_API SQLExecDirectW(SQLHSTMT stmt, SQLWCHAR *text, SQLINTEGER len)
+{
+    static text_fn fn;
+    return forward_wtext("SQLExecDirect", &fn, stmt, text, len);
+}
+
+SQLRETURN SQL_API SQLPrepareW(SQLHSTMT stmt, SQLWCHAR *text, SQLINTEGER len)
+{
+    static text_fn fn;
+    return forward_wtext("SQLPrepare", &fn, stmt, text, len);
 }
