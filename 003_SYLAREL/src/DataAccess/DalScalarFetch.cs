@@ -32,6 +32,10 @@ namespace SYLAREL.DataAccess
 			}
 		}
 		/// <summary>
+		/// ScalarCommand の ? に順に渡す値を取得、設定します。
+		/// </summary>
+		protected object[] Parameters { get; set; } = new object[0];
+		/// <summary>
 		///  ConnectionString
 		/// </summary>
 		protected string ConnectionString
@@ -95,7 +99,7 @@ namespace SYLAREL.DataAccess
 			}
 			Object objReturn = null;
 			// The result is returned as it comes back, so it may be null.
-			objReturn = this.dap.ExecuteScalar(this.scalarCommand_);
+			objReturn = this.dap.ExecuteScalar(this.scalarCommand_, this.Parameters);
 
 			return objReturn;
 		}

@@ -64,6 +64,11 @@ namespace SYLAREL.DataAccess
 			}
 		}
 
+		/// <summary>
+		/// SQLコマンドの ? に順に渡す値を取得、設定します。
+		/// </summary>
+		protected object[] Parameters { get; set; } = new object[0];
+
 		// SQLコマンド
 		private string selectCommand_ = "";
 		// DataAccessProvider
@@ -120,7 +125,7 @@ namespace SYLAREL.DataAccess
 			DalSelectResult retVal = null;
 
 			// 取得する
-			DalDataContainer dtc = this.dap.GetDataContainer(this.selectCommand_);
+			DalDataContainer dtc = this.dap.GetDataContainer(this.selectCommand_, this.Parameters);
 			// 結果処理 抽象メソッド
 			retVal = this.SelectResultProcessing(dtc);
 

@@ -36,6 +36,11 @@ namespace SYLAREL.DataAccess
 			}
 		}
 
+		/// <summary>
+		/// SQLコマンドの ? に順に渡す値を取得、設定します。
+		/// </summary>
+		protected object[] Parameters { get; set; } = new object[0];
+
 		// コンストラクタ =========================================
 		public DalUdiFetch() : base()
 		{
@@ -71,7 +76,7 @@ namespace SYLAREL.DataAccess
 				throw new SylarelException(
 					CoreResourceMessageKey.E0019, "DalUdiFetch" );
 			}
-			return this.dap.ExecuteNonQuery( this.udiCommand_ );
+			return this.dap.ExecuteNonQuery( this.udiCommand_, this.Parameters );
 		}
 
 		/// <summary>

@@ -57,19 +57,19 @@ namespace SYLAREL.DataAccess
             dap_.JoinTransaction(transaction);
         }
 
-        public int ExecuteNonQuery(string fetch)
+        public int ExecuteNonQuery(string fetch, object[] parameters)
         {
-            return dap_.ExecuteNonQuery(fetch);
+            return dap_.ExecuteNonQuery(fetch, parameters);
         }
 
-        public object ExecuteScalar(string fetch)
+        public object ExecuteScalar(string fetch, object[] parameters)
         {
-            return dap_.ExecuteScalar(fetch);
+            return dap_.ExecuteScalar(fetch, parameters);
         }
 
-        public DalDataContainer GetDataContainer(string fetch)
+        public DalDataContainer GetDataContainer(string fetch, object[] parameters)
         {
-            return dap_.GetDataContainer(fetch);
+            return dap_.GetDataContainer(fetch, parameters);
         }
     }
 }

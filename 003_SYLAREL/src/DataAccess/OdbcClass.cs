@@ -21,19 +21,19 @@ namespace SYLAREL.DataAccess
             connection_ = transaction_.Connection;
         }
 
-        public int ExecuteNonQuery(string fetch)
+        public int ExecuteNonQuery(string fetch, object[] parameters)
         {
-            return (int)execute(fetch, delegate(OdbcCommand cmd) { return cmd.ExecuteNonQuery(); });
+            return (int)execute(fetch, parameters, delegate(OdbcCommand cmd) { return cmd.ExecuteNonQuery(); });
         }
 
-        public object ExecuteScalar(string fetch)
+        public object ExecuteScalar(string fetch, object[] parameters)
         {
-            return execute(fetch, delegate(OdbcCommand cmd) { return cmd.ExecuteScalar(); });
+            return execute(fetch, parameters, delegate(OdbcCommand cmd) { return cmd.ExecuteScalar(); });
         }
 
-        public DalDataContainer GetDataContainer(string fetch)
+        public DalDataContainer GetDataContainer(string fetch, object[] parameters)
         {
-            return (DalDataContainer)execute(fetch, delegate(OdbcCommand cmd)
+            return (DalDataContainer)execute(fetch, parameters, delegate(OdbcCommand cmd)
             {
                 DalDataContainer result = new DalDataContainer();
                 using (OdbcDataReader reader = cmd.ExecuteReader())
@@ -54,20 +54,21 @@ namespace SYLAREL.DataAccess
 
         /// <summary>
         /// トランザクションの接続、またはその都度開く接続でコマンドを実行します。
+        /// SQLの ? には parameters の値が順に渡ります。
         /// </summary>
-        private object execute(string fetch, System.Func<OdbcCommand, object> action)
+        private object execute(string fetch, object[] parameters, System.Func<OdbcCommand, object> action)
         {
             try
             {
                 if (transaction_ != null)
                 {
                     OdbcCommand cmd = new OdbcCommand(fetch, connection_, transaction_);
-                    return action(cmd);
+                    return action(bind(cmd, parameters));
                 }
                 using (OdbcConnection connection = new OdbcConnection(OdbcConnectString.ConnectionString))
                 {
                     connection.Open();
-                    return action(new OdbcCommand(fetch, connection));
+                    return action(bind(new OdbcCommand(fetch, connection), parameters));
                 }
             }
             catch (OdbcException oe)
@@ -87,6 +88,18 @@ namespace SYLAREL.DataAccess
                 ze.ErrorType = ErrorType.Generic;
                 throw ze;
             }
+        }
+
+        /// <summary>
+        /// SQLの ? に渡す値をコマンドに順に加えます。
+        /// </summary>
+        private static OdbcCommand bind(OdbcCommand cmd, object[] parameters)
+        {
+            foreach (object value in parameters)
+            {
+                cmd.Parameters.AddWithValue("?", value ?? System.DBNull.Value);
+            }
+            return cmd;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Text;
 using SYLAREL.Data;
 using SYLAREL.Core;
 using SYLAREL.Log;
@@ -24,7 +25,7 @@ namespace SYLAREL.DataAccess
             connection_ = transaction_.Connection;
         }
 
-        public int ExecuteNonQuery(string fetch)
+        public int ExecuteNonQuery(string fetch, object[] parameters)
         {
             int result = -1;
 
@@ -32,7 +33,7 @@ namespace SYLAREL.DataAccess
             {
                 if (transaction_ != null)
                 {
-                    SqlCommand cmd = new SqlCommand(fetch, connection_);
+                    SqlCommand cmd = bind(new SqlCommand(fetch, connection_), parameters);
                     cmd.Transaction = transaction_;
                     result = cmd.ExecuteNonQuery();
                 }
@@ -40,7 +41,7 @@ namespace SYLAREL.DataAccess
                 {
                     using (SqlConnection connection = new SqlConnection(connectionString_))
                     {
-                        SqlCommand cmd = new SqlCommand(fetch, connection);
+                        SqlCommand cmd = bind(new SqlCommand(fetch, connection), parameters);
                         cmd.Transaction = transaction_;
                         connection.Open();
                         result = cmd.ExecuteNonQuery();
@@ -67,14 +68,14 @@ namespace SYLAREL.DataAccess
             return result;
         }
 
-        public object ExecuteScalar(string fetch)
+        public object ExecuteScalar(string fetch, object[] parameters)
         {
             object result = null;
             try
             {
                 if (transaction_ != null)
                 {
-                    SqlCommand cmd = new SqlCommand(fetch, connection_);
+                    SqlCommand cmd = bind(new SqlCommand(fetch, connection_), parameters);
                     cmd.Transaction = transaction_;
                     result = cmd.ExecuteScalar();
                 }
@@ -82,7 +83,7 @@ namespace SYLAREL.DataAccess
                 {
                     using (SqlConnection connection = new SqlConnection(connectionString_))
                     {
-                        SqlCommand cmd = new SqlCommand(fetch, connection);
+                        SqlCommand cmd = bind(new SqlCommand(fetch, connection), parameters);
                         connection.Open();
                         result = cmd.ExecuteScalar();
                     }
@@ -109,7 +110,7 @@ namespace SYLAREL.DataAccess
 
         }
 
-        public DalDataContainer GetDataContainer(string fetch)
+        public DalDataContainer GetDataContainer(string fetch, object[] parameters)
         {
             DalDataContainer result = null;
             Row row = null;
@@ -119,7 +120,7 @@ namespace SYLAREL.DataAccess
                 result = new DalDataContainer();
                 if (transaction_ != null)
                 {
-                    SqlCommand cmd = new SqlCommand(fetch, connection_);
+                    SqlCommand cmd = bind(new SqlCommand(fetch, connection_), parameters);
                     cmd.Transaction = transaction_;
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {
@@ -139,7 +140,7 @@ namespace SYLAREL.DataAccess
                     using(SqlConnection connection = new SqlConnection(connectionString_))
 
                     {
-                    SqlCommand cmd = new SqlCommand(fetch, connection);
+                    SqlCommand cmd = bind(new SqlCommand(fetch, connection), parameters);
                     connection.Open();
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {
@@ -180,5 +181,30 @@ namespace SYLAREL.DataAccess
 
 
       
+        /// <summary>
+        /// SQLの ? に渡す値をコマンドに順に加えます。SqlClient は名前付きなので、
+        /// '...' の外の ? を @p0, @p1 … に置き換えます。
+        /// </summary>
+        private static SqlCommand bind(SqlCommand cmd, object[] parameters)
+        {
+            StringBuilder text = new StringBuilder();
+            bool quoted = false;
+            int n = 0;
+            foreach (char c in cmd.CommandText)
+            {
+                quoted ^= c == '\'';
+                if (c == '?' && !quoted && n < parameters.Length)
+                {
+                    cmd.Parameters.AddWithValue("@p" + n, parameters[n] ?? System.DBNull.Value);
+                    text.Append("@p" + n++);
+                }
+                else
+                {
+                    text.Append(c);
+                }
+            }
+            cmd.CommandText = text.ToString();
+            return cmd;
+        }
     }
 }
