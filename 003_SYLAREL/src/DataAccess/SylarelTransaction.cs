@@ -26,8 +26,19 @@ namespace SYLAREL.DataAccess
         /// </summary>
         public SylarelTransaction()
         {
-            // No isolation level is passed, so the level chosen by AccessTransaction applies.
-            sylarelTransaction_ = new AccessTransaction();
+            // No isolation level is passed, so the provider's default level applies.
+            if (CoreSettings.DbType == DbType.Access)
+            {
+                sylarelTransaction_ = new AccessTransaction();
+            }
+            else if (CoreSettings.DbType == DbType.SQLServer)
+            {
+                sylarelTransaction_ = new SqlServerTransaction();
+            }
+            else
+            {
+                sylarelTransaction_ = new OdbcSylarelTransaction();
+            }
         }
 
         /// <summary>
@@ -36,7 +47,18 @@ namespace SYLAREL.DataAccess
         /// <param name="isolationLevel">事务隔离级别</param>
         public SylarelTransaction(IsolationLevel isolationLevel)
         {
-            sylarelTransaction_ = new AccessTransaction(isolationLevel);
+            if (CoreSettings.DbType == DbType.Access)
+            {
+                sylarelTransaction_ = new AccessTransaction(isolationLevel);
+            }
+            else if (CoreSettings.DbType == DbType.SQLServer)
+            {
+                sylarelTransaction_ = new SqlServerTransaction(isolationLevel);
+            }
+            else
+            {
+                sylarelTransaction_ = new OdbcSylarelTransaction(isolationLevel);
+            }
         }
 
         /// <summary>
