@@ -1,7 +1,7 @@
-using System;
 using System.Data;
 using System.Data.Odbc;
 using System.Web;
+using System.Web.UI;
 
 namespace SYLAREL.DataAccess
 {
@@ -35,7 +35,7 @@ namespace SYLAREL.DataAccess
 			this.connection_ = new OdbcConnection( OdbcConnectString.ConnectionString );
 			connection_.Open();
 			this.transaction_ = connection_.BeginTransaction();
-			closeAtEndRequest();
+			closeAtUnload();
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace SYLAREL.DataAccess
 			this.connection_ = new OdbcConnection( OdbcConnectString.ConnectionString );
 			connection_.Open();
 			this.transaction_ = connection_.BeginTransaction( isolationLevel );
-			closeAtEndRequest();
+			closeAtUnload();
 		}
 
 		#endregion
@@ -73,26 +73,19 @@ namespace SYLAREL.DataAccess
 		}
 
 		/// <summary>
-		/// 要求の終わりにコネクションをクローズする
+		/// ページのアンロードでコネクションをクローズする
 		/// </summary>
-		private void closeAtEndRequest()
+		private void closeAtUnload()
 		{
 			// Pages never roll back: an exception or a return before Commit leaves the transaction
-			// open, and SQLite takes one writer at a time. Closing the connection when the request
-			// ends rolls back what was not committed (after Commit it is already closed).
-			HttpContext context = HttpContext.Current;
-			if ( context == null || context.ApplicationInstance == null )
+			// open, and SQLite takes one writer at a time. A page unloads after an exception too;
+			// closing the connection then rolls back what was not committed (after Commit it is
+			// already closed).
+			Page page = HttpContext.Current == null ? null : HttpContext.Current.CurrentHandler as Page;
+			if ( page != null )
 			{
-				return;
+				page.Unload += delegate { this.connection_.Close(); };
 			}
-			HttpApplication application = context.ApplicationInstance;
-			EventHandler handler = null;
-			handler = delegate
-			{
-				application.EndRequest -= handler;
-				this.connection_.Close();
-			};
-			application.EndRequest += handler;
 		}
 
 		#endregion
