@@ -1,0 +1,60 @@
+-- The site's database: every table with the columns the code's SQL reads and writes, and the
+-- seed rows the site needs to be used. Plain SQL: ./start and the tests make a fresh SQLite file
+-- from it (sqlite3 FILE < schema.sql), read through the Access ODBC stand-in (stubs/jet-odbc).
+-- Column types are the ones SQLite's ODBC driver maps to .NET types: INTEGER (Int32),
+-- VARCHAR/TEXT (String), DATETIME (DateTime).
+
+-- User groups; userinfo.usergroup holds the id, and so does the AdminPageUserGroup setting.
+create table groupinfo (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  groupname VARCHAR(50)
+);
+
+-- Users; password is Md5Cryptogram.Md5Hash of the password; status is a DataStatus name.
+create table userinfo (
+  username VARCHAR(50) PRIMARY KEY,
+  password VARCHAR(32),
+  friendlyname VARCHAR(50),
+  usergroup INTEGER,
+  status VARCHAR(20)
+);
+
+-- News tags and news; newsletter.status is a DataStatus name.
+create table newstags (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  tagname VARCHAR(50)
+);
+
+create table newsletter (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  newstitle VARCHAR(255),
+  newscontent TEXT,
+  reg_datetime DATETIME,
+  newstagid INTEGER,
+  click INTEGER,
+  status VARCHAR(20)
+);
+
+-- Forums and their posts; a reply's parentthreadid is its thread's first post, 0 for that
+-- first post; a guest's post has username '' and its name in usernickname.
+create table forum (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  forumname VARCHAR(255)
+);
+
+create table postthread (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  forumid INTEGER,
+  parentthreadid INTEGER,
+  username VARCHAR(50),
+  usernickname VARCHAR(50),
+  posttitle VARCHAR(255),
+  postcontent TEXT,
+  postdatetime DATETIME,
+  updatedatetime DATETIME
+);
+
+-- Seed: the administrators' group and its administrator (password in README).
+insert into groupinfo (id, groupname) values (1, 'Administrators');
+insert into userinfo (username, password, friendlyname, usergroup, status)
+  values ('admin', 'c93ccd78b2076528346216b3b2f701e6', 'Administrator', 1, 'Normal');
