@@ -1,0 +1,25 @@
+-- Rows for the Dal tests, added to a fresh database made from the site's schema.
+insert into groupinfo (id, groupname) values (2, 'Members');
+-- listed in this order (after admin); carol's group does not exist; dave is deleted
+insert into userinfo (username, password, friendlyname, usergroup, status) values
+  ('alice', '', 'Alice', 2, 'Normal'),
+  ('bob', '', 'Bob', 2, 'Normal'),
+  ('carol', '', 'Carol', 9, 'Normal'),
+  ('dave', '', 'Dave', 2, 'DummyDelete');
+
+insert into newstags (id, tagname) values (1, 'Events'), (2, 'Releases');
+insert into newsletter (id, newstitle, newscontent, reg_datetime, newstagid, click, status) values
+  (1, 'Opening', 'We open.', '2026-01-01 10:00:00', 1, 5, 'Available'),
+  (2, 'Sale', 'Half price.', '2026-02-01 10:00:00', 2, NULL, 'Available'),
+  (3, 'Draft', 'Not out.', '2026-03-01 10:00:00', 1, 0, 'Deleted'),
+  (4, 'Summer', 'Summer fair.', '2026-04-01 10:00:00', 1, 2, 'Available');
+
+insert into forum (id, forumname) values (1, 'General');
+-- thread 1 has a member's reply and a guest's; thread 2 is for the update, 3 and 4 for inserts
+insert into postthread (id, forumid, parentthreadid, username, usernickname, posttitle, postcontent, postdatetime, updatedatetime) values
+  (1, 1, 0, 'alice', '', 'Hello', 'First post', '2026-05-01 09:00:00', NULL),
+  (2, 1, 1, '', 'Gil', 'Re: Hello', 'From a guest', '2026-05-01 10:00:00', NULL),
+  (3, 1, 1, 'bob', '', 'Re: Hello', 'From Bob', '2026-05-01 11:00:00', '2026-05-02 08:30:00'),
+  (4, 1, 0, 'carol', '', 'To edit', 'Old text', '2026-05-03 09:00:00', NULL),
+  (5, 1, 0, 'alice', '', 'For replies', 'Reply here', '2026-05-04 09:00:00', NULL),
+  (6, 1, 0, 'alice', '', 'For transactions', 'Reply here', '2026-05-05 09:00:00', NULL);
