@@ -57,6 +57,9 @@ namespace SYLAREL.Web
         V0022,
         V0023,
         V0024,
-        V0025
+        V0025,
+        V0026,
+        V0032,
+        C0021
     }
 }

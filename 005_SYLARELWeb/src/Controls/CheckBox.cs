@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using SYLAREL.UI.SylarelCommon;
 namespace SYLAREL.Web.Controls
 {
     public abstract class SylarelCheckBoxBase : System.Web.UI.WebControls.CheckBox, IWebControl, SYLAREL.UI.ISylarelControl

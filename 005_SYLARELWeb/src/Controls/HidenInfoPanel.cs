@@ -1,7 +1,6 @@
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web;
-using SYLAREL.UI.SylarelCommon;
 using SYLAREL.Core;
 
 namespace SYLAREL.Web.Controls

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web;
-using SYLAREL.UI.SylarelCommon;
 using System.IO;
 using System.Drawing;
 using SYLAREL.Core;

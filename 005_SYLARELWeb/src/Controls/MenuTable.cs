@@ -15,5 +15,11 @@ namespace SYLAREL.Web.Controls
         public MenuTable()
         {
         }
+
+        /// <summary>
+        /// ページが追加し終えた行の数
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public int CurrentRowCount { get; set; }
     }
 }

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Text;
 using SYLAREL.UI;
-using SYLAREL.Util;
 
 namespace SYLAREL.Web.Controls
 {

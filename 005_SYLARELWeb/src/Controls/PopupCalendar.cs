@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Text;
 using SYLAREL.UI;
-using SYLAREL.Util;
 using SYLAREL.Core;
 
 namespace SYLAREL.Web.Controls

@@ -51,5 +51,37 @@ namespace SYLAREL.Web.Controls
             InsertCommandControl(writer);
             base.Render(writer);
         }
+
+        /// <summary>
+        /// 全行のチェックボックスを選択する
+        /// </summary>
+        private void selectAllButton_Click(object sender, EventArgs e)
+        {
+            CheckAllRows(true);
+        }
+
+        /// <summary>
+        /// 全行のチェックボックスの選択を外す
+        /// </summary>
+        private void cancelAllButton_Click(object sender, EventArgs e)
+        {
+            CheckAllRows(false);
+        }
+
+        private void CheckAllRows(bool isChecked)
+        {
+            foreach (GridViewRow row in this.Rows)
+            {
+                foreach (TableCell cell in row.Cells)
+                {
+                    foreach (Control control in cell.Controls)
+                    {
+                        System.Web.UI.WebControls.CheckBox checkBox = control as System.Web.UI.WebControls.CheckBox;
+                        if (checkBox != null)
+                            checkBox.Checked = isChecked;
+                    }
+                }
+            }
+        }
     }
 }

@@ -114,6 +114,14 @@ namespace SYLAREL.Web.Controls
         { }
 
         /// <summary>
+        /// 今の表示方式のまま初期化する
+        /// </summary>
+        public void InitTable()
+        {
+            InitTable(DisplayMode);
+        }
+
+        /// <summary>
         /// 初始化連乱变量
         /// </summary>
         /// <param name="displayMode"></param>

@@ -11,7 +11,7 @@ namespace SYLAREL.Web.Controls
     /// 输入控件
     /// </summary>
     [ValidationProperty("Text")]
-    public abstract class SylarelTextBoxBase : TextBox, IWebControl, ISylarelControl
+    public abstract class SylarelTextBoxBase : System.Web.UI.WebControls.TextBox, IWebControl, ISylarelControl
     {
         #region Declarations
         private Dictionary<string, string> userDatas_ = new Dictionary<string, string>();
@@ -32,7 +32,15 @@ namespace SYLAREL.Web.Controls
             /// <summary>
             /// 入力ＩＭＥ対象外
             /// </summary>
-            Disabled
+            Disabled,
+            /// <summary>
+            /// 入力ＩＭＥ無効
+            /// </summary>
+            Disable,
+            /// <summary>
+            /// 半角英数字入力
+            /// </summary>
+            HalfAlphanumerical
         }
 
         [Description("テキストの注釈を表示する")]

@@ -1,6 +1,5 @@
 using System.Web.UI.WebControls;
 using SYLAREL.Core;
-using SYLAREL.Util;
 using SYLAREL.Web.Controls;
 
 namespace SYLAREL.Web.Validator

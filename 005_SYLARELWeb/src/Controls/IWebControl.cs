@@ -1,0 +1,9 @@
+namespace SYLAREL.Web.Controls
+{
+    /// <summary>
+    /// SYLARELのWebコントロールを示すインターフェースです。
+    /// </summary>
+    public interface IWebControl
+    {
+    }
+}

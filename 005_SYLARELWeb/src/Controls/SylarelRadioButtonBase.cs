@@ -1,0 +1,12 @@
+using System.Web.UI.WebControls;
+using SYLAREL.UI;
+
+namespace SYLAREL.Web.Controls
+{
+    /// <summary>
+    /// SylarelRadioButtonコントロール
+    /// </summary>
+    public abstract class SylarelRadioButtonBase : System.Web.UI.WebControls.RadioButton, IWebControl, ISylarelControl
+    {
+    }
+}
