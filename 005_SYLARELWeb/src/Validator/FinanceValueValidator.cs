@@ -16,7 +16,7 @@ namespace SYLAREL.Web.Validator
         #region 事件
         protected override void OnLoad(EventArgs e)
         {
-            ValidationExpression ="^((\\\\|\\$)?(0|-?[1-9]￥d*|-?(0|[1-9]\\d*)\\.\\d+))|((\\\\|\\$)?(0|-?[1-9]￥d*|-?(0|[1-9]\\d*)\\d+))$";
+            ValidationExpression ="^(((\\\\|\\$)?(0|-?[1-9]\\d*|-?(0|[1-9]\\d*)\\.\\d+))|((\\\\|\\$)?(0|-?[1-9]\\d*|-?(0|[1-9]\\d*)\\d+)))$";
             base.OnLoad(e);
         }
         #endregion
