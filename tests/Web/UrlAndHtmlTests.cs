@@ -1,0 +1,30 @@
+using SYLAREL.Web;
+using SYLAREL.Web.Util;
+using Xunit;
+
+namespace Tests.Web
+{
+    /// <summary>The request check Global.asax runs on every URL, and the sanitizing of posted text.</summary>
+    public class UrlAndHtmlTests
+    {
+        [Theory]
+        // URLs the site makes itself must pass the check run at the start of every request.
+        [InlineData("http://localhost/Contents/en-US/ShoppingCart.aspx?Action=add&Pid=3")]
+        [InlineData("http://localhost/Admin/ProductManager.aspx?Action=select&Cid=2&TargetCulture=en-US")]
+        [InlineData("http://localhost/VirDir/VerifyImage.ashx??")]
+        [InlineData("http://localhost/Contents/NewsTag.aspx?TagName=%E3%83%8B%E3%83%A5%E3%83%BC%E3%82%B9")]
+        public void TheSitesOwnUrlsPassTheSecurityCheck(string url)
+        {
+            new TestRequest("/Default.aspx");
+            UrlUtility.UrlSecurityCheck(url);
+        }
+
+        [Fact]
+        public void PostedTextIsSanitizedSoNoMarkupSurvives()
+        {
+            Assert.Equal("&lt;script&gt;alert('x')&lt;/script&gt;<br>See&nbsp;you",
+                HtmlSanitize.Sanitize("<script>alert('x')</script>\r\nSee you"));
+            Assert.Equal("", HtmlSanitize.Sanitize(null));
+        }
+    }
+}
