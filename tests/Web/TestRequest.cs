@@ -44,6 +44,7 @@ namespace Tests.Web
         {
             FormPage page = new FormPage { Build = build };
             TestRequest request = new TestRequest("/Default.aspx", form, cookie);
+            request.Context.Handler = page;
             ((IHttpHandler)page).ProcessRequest(request.Context);
             request.Context.Response.Flush();
             page.Html = Encoding.UTF8.GetString(request.Body.ToArray());

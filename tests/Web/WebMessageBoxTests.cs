@@ -15,7 +15,8 @@ namespace Tests.Web
                 form.Controls.Add(save);
             }, "Save=Save&__EVENTTARGET=");
 
-            Assert.Contains("alert('Saved \\u0027it\\u0027.');location.href='OperationResult.aspx';", page.Html);
+            // A startup script: after the page's form, so it runs once the page is shown.
+            Assert.Matches("<form [^$]*<script type=\"text/javascript\">\\s*//<!\\[CDATA\\[\\s*alert\\('Saved \\\\u0027it\\\\u0027.'\\);location.href='OperationResult.aspx';", page.Html);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace SYLAREL.Web.Controls
             }
 
             // ページがあれば、ページの表示が終わってから実行されるスクリプトとして登録する
-            Page page = HttpContext.Current.CurrentHandler as Page;
+            Page page = HttpContext.Current.Handler as Page;
             if (page != null)
             {
                 page.ClientScript.RegisterStartupScript(typeof(WebMessageBox), script, script, true);
