@@ -19,7 +19,6 @@ namespace Tests.Web
         [InlineData(MenuTableDisplayType.TextLeft, 1, 4, 4)]
         public void ItemsFillRowsOfTurnBackNumberCells(MenuTableDisplayType layout, int turnBack, int items, int rows)
         {
-            new TestRequest("/Default.aspx");
             MenuTable table = new MenuTable();
             table.InitTable(layout);
             table.TurnBackNumber = turnBack;
@@ -36,7 +35,6 @@ namespace Tests.Web
         [Fact]
         public void AnAdminListHasItsCaptionRowThenOneRowPerItemWithAConfirmedDeleteButton()
         {
-            new TestRequest("/Admin/ProductInfo/ClassificationEdit.aspx");
             MenuTable table = new MenuTable();
             table.InitTable();
             table.RowCount = 2 + 1;
