@@ -7,7 +7,6 @@ using SYLAREL.Core;
 using System.Web.Caching;
 using System.Reflection;
 using System.IO;
-using PriteRex.Logic.Culture;
 using PriteRex;
 using SYLAREL.Log;
 using SYLAREL.Web;
@@ -15,10 +14,7 @@ using SYLAREL.IO;
 using System.Threading;
 using PriteRex.Plugin;
 using SYLAREL.DataAccess;
-using SYLAREL.DataAccess.Connection;
 using PriteRex.Utility;
-using PriteRex.Logic.Import;
-using PriteRex.Logic.Side;
 
 namespace WebApplication
 {

@@ -22,8 +22,6 @@ namespace SYLAREL.DataAccess
 
 		/// <summary>更新データ(更新)</summary>
 		Updated = 5,
-		/// <summary>Active</summary>
-		Active,
 		/// <summary>Available</summary>
 		Available,
 		/// <summary>Delete</summary>
@@ -33,8 +31,6 @@ namespace SYLAREL.DataAccess
 		/// <summary>Enable</summary>
 		Enable,
 		/// <summary>Modified</summary>
-		Modified,
-		/// <summary>Valid</summary>
-		Valid
+		Modified
 	}
 }

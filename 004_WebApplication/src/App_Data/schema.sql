@@ -54,7 +54,32 @@ create table postthread (
   updatedatetime DATETIME
 );
 
+-- Content pages; toppageid is the parent page's id, 0 for a top page; isshowinmenu is 1 or 0;
+-- status is Enable (shown) or Cancel (stopped); contents is stored HTML-encoded, and ++----++
+-- in it splits the page into parts shown one at a time.
+create table pageinfo (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  culture VARCHAR(10),
+  displaytext VARCHAR(255),
+  contents TEXT,
+  pageorder INTEGER,
+  toppageid INTEGER,
+  isshowinmenu INTEGER,
+  metakeyword VARCHAR(255),
+  linkimage VARCHAR(255),
+  status VARCHAR(20),
+  clickcount INTEGER DEFAULT 0
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)
   values ('admin', 'c93ccd78b2076528346216b3b2f701e6', 'Administrator', 1, 'Normal');
+
+-- Seed: the default culture's top page, a page in two parts and a stopped page.
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (1, 'en-US', 'Home', '&lt;h1&gt;Welcome&lt;/h1&gt;&lt;p&gt;This is the top page of the site.&lt;/p&gt;', 1, 0, 1, 'home', '', 'Enable');
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (2, 'en-US', 'About us', '&lt;p&gt;About us, part one.&lt;/p&gt;++----++&lt;p&gt;About us, part two.&lt;/p&gt;', 2, 0, 1, '', '', 'Enable');
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (3, 'en-US', 'Old news', '&lt;p&gt;No longer shown.&lt;/p&gt;', 3, 0, 1, '', '', 'Cancel');

@@ -49,7 +49,7 @@ namespace WebApplication.Common
         private void initQueryString()
         {
             // Requestオブジェクトから、操作の結果を取得して、クエリーストリングに格納します。
-            if (!Validate.ValidateBoolean(base.Request.QueryString["Result"]))
+            if (!SYLAREL.Core.Validate.ValidateBoolean(base.Request.QueryString["Result"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 { ErrorType = SYLAREL.Core.ErrorType.ContrabandInformation };
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using PriteRex.Logic.Header;
 using SYLAREL.Core;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
@@ -87,7 +86,7 @@ namespace WebApplication.Contents
             BizLogic bizLogic = new GetSinglePageBizLogic();
             GetSinglePageBizResult bizResult = (GetSinglePageBizResult)bizLogic.Execute(bizProcess);
             // A missing or not-valid page shows a not-found message and gets no side menu.
-            if (bizResult == null || !string.Equals(bizResult.Status, DataStatus.Valid.ToString()))
+            if (bizResult == null || !string.Equals(bizResult.Status, DataStatus.Enable.ToString()))
             {
                 string culture = SupportCulture.GetCultureFromUrl();
                 MessageManager.CultureTarget = new CultureInfo(culture);
@@ -172,11 +171,11 @@ namespace WebApplication.Contents
         private void initQueryString()
         {
             // Here PageID is required: without the true argument an absent value does not pass.
-            if (!Validate.ValidateInteger(Request.QueryString["PageID"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["PageID"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             QueryString_PageId = Request.QueryString["PageID"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Page"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             QueryString_PageIndex = Convert.ToInt32(Request.QueryString["Page"]);
             QueryString_PageIndex = QueryString_PageIndex == 0 ? 1 : QueryString_PageIndex;

@@ -83,7 +83,7 @@ namespace WebApplication.Contents
         /// </summary>
         private void initQueryString()
         {
-            if (!Validate.ValidateBoolean(Request.QueryString["Result"]))
+            if (!SYLAREL.Core.Validate.ValidateBoolean(Request.QueryString["Result"]))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = SYLAREL.Core.ErrorType.Page };
             }

@@ -116,7 +116,7 @@ namespace WebApplication.Admin.PageInfoEdit
         {
             GetPageListBizProcess process = new GetPageListBizProcess();
             process.Culture = QueryString_TargetCulture;
-            process.Status = DataStatus.Active.ToString();
+            process.Status = DataStatus.Enable.ToString();
 
             BizLogic logic = new GetPageListBizLogic();
             GetPageListBizResult result = logic.Execute(process) as GetPageListBizResult;
