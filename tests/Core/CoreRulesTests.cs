@@ -72,7 +72,7 @@ namespace Tests.Core
         public void MessageManagerReadsMessageFilesByPrefixAndFillsArguments()
         {
             Assert.Equal("Hello Ann, you have 3 messages.", MessageManager.GetValue("TestD0001", "Ann", "3"));
-            Assert.Equal("Admin text", MessageManager.GetValue("AdminD0001"));
+            Assert.Equal("The request is not valid.", MessageManager.GetValue("AdminE0002"));
             Assert.Throws<SylarelException>(() => MessageManager.GetValue("NoSuchId"));
         }
 
