@@ -10,13 +10,15 @@ create table groupinfo (
   groupname VARCHAR(50)
 );
 
--- Users; password is Md5Cryptogram.Md5Hash of the password; status is a DataStatus name.
+-- Users; password is Md5Cryptogram.Md5Hash of the password; status is a DataStatus name;
+-- lastchangepassworddate is when the password was last set (UserPasswordExpires counts from it).
 create table userinfo (
   username VARCHAR(50) PRIMARY KEY,
   password VARCHAR(32),
   friendlyname VARCHAR(50),
   usergroup INTEGER,
-  status VARCHAR(20)
+  status VARCHAR(20),
+  lastchangepassworddate DATETIME DEFAULT CURRENT_TIMESTAMP
 );
 
 -- News tags and news; newsletter.status is a DataStatus name.

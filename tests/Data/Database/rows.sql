@@ -23,3 +23,6 @@ insert into postthread (id, forumid, parentthreadid, username, usernickname, pos
   (4, 1, 0, 'carol', '', 'To edit', 'Old text', '2026-05-03 09:00:00', NULL),
   (5, 1, 0, 'alice', '', 'For replies', 'Reply here', '2026-05-04 09:00:00', NULL),
   (6, 1, 0, 'alice', '', 'For transactions', 'Reply here', '2026-05-05 09:00:00', NULL);
+
+-- alice (Members) signs in with the password alice123
+update userinfo set password = '7abdccbea8473767e91378e37850d296' where username = 'alice';
