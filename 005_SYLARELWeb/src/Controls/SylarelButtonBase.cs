@@ -77,5 +77,16 @@ namespace SYLAREL.Web.Controls
             }
             base.AddAttributesToRender(writer);
         }
+
+        /// <summary>
+        /// 検証するボタンは、ページの検証が通った時だけクリックイベントを実行する
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnClick(EventArgs e)
+        {
+            if (CausesValidation && !Page.IsValid)
+                return;
+            base.OnClick(e);
+        }
     }
 }
