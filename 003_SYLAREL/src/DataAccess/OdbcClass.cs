@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Data.Odbc;
 using SYLAREL.Data;
 using SYLAREL.Core;
@@ -11,32 +12,48 @@ namespace SYLAREL.DataAccess
     internal class OdbcClass : IDataAccessProvider
     {
         private SylarelTransaction sylarelTransaction_ = null;
-        private OdbcTransaction transaction_ = null;
-        private OdbcConnection connection_ = null;
+        private DbTransaction transaction_ = null;
+        private DbConnection connection_ = null;
+
+        /// <summary>
+        /// 接続とコマンドを作るプロバイダ
+        /// </summary>
+        protected virtual DbProviderFactory Factory
+        {
+            get { return OdbcFactory.Instance; }
+        }
+
+        /// <summary>
+        /// 接続文字列
+        /// </summary>
+        protected virtual string ConnectionString
+        {
+            get { return OdbcConnectString.ConnectionString; }
+        }
 
         public void JoinTransaction(SylarelTransaction transaction)
         {
             sylarelTransaction_ = transaction;
-            transaction_ = (OdbcTransaction)this.sylarelTransaction_.GetTransaction();
+            transaction_ = this.sylarelTransaction_.GetTransaction();
             connection_ = transaction_.Connection;
         }
 
         public int ExecuteNonQuery(string fetch, object[] parameters)
         {
-            return (int)execute(fetch, parameters, delegate(OdbcCommand cmd) { return cmd.ExecuteNonQuery(); });
+            return (int)execute(fetch, parameters, delegate(DbCommand cmd) { return cmd.ExecuteNonQuery(); });
         }
 
         public object ExecuteScalar(string fetch, object[] parameters)
         {
-            return execute(fetch, parameters, delegate(OdbcCommand cmd) { return cmd.ExecuteScalar(); });
+            return execute(fetch, parameters, delegate(DbCommand cmd) { return cmd.ExecuteScalar(); });
         }
 
         public DalDataContainer GetDataContainer(string fetch, object[] parameters)
         {
-            return (DalDataContainer)execute(fetch, parameters, delegate(OdbcCommand cmd)
+            return (DalDataContainer)execute(fetch, parameters, delegate(DbCommand cmd)
             {
                 DalDataContainer result = new DalDataContainer();
-                using (OdbcDataReader reader = cmd.ExecuteReader())
+                using (DbDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
                     {
@@ -56,22 +73,22 @@ namespace SYLAREL.DataAccess
         /// トランザクションの接続、またはその都度開く接続でコマンドを実行します。
         /// SQLの ? には parameters の値が順に渡ります。
         /// </summary>
-        private object execute(string fetch, object[] parameters, System.Func<OdbcCommand, object> action)
+        private object execute(string fetch, object[] parameters, System.Func<DbCommand, object> action)
         {
             try
             {
                 if (transaction_ != null)
                 {
-                    OdbcCommand cmd = new OdbcCommand(fetch, connection_, transaction_);
-                    return action(bind(cmd, parameters));
+                    return action(command(fetch, connection_, parameters));
                 }
-                using (OdbcConnection connection = new OdbcConnection(OdbcConnectString.ConnectionString))
+                using (DbConnection connection = Factory.CreateConnection())
                 {
+                    connection.ConnectionString = ConnectionString;
                     connection.Open();
-                    return action(bind(new OdbcCommand(fetch, connection), parameters));
+                    return action(command(fetch, connection, parameters));
                 }
             }
-            catch (OdbcException oe)
+            catch (DbException oe)
             {
                 try
                 {
@@ -91,13 +108,19 @@ namespace SYLAREL.DataAccess
         }
 
         /// <summary>
-        /// SQLの ? に渡す値をコマンドに順に加えます。
+        /// コマンドを作り、SQLの ? に渡す値を順に加えます。
         /// </summary>
-        private static OdbcCommand bind(OdbcCommand cmd, object[] parameters)
+        private DbCommand command(string fetch, DbConnection connection, object[] parameters)
         {
+            DbCommand cmd = Factory.CreateCommand();
+            cmd.CommandText = fetch;
+            cmd.Connection = connection;
+            cmd.Transaction = transaction_;
             foreach (object value in parameters)
             {
-                cmd.Parameters.AddWithValue("?", value ?? System.DBNull.Value);
+                DbParameter parameter = cmd.CreateParameter();
+                parameter.Value = value ?? System.DBNull.Value;
+                cmd.Parameters.Add(parameter);
             }
             return cmd;
         }
