@@ -1,5 +1,5 @@
 # Debian packages to build, test and serve the site. Source it, then: deps_install [extra packages]
-DEPS="nginx mono-fastcgi-server4 mono-complete unixodbc unixodbc-dev libsqliteodbc sqlite3 gcc make"
+DEPS="nginx mono-fastcgi-server4 mono-complete unixodbc unixodbc-dev libsqliteodbc sqlite3 gcc make python3-aiosmtpd"
 deps_install() {
   local p missing=
   for p in $DEPS "$@"; do
