@@ -73,6 +73,28 @@ create table pageinfo (
   clickcount INTEGER DEFAULT 0
 );
 
+-- Members' details (PriteRex.Logic.UserShoppingInfo), one row a user; userid is userinfo.username;
+-- pcmail is the address mail to the member goes to; sex and secretquestion are list indexes.
+create table usershoppinginfo (
+  userid VARCHAR(50) PRIMARY KEY,
+  simei VARCHAR(100),
+  furigana VARCHAR(100),
+  sex INTEGER,
+  birthday VARCHAR(20),
+  zipcode VARCHAR(20),
+  address VARCHAR(255),
+  homephone VARCHAR(50),
+  mobile VARCHAR(50),
+  fax VARCHAR(50),
+  pcmail VARCHAR(255),
+  mobilemail VARCHAR(255),
+  companyname VARCHAR(255),
+  officialposition VARCHAR(100),
+  logintype VARCHAR(20),
+  secretquestion INTEGER,
+  secretanswer VARCHAR(255)
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)
