@@ -1,0 +1,34 @@
+using SYLAREL.BusinessLogic;
+
+namespace PriteRex.Logic.UserInfo
+{
+    /// <summary>
+    /// 登录新用户的参数
+    /// </summary>
+    public class InsertUserBizProcess : BizProcessParm
+    {
+        #region Public 属性
+
+        /// <summary>
+        /// 用户名
+        /// </summary>
+        public string UserName { get; set; }
+
+        /// <summary>
+        /// 密码，Md5Cryptogram.Md5Hash 的散列值
+        /// </summary>
+        public string Password { get; set; }
+
+        /// <summary>
+        /// 昵称
+        /// </summary>
+        public string FriendlyName { get; set; }
+
+        /// <summary>
+        /// 用户所属组的 ID
+        /// </summary>
+        public int UserGroup { get; set; }
+
+        #endregion
+    }
+}
