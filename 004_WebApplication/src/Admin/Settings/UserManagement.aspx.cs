@@ -64,7 +64,7 @@ namespace WebApplication.Admin.Settings
         private void initQueryString()
         {
 
-            if (!Validate.ValidateInteger(Request.QueryString["Page"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.Format };
 
             QueryString_PageIndex = Convert.ToInt32(Request.QueryString["Page"]);

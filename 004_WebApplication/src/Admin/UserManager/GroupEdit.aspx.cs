@@ -63,7 +63,7 @@ namespace WebApplication.Admin.UserManager
         /// </summary>
         private void initQueryString()
         {
-            if (!Validate.ValidateInteger(Request.QueryString["GroupId"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["GroupId"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 { ErrorType = SYLAREL.Core.ErrorType.ContrabandInformation };
 

@@ -8,25 +8,18 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using SYLAREL;
-using SYLAREL.Settings;
 using SYLAREL.Core;
-using SYLAREL.Core.Operator;
-using SYLAREL.Core.StringOperator;
 using SYLAREL.Security;
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using SYLAREL.Entities;
 using SYLAREL.IO;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
 
 using PriteRex;
 using PriteRex.Logic;
-using PriteRex.Ado;
 using PriteRex.Pages;
-using PriteRex.Controls;
 
-using WebApplication.WebParts;
 
 namespace WebApplication.Admin.UserManager
 {
@@ -55,10 +48,10 @@ namespace WebApplication.Admin.UserManager
         protected void ButtonSend_Click(object sender, EventArgs e)
         {
             //执行发送消息.
-            UserShoppingInfo.AllMemberMailBizProcess bizProcess = new UserShoppingInfo.AllMemberMailBizProcess();
+            PriteRex.Logic.UserShoppingInfo.AllMemberMailBizProcess bizProcess = new PriteRex.Logic.UserShoppingInfo.AllMemberMailBizProcess();
             bizProcess.MailTitle = this.TextBoxTitle.Text;
             bizProcess.MailContent = this.TextBoxMessage.Text;
-            UserShoppingInfo.AllMemberMailBizLogic logicLayer = new UserShoppingInfo.AllMemberMailBizLogic();
+            PriteRex.Logic.UserShoppingInfo.AllMemberMailBizLogic logicLayer = new PriteRex.Logic.UserShoppingInfo.AllMemberMailBizLogic();
             BizResult result = logicLayer.Execute(bizProcess);
             if (result.Result == true)
             {

@@ -12,7 +12,7 @@ namespace WebApplication.Admin.UserManager
 {
     public partial class UserAppend : PriteRex.Pages.SecurityPage
     {
-        private const String TransitionDefinition_OperationResult = "UserManagement.aspx";
+        private const String TransitionDefinition_OperationResult = "../Settings/UserManagement.aspx";
 
         protected void Page_Init(object sender, EventArgs e)
         {
@@ -38,18 +38,18 @@ namespace WebApplication.Admin.UserManager
 
         private void InitInterface()
         {
-            this.DisplayLabelUserNameTitle.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0001", null);
-            this.DisplayLabelPassword.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0002", null);
-            this.CustomButtonRegist.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0004", null);
-            this.LabelFriendlyName.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0041", null);
-            this.LabelUserGroup.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0007", null);
+            this.DisplayLabelUserNameTitle.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0001");
+            this.DisplayLabelPassword.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0002");
+            this.CustomButtonRegist.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0004");
+            this.LabelFriendlyName.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0041");
+            this.LabelUserGroup.Text = SYLAREL.Core.MessageManager.GetValue("UserLoginS0007");
         }
         protected void CustomButtonUpdate_Click(object sender, EventArgs e)
         {
             // ¼ì²éÁ½´ÎÃÜÂëÐÅÏ¢
             if (!String.Equals(this.CustomTextBoxPassword.Text, this.CustomTextBoxPasswordConfirm.Text))
             {
-                SYLAREL.Web.Controls.WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminE0011", null));
+                SYLAREL.Web.Controls.WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminE0011"));
                 return;
             }
 
@@ -61,7 +61,7 @@ namespace WebApplication.Admin.UserManager
 
             if(includeResult.Result)
             {
-                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("UserLoginS0015", null));
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("UserLoginS0015"));
                 return;
             }
 
@@ -78,7 +78,7 @@ namespace WebApplication.Admin.UserManager
 
 
             // ÌáÊ¾ÒÑ×¢²á
-            WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+            WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"),
                 TransitionDefinition_OperationResult);
         }
     }
