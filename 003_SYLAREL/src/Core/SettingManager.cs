@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using SYLAREL.Log;
 using System.Reflection;
+using System.Xml;
 
 namespace SYLAREL.Core
 {
@@ -14,6 +15,11 @@ namespace SYLAREL.Core
         static List<string> settingNeedList_ = new List<string>();
 
         Configuration config_ = null;
+
+        /// <summary>
+        /// 変更したキー
+        /// </summary>
+        List<string> changedKeys_ = new List<string>();
 
         public SettingManager()
         {
@@ -47,8 +53,33 @@ namespace SYLAREL.Core
         /// </summary>
         public void Save()
         {
-            config_.Save(ConfigurationSaveMode.Minimal);
-
+            if (string.IsNullOrEmpty(config_.AppSettings.File))
+            {
+                config_.Save(ConfigurationSaveMode.Minimal);
+                return;
+            }
+            // Mono cannot write an appSettings section that has a file attribute (and leaves the
+            // file cut short): the changed keys are written into the file's own appSettings.
+            XmlDocument doc = new XmlDocument();
+            doc.PreserveWhitespace = true;
+            doc.Load(config_.FilePath);
+            XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
+            foreach (string key in changedKeys_)
+            {
+                XmlElement add = null;
+                foreach (XmlElement e in section.SelectNodes("add"))
+                {
+                    if (e.GetAttribute("key") == key) add = e;
+                }
+                if (add == null)
+                {
+                    add = doc.CreateElement("add");
+                    add.SetAttribute("key", key);
+                    section.AppendChild(add);
+                }
+                add.SetAttribute("value", config_.AppSettings.Settings[key].Value);
+            }
+            System.IO.File.WriteAllText(config_.FilePath, doc.OuterXml);
         }
 
         #region 设置配置项方法
@@ -148,6 +179,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, value);
             ConfigurationManager.AppSettings[key] = value;
+            changedKeys_.Add(key);
         }
 
         /// <summary>
@@ -162,6 +194,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+            changedKeys_.Add(key);
         }
         #endregion
 
