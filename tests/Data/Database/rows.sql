@@ -26,3 +26,9 @@ insert into postthread (id, forumid, parentthreadid, username, usernickname, pos
 
 -- alice (Members) signs in with the password alice123
 update userinfo set password = '7abdccbea8473767e91378e37850d296' where username = 'alice';
+
+-- members' mail addresses: alice's and dave's (deleted) are set, bob's is empty, carol has none
+insert into usershoppinginfo (userid, pcmail) values
+  ('alice', 'alice@example.com'),
+  ('bob', ''),
+  ('dave', 'dave@example.com');

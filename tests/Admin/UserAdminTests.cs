@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using PriteRex.Dal.UserShoppingInfo;
+using PriteRex.Logic.GroupInfo;
+using PriteRex.Logic.UserInfo;
+using SYLAREL.BusinessLogic;
+using SYLAREL.DataAccess;
+using SYLAREL.Security;
+using Xunit;
+
+namespace Tests.Admin
+{
+    /// <summary>Users, groups and the mail to all members, as the Admin/UserManager and Admin/Settings pages call them.</summary>
+    [Collection("Database")]
+    public class UserAdminTests
+    {
+        [Fact]
+        public void TheUserListPagesNormalUsersAndCountsThemAll()
+        {
+            UserListBizResult page1 = List(1), page2 = List(2);
+            Assert.Equal(new[] { "admin", "alice" }, page1.DataList.Select(u => u.UserName));
+            Assert.Equal(new[] { "bob", "carol" }, page2.DataList.Select(u => u.UserName));
+            Assert.Equal(new object[] { "Bob", 2, "Members" }, new object[] { page2.DataList[0].FriendlyName, page2.DataList[0].UserGroupID, page2.DataList[0].UserGroupName });
+            Assert.Equal(4, page1.TotalUserCount);
+        }
+
+        [Fact]
+        public void AnAddedUserSignsInAndItsNameIsTakenAndOnceDeletedItIsNeitherListedNorSignsIn()
+        {
+            Assert.True(Exists("alice"));
+            Assert.True(Exists("dave"));
+            Assert.False(Exists("erin"));
+            new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "erin", Password = Md5Cryptogram.Md5Hash("erin1234"), FriendlyName = "Erin", UserGroup = 2 });
+            Assert.True(Exists("erin"));
+            Assert.Equal("2", SignIn("erin", "erin1234").UserGroup);
+            Assert.Equal(5, List(1).TotalUserCount);
+
+            SylarelTransaction transaction = new SylarelTransaction();
+            DeleteUserBizLogic delete = new DeleteUserBizLogic();
+            delete.JoinTransaction(transaction);
+            delete.Execute(new DeleteUserBizProcess { UserName = "erin" });
+            transaction.Commit();
+            Assert.False(SignIn("erin", "erin1234").Result);
+            Assert.Equal(4, List(1).TotalUserCount);
+            Assert.True(Exists("erin"));
+        }
+
+        [Fact]
+        public void AnUpdatedUserIsReadBackAndSignsInWithTheNewPasswordOnlyWhenOneWasGiven()
+        {
+            new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "frank", Password = Md5Cryptogram.Md5Hash("old12345"), FriendlyName = "Frank", UserGroup = 2 });
+            try
+            {
+                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "frank", FriendlyName = "Franky", UserGroup = 1 }).Result);
+                SingleUserInfoBizResult user = (SingleUserInfoBizResult)new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "frank" });
+                Assert.Equal(new[] { "1", "Franky" }, new[] { user.UserGroup, user.FriendlyName });
+                Assert.True(SignIn("frank", "old12345").Result);
+
+                new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "frank", FriendlyName = "Franky", UserGroup = 1, Password = Md5Cryptogram.Md5Hash("new12345") });
+                Assert.False(SignIn("frank", "old12345").Result);
+                Assert.True(SignIn("frank", "new12345").Result);
+                Assert.False(new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "dave" }).Result);
+            }
+            finally
+            {
+                new DeleteUserBizLogic().Execute(new DeleteUserBizProcess { UserName = "frank" });
+            }
+        }
+
+        [Fact]
+        public void AGroupIsAddedRenamedAndDeleted()
+        {
+            Assert.True(new InsertGroupBizLogic().Execute(new InsertGroupBizProcess { GroupName = "Staff" }).Result);
+            ListGroupInfoBizResultElement staff = Groups().Last();
+            Assert.Equal("Staff", staff.GroupName);
+            int id = Convert.ToInt32(staff.GroupID);
+
+            Assert.True(new UpdateGroupBizLogic().Execute(new UpdateGroupBizProcess { GroupId = id, GroupName = "Team" }).Result);
+            Assert.Equal("Team", ((GetGroupInfoBizResult)new GetGroupInfoBizLogic().Execute(new GetGroupInfoBizProcess { GroupId = id })).GroupName);
+
+            new DeleteGroupBizLogic().Execute(new DeleteGroupBizProcess { GroupId = id });
+            Assert.Equal(new[] { "Administrators", "Members" }, Groups().Select(g => g.GroupName));
+            Assert.False(new GetGroupInfoBizLogic().Execute(new GetGroupInfoBizProcess { GroupId = id }).Result);
+        }
+
+        [Fact]
+        public void TheMailToAllMembersGoesToEveryNormalUserWithAnAddress()
+        {
+            DalSelectResult members = new AllMemberMailDalFetch().SelectExecuteLogic(null);
+            Assert.Equal(new[] { "alice@example.com" }, members.Cast<AllMemberMailDalResultElement>().Select(m => m.PcMail));
+        }
+
+        private static UserListBizResult List(int page)
+        {
+            return (UserListBizResult)new UserListBizLogic().Execute(new UserListBizProcess { PageIndex = page, OnePageMaxItemsCount = 2 });
+        }
+
+        private static bool Exists(string user)
+        {
+            return new UserExistCheckBizLogic().Execute(new UserExistCheckBizProcess { UserID = user }).Result;
+        }
+
+        private static ValidationUserBizResult SignIn(string user, string password)
+        {
+            return (ValidationUserBizResult)new ValidationUserBizLogic().Execute(new ValidationUserBizProcess { UserName = user, Password = Md5Cryptogram.Md5Hash(password) });
+        }
+
+        private static ListGroupInfoBizResultElement[] Groups()
+        {
+            return ((ListGroupInfoBizResult)new ListGroupInfoBizLogic().Execute(null)).DataList.ToArray();
+        }
+    }
+}
