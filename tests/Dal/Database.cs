@@ -10,7 +10,7 @@ namespace Tests.Dal
 {
     /// <summary>
     /// A fresh SQLite file in a temp folder, made from the site's schema and Data/Database/rows.sql;
-    /// like ./start, it writes the ODBCConString setting (the stand-in driver and the file) into
+    /// like ./start, it writes the ODBCConString and AccessDbPath settings (the stand-in driver and the file) into
     /// the appSettings file App.config names.
     /// </summary>
     public sealed class Database : IDisposable
@@ -33,7 +33,8 @@ namespace Tests.Dal
 
             string connect = "Driver=" + Path.Combine(root, "stubs/jet-odbc/libjetodbc.so") + ";Database=" + file + ";Timeout=5000";
             settings = Path.Combine(bin, "Database.config");
-            File.WriteAllText(settings, "<appSettings><add key=\"ODBCConString\" value=\"" + SecurityElement.Escape(connect) + "\" /></appSettings>");
+            File.WriteAllText(settings, "<appSettings><add key=\"ODBCConString\" value=\"" + SecurityElement.Escape(connect) + "\" />"
+                + "<add key=\"AccessDbPath\" value=\"" + SecurityElement.Escape(file) + "\" /></appSettings>");
             // Mono's RefreshSection reads nothing again; a fresh configuration system reads the files.
             FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
             system.SetValue(null, Activator.CreateInstance(system.GetValue(null).GetType(), true));

@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using PriteRex.BusinessLogic.BackupFileManager;
 using PriteRex.Logic.BackupFileManager;
 using PriteRex.Pages;
 using WebApplication.WebParts;

@@ -1,0 +1,15 @@
+using SYLAREL.BusinessLogic;
+
+namespace PriteRex.Logic.BackupFileManager
+{
+    /// <summary>
+    /// 数据库备份的参数（备份 zip 文件的保存路径）
+    /// </summary>
+    public class DbFileBackupBizProcess : BizProcessParm
+    {
+        /// <summary>
+        /// 备份 zip 文件的完整路径
+        /// </summary>
+        public string FileSavePath { get; set; }
+    }
+}
