@@ -82,7 +82,7 @@ namespace WebApplication.Admin.ImageGallery
         private void initQueryString()
         {
             //数字のみ、数字以外のデータが含まれている場合エラーになる。
-            if (!Validate.ValidateInteger(Request.QueryString["ImageGallery"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["ImageGallery"]))
             {
                 // A missing or non-integer ImageGallery value stops the page before any file path
                 // is built. This keeps the value used in the path limited to digits.
