@@ -8,7 +8,6 @@ using SYLAREL.Core;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using SYLAREL.Core.Reflection;
 using PriteRex.Logic.NewsLetter.News;
 using PriteRex.Logic.BBS;
 using PriteRex.Logic.PostThread;
@@ -343,7 +342,7 @@ namespace WebApplication
         {
             #region Check "Target"
 
-            if (!Validate.ValidataRequired(Request.QueryString["Target"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["Target"]))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = SYLAREL.Core.ErrorType.Page };
             }
@@ -355,7 +354,7 @@ namespace WebApplication
 
             #region Check "ID"
 
-            if (!Validate.ValidateInteger(Request.QueryString["ID"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["ID"]))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = SYLAREL.Core.ErrorType.Page };
             }
@@ -370,7 +369,7 @@ namespace WebApplication
 
             #region Check "Culture"
 
-            if (!Validate.ValidataRequired(Request.QueryString["Culture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["Culture"]))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = SYLAREL.Core.ErrorType.Page };
             }
@@ -381,7 +380,7 @@ namespace WebApplication
 
             #region Check "PageID"
 
-            if (!Validate.ValidateInteger(Request.QueryString["PageID"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["PageID"]))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = SYLAREL.Core.ErrorType.Page };
             }

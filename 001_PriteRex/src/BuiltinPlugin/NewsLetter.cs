@@ -44,7 +44,7 @@ namespace PriteRex.BuiltinPlugin
             ListNewsForDisplayBizResult result = (ListNewsForDisplayBizResult)bizLogic.Execute(bizProcess);
 
 
-            string culture = Utility.SupportCulture.GetCultureFromUrl();
+            string culture = SupportCulture.GetCultureFromUrl();
             if (string.IsNullOrEmpty(culture))
             {
                 culture = CaSettings.AdminCulture;
@@ -61,7 +61,7 @@ namespace PriteRex.BuiltinPlugin
                 sb.Append("<a href='NewsTag.aspx?NewsTagID=" + tagID + "&PageID=" + pageId + "'>More</a>&nbsp;&nbsp;");
 
             string cn = SupportCulture.GetCultureFromUrl();
-            if (string.IsNullOrEmpty(cn)) cn = Utility.CaSettings.PageDefaultCulture;
+            if (string.IsNullOrEmpty(cn)) cn = CaSettings.PageDefaultCulture;
             sb.Append("<a href=\"");
             sb.Append(UrlPathUtil.RootPath);
             sb.Append("Rss2.0.aspx?PageID=");

@@ -74,16 +74,16 @@ namespace WebApplication.Contents
         {
             // The true argument appears to let an absent value pass, so NewsID may be missing; a
             // non-integer raises an operation error instead.
-            if (!Validate.ValidateInteger(Request.QueryString["NewsID"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["NewsID"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             QueryString_NewsId = Request.QueryString["NewsID"];
 
 
-            if (!Validate.ValidateInteger(Request.QueryString["NewsTagID"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["NewsTagID"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             QueryString_NewsTagID = Request.QueryString["NewsTagID"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Page"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             // An absent Page gives 0 here, which is turned into 1 so page numbering stays
             // one-based.

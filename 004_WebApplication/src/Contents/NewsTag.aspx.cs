@@ -13,7 +13,6 @@ using System.Web.UI.HtmlControls;
     using SYLAREL.Core;
     using SYLAREL.IO;
     using SYLAREL.Web.Controls;
-    using SYLAREL.Core.Data;
     using System.Collections.Generic;
     using System.Text.RegularExpressions;
     using System.Data;
@@ -61,14 +60,14 @@ using System.Web.UI.HtmlControls;
 
         private void initQueryString()
         {
-            if (!Validate.ValidateInteger(base.Request.QueryString["NewsTagID"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(base.Request.QueryString["NewsTagID"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ParameterException };
             }
 
             this.QueryString_NewsTagID = base.Request.QueryString["NewsTagID"];
 
-            if (!Validate.ValidateInteger(base.Request.QueryString["Page"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(base.Request.QueryString["Page"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ParameterException };
             }
@@ -82,6 +81,7 @@ using System.Web.UI.HtmlControls;
             ListNewsBizProcess bizProcess = new ListNewsBizProcess();
             bizProcess.TagID = Convert.ToInt32(this.QueryString_NewsTagID);
             bizProcess.PageIndex = this.QueryString_CurrentPageIndex;
+            bizProcess.OnePageMaxItemsCount = CaSettings.NewsCountInPage;
             ListNewsBizLogic bizLogic = new ListNewsBizLogic();
             ListNewsBizResult bizResult = (ListNewsBizResult)bizLogic.Execute(bizProcess);
 

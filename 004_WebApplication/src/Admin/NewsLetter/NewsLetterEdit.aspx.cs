@@ -8,14 +8,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using SYLAREL;
-using SYLAREL.Settings;
 using SYLAREL.Core;
-using SYLAREL.Core.Operator;
-using SYLAREL.Core.StringOperator;
 using SYLAREL.Security;
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using SYLAREL.Entities;
 using SYLAREL.IO;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
@@ -23,9 +19,7 @@ using SYLAREL.Web;
 using PriteRex;
 using PriteRex.Logic;
 using PriteRex.Logic.NewsLetter;
-using PriteRex.Ado;
 using PriteRex.Pages;
-using PriteRex.Controls;
 
 using WebApplication.WebParts;
 
@@ -66,9 +60,9 @@ namespace WebApplication.Admin.NewsLetter
                 else if (string.Equals(this.QueryString_Action, "delete") == true)
                 {
                     //删除对应该新闻项目
-                    News.DeleteNewsBizProcess deleteNews = new News.DeleteNewsBizProcess();
+                    PriteRex.Logic.NewsLetter.News.DeleteNewsBizProcess deleteNews = new PriteRex.Logic.NewsLetter.News.DeleteNewsBizProcess();
                     deleteNews.NewsID = this.QueryString_ID;
-                    News.DeleteNewsBizLogic logicLayer = new News.DeleteNewsBizLogic();
+                    PriteRex.Logic.NewsLetter.News.DeleteNewsBizLogic logicLayer = new PriteRex.Logic.NewsLetter.News.DeleteNewsBizLogic();
                     BizResult result = logicLayer.Execute(deleteNews);
                     if (result.Result == true)
                     {
@@ -92,13 +86,13 @@ namespace WebApplication.Admin.NewsLetter
         /// </summary>
         private void initQueryString()
         {
-            if (Validate.ValidateInteger(this.Request.QueryString["newsid"], true) == false)
+            if (SYLAREL.Core.Validate.ValidateInteger(this.Request.QueryString["newsid"], true) == false)
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ErrorRequestTampering };
             this.QueryString_ID = this.Request.QueryString["newsid"];
             if (string.IsNullOrEmpty(this.Request.QueryString["action"]) == true)
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ErrorRequestTampering };
             this.QueryString_Action = this.Request.QueryString["action"];
-            if (Validate.ValidateInteger(this.Request.QueryString["TagID"], true) == false)
+            if (SYLAREL.Core.Validate.ValidateInteger(this.Request.QueryString["TagID"], true) == false)
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ErrorRequestTampering };
             this.QueryString_TagId = Convert.ToInt32(this.Request.QueryString["TagID"]);
         }
@@ -109,10 +103,10 @@ namespace WebApplication.Admin.NewsLetter
         /// <param name="newLetterId"></param>
         private void InitPage(string newLetterId)
         {
-            News.GetOneNewsBizProcess bizProcess = new News.GetOneNewsBizProcess();
+            PriteRex.Logic.NewsLetter.News.GetOneNewsBizProcess bizProcess = new PriteRex.Logic.NewsLetter.News.GetOneNewsBizProcess();
             bizProcess.NewsID = this.Request.QueryString["newsid"];
-            News.GetOneNewsBizLogic logicLayer = new News.GetOneNewsBizLogic();
-            News.GetOneNewsBizResult queryTag = logicLayer.Execute(bizProcess) as News.GetOneNewsBizResult;
+            PriteRex.Logic.NewsLetter.News.GetOneNewsBizLogic logicLayer = new PriteRex.Logic.NewsLetter.News.GetOneNewsBizLogic();
+            PriteRex.Logic.NewsLetter.News.GetOneNewsBizResult queryTag = logicLayer.Execute(bizProcess) as PriteRex.Logic.NewsLetter.News.GetOneNewsBizResult;
 
             this.CustomDropDownListTagList.SelectedValue = queryTag.NewsTagId;
             this.CustomTextBoxTitle.Text = queryTag.NewsTitle;
@@ -121,10 +115,10 @@ namespace WebApplication.Admin.NewsLetter
 
         public void InitTagsList()
         {
-            NewsTags.ListTagsBizLogic operationLayer = new NewsTags.ListTagsBizLogic();
-            NewsTags.ListTagsBizResult result = operationLayer.Execute(null) as NewsTags.ListTagsBizResult;
+            PriteRex.Logic.NewsLetter.NewsTags.ListTagsBizLogic operationLayer = new PriteRex.Logic.NewsLetter.NewsTags.ListTagsBizLogic();
+            PriteRex.Logic.NewsLetter.NewsTags.ListTagsBizResult result = operationLayer.Execute(null) as PriteRex.Logic.NewsLetter.NewsTags.ListTagsBizResult;
             this.CustomDropDownListTagList.Items.Clear();
-            foreach (NewsTags.ListTagsBizResultElement element in result.DataList)
+            foreach (PriteRex.Logic.NewsLetter.NewsTags.ListTagsBizResultElement element in result.DataList)
             {
                 this.CustomDropDownListTagList.AddItem(element.TagName, element.TagID);
             }
@@ -138,14 +132,14 @@ namespace WebApplication.Admin.NewsLetter
             if (string.IsNullOrEmpty(this.CustomTextBoxAddTag.Text) == false)
             {
                 SylarelTransaction ts = new SylarelTransaction();
-                NewsTags.InsertTagBizProcess bizProcess = new NewsTags.InsertTagBizProcess();
+                PriteRex.Logic.NewsLetter.NewsTags.InsertTagBizProcess bizProcess = new PriteRex.Logic.NewsLetter.NewsTags.InsertTagBizProcess();
                 bizProcess.TagName = this.CustomTextBoxAddTag.Text;
-                NewsTags.InsertTagBizLogic logicLayer = new NewsTags.InsertTagBizLogic();
+                PriteRex.Logic.NewsLetter.NewsTags.InsertTagBizLogic logicLayer = new PriteRex.Logic.NewsLetter.NewsTags.InsertTagBizLogic();
                 logicLayer.JoinTransaction(ts);
                 BizResult result = logicLayer.Execute(bizProcess);
 
                 //提交事务,释放数据库连接
-                NewsTags.GetCurrentInsertedBizLogic logicLayerGetCurTag = new NewsTags.GetCurrentInsertedBizLogic();
+                PriteRex.Logic.NewsLetter.NewsTags.GetCurrentInsertedBizLogic logicLayerGetCurTag = new PriteRex.Logic.NewsLetter.NewsTags.GetCurrentInsertedBizLogic();
                 logicLayerGetCurTag.JoinTransaction(ts);
                 BizResult result2 = logicLayerGetCurTag.Execute(null);
                 ts.Commit();
@@ -166,13 +160,13 @@ namespace WebApplication.Admin.NewsLetter
                 if (string.Equals(Request.QueryString["action"], "append"))
                 {
                     //添加新闻
-                    News.InsertNewsBizProcess bizProcess = new News.InsertNewsBizProcess();
+                    PriteRex.Logic.NewsLetter.News.InsertNewsBizProcess bizProcess = new PriteRex.Logic.NewsLetter.News.InsertNewsBizProcess();
                     bizProcess.NewsContent = this.SylarelEditorBox1.Text;
                     bizProcess.NewsTag = TagId;
                     bizProcess.NewsTitle = this.CustomTextBoxTitle.Text;
                     bizProcess.RegDatetime = DateTime.Now.ToString();
 
-                    News.InsertNewsBizLogic logicLayer = new News.InsertNewsBizLogic();
+                    PriteRex.Logic.NewsLetter.News.InsertNewsBizLogic logicLayer = new PriteRex.Logic.NewsLetter.News.InsertNewsBizLogic();
                     BizResult result = logicLayer.Execute(bizProcess);
                     if (result.Result == true)
                     {
@@ -182,13 +176,13 @@ namespace WebApplication.Admin.NewsLetter
                 else
                 {
                     //修改新闻
-                    News.UpdateNewsBizProcess bizProcess = new News.UpdateNewsBizProcess();
+                    PriteRex.Logic.NewsLetter.News.UpdateNewsBizProcess bizProcess = new PriteRex.Logic.NewsLetter.News.UpdateNewsBizProcess();
                     bizProcess.NewsContent = this.SylarelEditorBox1.Text;
                     bizProcess.NewsID = Request.QueryString["newsid"];
                     bizProcess.NewsTagId = TagId;
                     bizProcess.NewsTitle = this.CustomTextBoxTitle.Text;
 
-                    News.UpdateNewsBizLogic logicLayer = new News.UpdateNewsBizLogic();
+                    PriteRex.Logic.NewsLetter.News.UpdateNewsBizLogic logicLayer = new PriteRex.Logic.NewsLetter.News.UpdateNewsBizLogic();
                     BizResult result = logicLayer.Execute(bizProcess);
                     if (result.Result == true)
                     {

@@ -3,6 +3,7 @@ using SYLAREL;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
 using SYLAREL.Web.Controls;
+using PriteRex;
 using PriteRex.Logic.NewsLetter.News;
 using PriteRex.Logic.NewsLetter.NewsTags;
 
@@ -51,7 +52,7 @@ namespace WebApplication.Admin.NewsLetter
 
         private void InitInterface()
         {
-            ButtonAppend.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0052", null);
+            ButtonAppend.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0052");
         }
         private void initTagsList()
         {
@@ -98,22 +99,22 @@ namespace WebApplication.Admin.NewsLetter
 
             if (result.Result)
             {
-                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"),
                     TransitionDefinition_OperationResult);
             }
         }
 
         private void initQueryString()    
         {
-            if (!Validate.ValidateInteger(Request.QueryString["TagID"], true))
-                throw new SylarelException(MessageManager.GetValue("AdminE0002", null))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["TagID"], true))
+                throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.Illegal
                 };
             QueryString_TagId = Convert.ToInt32(Request.QueryString["TagID"]);
 
-            if (!Validate.ValidateInteger(Request.QueryString["Page"], true))
-                throw new SylarelException(MessageManager.GetValue("AdminE0002", null))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"], true))
+                throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.Illegal
                 };

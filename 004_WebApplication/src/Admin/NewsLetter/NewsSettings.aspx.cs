@@ -28,8 +28,8 @@ namespace WebApplication.Admin.NewsLetter
 
         private void InitInterface()
         {
-            this.LabelNewsCountInPage.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0152", null);
-            this.ButtonSetting.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0072", null);
+            this.LabelNewsCountInPage.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0152");
+            this.ButtonSetting.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0072");
         }
         private void InitPage()
         {
@@ -46,7 +46,7 @@ namespace WebApplication.Admin.NewsLetter
 
             if (result.Result)
             {
-                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"),
                     TransitionDefinition_OperationResult);
             }
         }

@@ -4,6 +4,7 @@ namespace PriteRex.Logic.NewsLetter.News
 {
     /// <summary>
     /// Parameters for a news listing. TagID and SelectCount are ints, so both stay 0 if unset.
+    /// PageIndex (from 1) and OnePageMaxItemsCount choose the page when SelectCount is 0.
     /// </summary>
     public class ListNewsBizProcess : BizProcessParm
     {
@@ -21,5 +22,9 @@ namespace PriteRex.Logic.NewsLetter.News
             get { return _SelectCount; }
             set { _SelectCount = value; }
         }
+
+        public int PageIndex { get; set; }
+
+        public int OnePageMaxItemsCount { get; set; }
     }
 }
