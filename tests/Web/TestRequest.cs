@@ -29,8 +29,8 @@ namespace Tests.Web
         public readonly NameValueCollection Headers = new NameValueCollection();
         public readonly HttpContext Context;
 
-        public TestRequest(string path, string form = null, string cookie = null)
-            : base(path.TrimStart('/'), "", new StringWriter())
+        public TestRequest(string path, string form = null, string cookie = null, string query = "")
+            : base(path.TrimStart('/'), query, new StringWriter())
         {
             path_ = path;
             form_ = form == null ? null : Encoding.UTF8.GetBytes(form);

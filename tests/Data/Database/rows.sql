@@ -26,3 +26,7 @@ insert into postthread (id, forumid, parentthreadid, username, usernickname, pos
 
 -- alice (Members) signs in with the password alice123
 update userinfo set password = '7abdccbea8473767e91378e37850d296' where username = 'alice';
+
+-- page 4 carries tag 1's news block and tag 2's documents (the news pages and feed check it)
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (4, 'en-US', 'News', '++NewsLetter(1, 1)++&lt;hr /&gt;++Document(2)++', 4, 0, 1, '', '', 'Enable');
