@@ -6,7 +6,6 @@ using PriteRex.Logic.Page;
 using SYLAREL.Web.Controls;
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using SYLAREL.Caching;
 using PriteRex;
 
 /// <summary>

@@ -95,6 +95,12 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
+create table pageauthsetting (
+  pageid INTEGER,
+  groupid INTEGER
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)

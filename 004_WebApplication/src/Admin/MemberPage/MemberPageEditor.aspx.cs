@@ -8,24 +8,18 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using SYLAREL;
-using SYLAREL.Settings;
 using SYLAREL.Core;
-using SYLAREL.Core.Operator;
-using SYLAREL.Core.StringOperator;
 using SYLAREL.Security;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Data;
 using SYLAREL.DataAccess;
-using SYLAREL.Entities;
 using SYLAREL.IO;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
 
 using PriteRex;
 using PriteRex.Logic;
-using PriteRex.Ado;
 using PriteRex.Pages;
-using PriteRex.Controls;
 
 using WebApplication.WebParts;
 
@@ -71,7 +65,7 @@ namespace WebApplication.Admin.MemberPage
         }
         private void initQueryString()
         {
-            if (Validate.ValidataRequired(this.Request.QueryString["TargetCulture"]) == false)
+            if (SYLAREL.Core.Validate.ValidataRequired(this.Request.QueryString["TargetCulture"]) == false)
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ErrorRequestTampering };
             this.QueryString_TargetCulture = this.Request.QueryString["TargetCulture"];
             if (SupportCulture.IsSupport(this.QueryString_TargetCulture) == false)

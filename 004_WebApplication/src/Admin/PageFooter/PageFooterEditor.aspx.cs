@@ -71,7 +71,7 @@ namespace WebApplication.Admin.PageFooter
         private void initQueryString()
         {
 
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.Format };
 
             QueryString_TargetCulture = Request.QueryString["TargetCulture"];

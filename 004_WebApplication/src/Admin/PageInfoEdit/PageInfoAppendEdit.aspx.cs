@@ -164,7 +164,7 @@ namespace WebApplication.Admin.PageInfoEdit
         private void initQueryString()
         {
             // クエリストリングのチェック
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.DataError };
 
             // 対象言語の初期化

@@ -58,7 +58,7 @@ namespace WebApplication.Admin.SideArea
         }
         private void initQueryString()
         {
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.System };
             QueryString_TargetCulture = Request.QueryString["TargetCulture"];
             if (!SupportCulture.IsSupport(QueryString_TargetCulture))
