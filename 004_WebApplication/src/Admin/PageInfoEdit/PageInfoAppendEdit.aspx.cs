@@ -87,12 +87,12 @@ namespace WebApplication.Admin.PageInfoEdit
                 }
             }
 
-            CustomTextBoxTitle.Text = testResult.DisplayText;
+            CustomTextBoxTitle.Text = StringUtility.StringDecode(testResult.DisplayText);
             CustomTextBoxOrder.Text = testResult.PageOrder;
             // The parent ID must already be in the dropdown, so the page tree has to be filled
             // before InitPage runs.
             CustomDropDownListPageList.SelectedValue = testResult.TopPageId;
-            CustomTextBoxKeyword.Text = testResult.MetaKeyword;
+            CustomTextBoxKeyword.Text = StringUtility.StringDecode(testResult.MetaKeyword);
             // The body is stored encoded and decoded only for the editor. The text saved on submit
             // is passed on as the editor returns it.
             SylarelEditorBox1.Text = StringUtility.StringDecode(testResult.Contents);
