@@ -226,7 +226,7 @@ namespace WebApplication
                     Logger.Info(message);
                     // The message is encoded before it goes into the query string, and the
                     // exception's own culture picks the language of the error page.
-                    Response.Redirect("~/Common/ErrorPage/OperationError.aspx?culture=" + expr.Culture + "&message=" + StringUtility.StringEncode(expr.Message));
+                    Response.Redirect("~/Common/ErrorPage/OperationError.aspx?culture=" + expr.Culture + "&message=" + HttpUtility.UrlEncode(StringUtility.StringEncode(expr.Message)));
                 }
             }
             //OK処理対象である

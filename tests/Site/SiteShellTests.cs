@@ -109,12 +109,12 @@ namespace Tests.Site
         }
 
         [Theory]
-        [InlineData("operation", "/Common/ErrorPage/OperationError.aspx?culture=en-US&message=Bad id")]
+        [InlineData("operation", "/Common/ErrorPage/OperationError.aspx?culture=en-US&message=Bad%3a+id")]
         [InlineData("missing", "/Common/ErrorPage/404.aspx?culture=")]
         [InlineData("other", "/Common/ErrorPage/SystemError.aspx")]
         public void ErrorsAreSentToTheirErrorPages(string error, string location)
         {
-            Exception exception = error == "operation" ? new SylarelException("Bad id") { ErrorType = ErrorType.OperationError, Culture = "en-US" }
+            Exception exception = error == "operation" ? new SylarelException("Bad: id") { ErrorType = ErrorType.OperationError, Culture = "en-US" }
                 : error == "missing" ? (Exception)new HttpException(404, "missing")
                 : new InvalidOperationException("boom");
             TestRequest request = Application("/Contents/Nope.aspx", "ErrorOperation", exception);
