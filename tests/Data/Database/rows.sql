@@ -32,3 +32,6 @@ insert into usershoppinginfo (userid, pcmail) values
   ('alice', 'alice@example.com'),
   ('bob', ''),
   ('dave', 'dave@example.com');
+-- page 4 carries tag 1's news block and tag 2's documents (the news pages and feed check it)
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (4, 'en-US', 'News', '++NewsLetter(1, 1)++&lt;hr /&gt;++Document(2)++', 4, 0, 1, '', '', 'Enable');
