@@ -95,6 +95,13 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Password reset codes (PriteRex.Logic.ReturnPassword): code is DesCryptogram.Encrypt of the
+-- user name, codedate when it was made; ForgotPasswordBizLogic takes it for a day, then deletes it.
+create table returnpassword (
+  code VARCHAR(255),
+  codedate DATETIME
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)
