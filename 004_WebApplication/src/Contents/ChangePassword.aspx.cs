@@ -4,25 +4,18 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using SYLAREL;
-using SYLAREL.Settings;
 using SYLAREL.Core;
-using SYLAREL.Core.Operator;
-using SYLAREL.Core.StringOperator;
 using SYLAREL.Security;
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using SYLAREL.Entities;
 using SYLAREL.IO;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
 
 using PriteRex;
 using PriteRex.Logic;
-using PriteRex.Ado;
 using PriteRex.Pages;
-using PriteRex.Controls;
 
-using WebApplication.WebParts;
 
 namespace WebApplication.Contents
 {
@@ -52,17 +45,17 @@ namespace WebApplication.Contents
         }
         protected void ButtonChangePassword_Click(object sender, EventArgs e)
         {
-            UserInfo.ValidationUserBizProcess verifyUserExis = new UserInfo.ValidationUserBizProcess();
+            PriteRex.Logic.UserInfo.ValidationUserBizProcess verifyUserExis = new PriteRex.Logic.UserInfo.ValidationUserBizProcess();
             verifyUserExis.UserName = ClientInfoContext.Current.UserPrincipal.UserName;
             verifyUserExis.Password = Md5Cryptogram.Md5Hash(this.TextBoxOldPassword.Text);
-            UserInfo.ValidationUserBizLogic logicLayer = new UserInfo.ValidationUserBizLogic();
-            UserInfo.ValidationUserBizResult result = logicLayer.Execute(verifyUserExis) as UserInfo.ValidationUserBizResult;
+            PriteRex.Logic.UserInfo.ValidationUserBizLogic logicLayer = new PriteRex.Logic.UserInfo.ValidationUserBizLogic();
+            PriteRex.Logic.UserInfo.ValidationUserBizResult result = logicLayer.Execute(verifyUserExis) as PriteRex.Logic.UserInfo.ValidationUserBizResult;
             if (result.Result == true)
             {
-                UserInfo.RechangePasswordBizProcess bizProcess = new UserInfo.RechangePasswordBizProcess();
+                PriteRex.Logic.UserInfo.RechangePasswordBizProcess bizProcess = new PriteRex.Logic.UserInfo.RechangePasswordBizProcess();
                 bizProcess.Password = Md5Cryptogram.Md5Hash(this.TextBoxNewPassword.Text);
                 bizProcess.UserName = ClientInfoContext.Current.UserPrincipal.UserName;
-                UserInfo.RechangePasswordBizLogic passLogic = new UserInfo.RechangePasswordBizLogic();
+                PriteRex.Logic.UserInfo.RechangePasswordBizLogic passLogic = new PriteRex.Logic.UserInfo.RechangePasswordBizLogic();
                 BizResult passResult = passLogic.Execute(bizProcess);
                 if (passResult.Result == true)
                 {

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using PriteRex.BusinessLogic.UserShoppingInfo;
 using PriteRex.Logic.UserShoppingInfo;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using SYLAREL.BusinessLogic;
-using SYLAREL.BusinessLogic.Exceptions;
 using SYLAREL.Core;
 using SYLAREL.Security;
 using SYLAREL.Web.Controls;
@@ -13,7 +12,6 @@ using SYLAREL.Web.Validator;
 using PriteRex.Utility;
 using PriteRex.Pages;
 using PriteRex.Logic.UserShoppingInfo;
-using SYLAREL.Web.Adapter;
 using PriteRex.Logic.UserInfo;
 using PriteRex.Logic.ReturnPassword;
 

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SYLAREL.Core;
-using SYLAREL.Core.Xml;
 using SYLAREL.Web.Controls;
 using SYLAREL.BusinessLogic;
 using PriteRex;
@@ -61,7 +60,7 @@ namespace WebApplication.Contents
         /// </summary>
         private void initQueryString()
         {
-            if (!Validate.ValidataRequired(Request.QueryString["Code"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["Code"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 { ErrorType = SYLAREL.Core.ErrorType.ContrabandInformation };
 

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using PriteRex;
-using PriteRex.Logic.SystemManager;
 using PriteRex.Pages;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
