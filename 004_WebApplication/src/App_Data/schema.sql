@@ -95,6 +95,12 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
+create table pageauthsetting (
+  pageid INTEGER,
+  groupid INTEGER
+);
+
 -- Password reset codes (PriteRex.Logic.ReturnPassword): code is DesCryptogram.Encrypt of the
 -- user name, codedate when it was made; ForgotPasswordBizLogic takes it for a day, then deletes it.
 create table returnpassword (
