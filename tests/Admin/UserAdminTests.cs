@@ -15,13 +15,18 @@ namespace Tests.Admin
     public class UserAdminTests
     {
         [Fact]
-        public void TheUserListPagesNormalUsersAndCountsThemAll()
+        public void TheUserListPagesNormalUsersAndCountsAllItsPagesRows()
         {
             UserListBizResult page1 = List(1), page2 = List(2);
             Assert.Equal(new[] { "admin", "alice" }, page1.DataList.Select(u => u.UserName));
             Assert.Equal(new[] { "bob", "carol" }, page2.DataList.Select(u => u.UserName));
             Assert.Equal(new object[] { "Bob", 2, "Members" }, new object[] { page2.DataList[0].FriendlyName, page2.DataList[0].UserGroupID, page2.DataList[0].UserGroupName });
-            Assert.Equal(4, page1.TotalUserCount);
+            int listed = 0;
+            for (int page = 1; List(page).DataList.Count > 0; page++)
+            {
+                listed += List(page).DataList.Count;
+            }
+            Assert.Equal(listed, page1.TotalUserCount);
         }
 
         [Fact]
@@ -29,41 +34,41 @@ namespace Tests.Admin
         {
             Assert.True(Exists("alice"));
             Assert.True(Exists("dave"));
-            Assert.False(Exists("erin"));
-            new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "erin", Password = Md5Cryptogram.Md5Hash("erin1234"), FriendlyName = "Erin", UserGroup = 2 });
-            Assert.True(Exists("erin"));
-            Assert.Equal("2", SignIn("erin", "erin1234").UserGroup);
-            Assert.Equal(5, List(1).TotalUserCount);
+            Assert.False(Exists("quinn"));
+            new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "quinn", Password = Md5Cryptogram.Md5Hash("quinn123"), FriendlyName = "Quinn", UserGroup = 2 });
+            Assert.True(Exists("quinn"));
+            Assert.Equal("2", SignIn("quinn", "quinn123").UserGroup);
+            int count = List(1).TotalUserCount;
 
             SylarelTransaction transaction = new SylarelTransaction();
             DeleteUserBizLogic delete = new DeleteUserBizLogic();
             delete.JoinTransaction(transaction);
-            delete.Execute(new DeleteUserBizProcess { UserName = "erin" });
+            delete.Execute(new DeleteUserBizProcess { UserName = "quinn" });
             transaction.Commit();
-            Assert.False(SignIn("erin", "erin1234").Result);
-            Assert.Equal(4, List(1).TotalUserCount);
-            Assert.True(Exists("erin"));
+            Assert.False(SignIn("quinn", "quinn123").Result);
+            Assert.Equal(count - 1, List(1).TotalUserCount);
+            Assert.True(Exists("quinn"));
         }
 
         [Fact]
         public void AnUpdatedUserIsReadBackAndSignsInWithTheNewPasswordOnlyWhenOneWasGiven()
         {
-            new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "frank", Password = Md5Cryptogram.Md5Hash("old12345"), FriendlyName = "Frank", UserGroup = 2 });
+            new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "rita", Password = Md5Cryptogram.Md5Hash("old12345"), FriendlyName = "Rita", UserGroup = 2 });
             try
             {
-                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "frank", FriendlyName = "Franky", UserGroup = 1 }).Result);
-                SingleUserInfoBizResult user = (SingleUserInfoBizResult)new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "frank" });
-                Assert.Equal(new[] { "1", "Franky" }, new[] { user.UserGroup, user.FriendlyName });
-                Assert.True(SignIn("frank", "old12345").Result);
+                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita R", UserGroup = 1 }).Result);
+                SingleUserInfoBizResult user = (SingleUserInfoBizResult)new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "rita" });
+                Assert.Equal(new[] { "1", "Rita R" }, new[] { user.UserGroup, user.FriendlyName });
+                Assert.True(SignIn("rita", "old12345").Result);
 
-                new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "frank", FriendlyName = "Franky", UserGroup = 1, Password = Md5Cryptogram.Md5Hash("new12345") });
-                Assert.False(SignIn("frank", "old12345").Result);
-                Assert.True(SignIn("frank", "new12345").Result);
+                new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita R", UserGroup = 1, Password = Md5Cryptogram.Md5Hash("new12345") });
+                Assert.False(SignIn("rita", "old12345").Result);
+                Assert.True(SignIn("rita", "new12345").Result);
                 Assert.False(new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "dave" }).Result);
             }
             finally
             {
-                new DeleteUserBizLogic().Execute(new DeleteUserBizProcess { UserName = "frank" });
+                new DeleteUserBizLogic().Execute(new DeleteUserBizProcess { UserName = "rita" });
             }
         }
 

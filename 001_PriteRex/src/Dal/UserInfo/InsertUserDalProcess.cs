@@ -2,8 +2,6 @@ namespace PriteRex.Dal.UserInfo
 {
     using SYLAREL.DataAccess;
 
-    #region
-
     /// <summary>
     /// InsertUserDalFetch用のプロセスパラメータクラス
     /// </summary>
@@ -29,6 +27,4 @@ namespace PriteRex.Dal.UserInfo
         /// </summary>
         public int UserGroup { get; set; }
     }
-
-    #endregion
 }

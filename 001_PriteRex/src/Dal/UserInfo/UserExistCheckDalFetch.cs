@@ -3,12 +3,12 @@ namespace PriteRex.Dal.UserInfo
     using SYLAREL.DataAccess;
 
     /// <summary>
-    /// ユーザ名を使っているユーザ(削除状態も)の数を取得するDalFetch
+    /// ユーザ名を使っているユーザ（状態を問わない）の数を取得するDalFetch
     /// </summary>
     public class UserExistCheckDalFetch : DalScalarFetch
     {
         /// <summary>
-        /// SQLを作成する
+        /// ユーザ数取得用のSQLを作成する
         /// </summary>
         /// <param name="param">Daoプロセスパラメータ値</param>
         public override void SetScalarCommand(FetchProcessParam param)

@@ -2,8 +2,6 @@ namespace PriteRex.Dal.UserInfo
 {
     using SYLAREL.DataAccess;
 
-    #region
-
     /// <summary>
     /// UserExistCheckDalFetch用のプロセスパラメータクラス
     /// </summary>
@@ -14,6 +12,4 @@ namespace PriteRex.Dal.UserInfo
         /// </summary>
         public string UserName { get; set; }
     }
-
-    #endregion
 }

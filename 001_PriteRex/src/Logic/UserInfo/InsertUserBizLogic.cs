@@ -4,7 +4,7 @@ using PriteRex.Dal.UserInfo;
 namespace PriteRex.Logic.UserInfo
 {
     /// <summary>
-    /// 登录新用户（通常状态）
+    /// 登录通常状态的新用户
     /// </summary>
     public class InsertUserBizLogic : BizLogic
     {
@@ -13,7 +13,6 @@ namespace PriteRex.Logic.UserInfo
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
             InsertUserBizProcess process = (InsertUserBizProcess)param;
-            //构造 Dal 参数 , Dal 处理
             InsertUserDalProcess dp = new InsertUserDalProcess();
             dp.UserName = process.UserName;
             dp.Password = process.Password;
@@ -25,11 +24,9 @@ namespace PriteRex.Logic.UserInfo
             {
                 df.JoinTransaction(SylarelTransaction);
             }
-            df.UDIExecuteLogic(dp);
 
-            //构造返回结果
             BizResult result = new BizResult();
-            result.Result = true;
+            result.Result = df.UDIExecuteLogic(dp) > 0;
             return result;
         }
         #endregion

@@ -2,9 +2,6 @@ using SYLAREL.BusinessLogic;
 
 namespace PriteRex.Logic.UserInfo
 {
-    /// <summary>
-    /// 登录新用户的参数
-    /// </summary>
     public class InsertUserBizProcess : BizProcessParm
     {
         #region Public 属性
@@ -25,7 +22,7 @@ namespace PriteRex.Logic.UserInfo
         public string FriendlyName { get; set; }
 
         /// <summary>
-        /// 用户所属组的 ID
+        /// 用户所属组
         /// </summary>
         public int UserGroup { get; set; }
 

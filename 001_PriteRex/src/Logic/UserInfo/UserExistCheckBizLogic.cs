@@ -1,11 +1,11 @@
-using SYLAREL.BusinessLogic;
 using System;
+using SYLAREL.BusinessLogic;
 using PriteRex.Dal.UserInfo;
 
 namespace PriteRex.Logic.UserInfo
 {
     /// <summary>
-    /// 检查用户名是否已被使用（包括删除状态的用户）；已被使用时 Result 为 true
+    /// 检查用户名是否已被使用（Result 为 true 时已存在）
     /// </summary>
     public class UserExistCheckBizLogic : BizLogic
     {
@@ -13,7 +13,6 @@ namespace PriteRex.Logic.UserInfo
 
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
-            //构造 Dal 参数 , Dal 处理
             UserExistCheckDalProcess dp = new UserExistCheckDalProcess();
             dp.UserName = ((UserExistCheckBizProcess)param).UserID;
 
@@ -23,7 +22,6 @@ namespace PriteRex.Logic.UserInfo
                 df.JoinTransaction(SylarelTransaction);
             }
 
-            //构造返回结果
             BizResult result = new BizResult();
             result.Result = Convert.ToInt32(df.ScalarExecuteLogic(dp)) > 0;
             return result;
