@@ -93,7 +93,7 @@ namespace WebApplication.Admin
 
         private void initQueryString()
         {
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NoRetry };
             QueryString_TargetCulture = Request.QueryString["TargetCulture"];
             if (!PriteRex.SupportCulture.IsSupport(QueryString_TargetCulture))
@@ -101,7 +101,7 @@ namespace WebApplication.Admin
 
             QueryString_Cid = Request.QueryString["Cid"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Page"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NoRetry };
             QueryString_PageIndex = Convert.ToInt32(Request.QueryString["Page"]);
             QueryString_PageIndex = QueryString_PageIndex == 0 ? 1 : QueryString_PageIndex;

@@ -95,6 +95,35 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Product categories (PriteRex.Logic.ProductKinds), each in one culture; kindorder sorts them;
+-- linkimage is the path of the category's image, '' for none.
+create table productkinds (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  culture VARCHAR(10),
+  kindname VARCHAR(255),
+  details TEXT,
+  kindorder INTEGER,
+  metakeyword VARCHAR(255),
+  linkimage VARCHAR(255)
+);
+
+-- Products (PriteRex.Logic.Products); kindsid is productkinds.id; productid is the product's
+-- number the administrator gives; productorder sorts them in their category; details is HTML.
+create table products (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  kindsid INTEGER,
+  productid VARCHAR(50),
+  productname VARCHAR(255),
+  productorder INTEGER,
+  price NUMERIC,
+  stockcount INTEGER,
+  outline TEXT,
+  details TEXT,
+  metakeyword VARCHAR(255),
+  imagepath VARCHAR(255),
+  registdatetime DATETIME
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)

@@ -8,26 +8,19 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using SYLAREL;
-using SYLAREL.Settings;
 using SYLAREL.Core;
-using SYLAREL.Core.Operator;
-using SYLAREL.Core.StringOperator;
 using SYLAREL.Security;
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using SYLAREL.Entities;
 using SYLAREL.IO;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
 
 using PriteRex;
 using PriteRex.Logic;
-using PriteRex.Ado;
 using PriteRex.Pages;
-using PriteRex.Controls;
 using PriteRex.Plugin;
 
-using WebApplication.WebParts;
 
 namespace WebApplication.Contents
 {
@@ -50,10 +43,10 @@ namespace WebApplication.Contents
             this.initQueryString();
             string culture = SupportCulture.GetCultureFromUrl();
             //获取编辑的产品信息
-            Products.GetProductDetailsBizProcess bizProcess = new Products.GetProductDetailsBizProcess();
+            PriteRex.Logic.Products.GetProductDetailsBizProcess bizProcess = new PriteRex.Logic.Products.GetProductDetailsBizProcess();
             bizProcess.ID = QueryString_ProductID;
-            Products.GetProductDetailsBizLogic logicLayer = new Products.GetProductDetailsBizLogic();
-            Products.GetProductDetailsBizResult result = logicLayer.Execute(bizProcess) as Products.GetProductDetailsBizResult;
+            PriteRex.Logic.Products.GetProductDetailsBizLogic logicLayer = new PriteRex.Logic.Products.GetProductDetailsBizLogic();
+            PriteRex.Logic.Products.GetProductDetailsBizResult result = logicLayer.Execute(bizProcess) as PriteRex.Logic.Products.GetProductDetailsBizResult;
 
             //设置页面的关键字信息
             if (string.IsNullOrEmpty(result.MetaKeyword) == false)
@@ -70,7 +63,7 @@ namespace WebApplication.Contents
         }
         private void initQueryString()
         {
-            if (Validate.ValidateInteger(this.Request.QueryString["ProductID"]) == false)
+            if (SYLAREL.Core.Validate.ValidateInteger(this.Request.QueryString["ProductID"]) == false)
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ErrorRequestTampering };
             QueryString_ProductID = this.Request.QueryString["ProductID"];
         }

@@ -82,13 +82,13 @@ namespace WebApplication.Contents {
         private void initQueryString()
         {
             #region クエリストリング：大分類
-            if (!Validate.ValidateInteger(Request.QueryString["ProductKID"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["ProductKID"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             QueryString_ProductKindID = Request.QueryString["ProductKID"];
             #endregion
             #region クエリストリング：ページ番号ボタン
             if (!string.IsNullOrEmpty(Request.QueryString["Page"])){
-                if (!Validate.ValidateInteger(Request.QueryString["Page"]))
+                if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"]))
                     throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
                 QueryString_CurrentPageIndex = Convert.ToInt32(Request.QueryString["Page"]);
             }else{

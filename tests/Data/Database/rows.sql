@@ -26,3 +26,15 @@ insert into postthread (id, forumid, parentthreadid, username, usernickname, pos
 
 -- alice (Members) signs in with the password alice123
 update userinfo set password = '7abdccbea8473767e91378e37850d296' where username = 'alice';
+
+-- product categories: Tea and Coffee in en-US (listed Coffee first by their order), Cha in ja-JP;
+-- Tea's three products list Matcha, Gyokuro, Sencha by their order; Matcha is sold out
+insert into productkinds (id, culture, kindname, details, kindorder, metakeyword, linkimage) values
+  (1, 'en-US', 'Tea', 'Teas of the world', 2, 'tea', '/img/tea.png'),
+  (2, 'en-US', 'Coffee', '', 1, '', ''),
+  (3, 'ja-JP', 'Cha', '', 1, '', '');
+insert into products (id, kindsid, productid, productname, productorder, price, stockcount, outline, details, metakeyword, imagepath, registdatetime) values
+  (1, 1, 'T-1', 'Sencha', 3, 1200, 5, 'Green', '&lt;p&gt;Steamed&lt;/p&gt;', 'sencha', '/img/sencha.png', '2026-06-01 10:00:00'),
+  (2, 1, 'T-2', 'Matcha', 1, 2500.5, 0, '', '', '', '', '2026-06-01 10:00:00'),
+  (3, 1, 'T-3', 'Gyokuro', 2, 3000, 2, '', '', '', '', '2026-06-01 10:00:00'),
+  (4, 2, 'C-1', 'Mocha', 1, 500, 10, '', '', '', '', '2026-06-01 10:00:00');

@@ -231,7 +231,7 @@ namespace WebApplication.Admin.ProductInfo
         private void initQueryString()
         {
             //遷移先を識別するためのキー情報
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.OperationError };
             QueryString_TargetCulture = Request.QueryString["TargetCulture"];
 

@@ -183,7 +183,7 @@ namespace WebApplication.Admin.ProductInfo
         private void initQueryString()
         {
             // Requestオブジェクトから、文化情報を取得して、クエリーストリングに格納します。
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 { ErrorType = SYLAREL.Core.ErrorType.ContrabandInformation };
 

@@ -2,7 +2,6 @@ using System;
 using SYLAREL.Core;
 using SYLAREL.Web.Controls;
 using PriteRex.Menu;
-using WebApplication.Definition;
 using PriteRex.Pages;
 using PriteRex;
 

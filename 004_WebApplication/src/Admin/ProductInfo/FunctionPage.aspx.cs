@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using SYLAREL.Core;
 using PriteRex;
 using PriteRex.Pages;
-using PriteRex.Logic.ProductInfoManager;
 using SYLAREL.Web.Controls;
 
 namespace WebApplication.Admin.ProductInfo
@@ -55,7 +54,7 @@ namespace WebApplication.Admin.ProductInfo
         /// </summary>
         private void initQueryString()
         {
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.Logic };
             this.QueryString_TargetCulture = Request.QueryString["TargetCulture"];
             if (!(SupportCulture.IsSupport(this.QueryString_TargetCulture)))

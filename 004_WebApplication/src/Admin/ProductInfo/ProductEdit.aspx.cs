@@ -186,6 +186,7 @@ namespace WebApplication.Admin.ProductInfo
             p.OutLine = this.CustomTextBoxProductOutline.Text;
             p.ProductOrder = this.CustomTextBoxOrder.Text;
             p.Details = this.SylarelEditorBox1.Text;
+            p.MetaKeyword = this.CustomTextBoxKeyword.Text;
             
 
             if (!string.IsNullOrEmpty(this.CustomTextBoxPrice.Text)) p.Price = decimal.Parse(this.CustomTextBoxPrice.Text);

@@ -4,7 +4,6 @@ using SYLAREL.Log;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web.Validator;
 using SYLAREL.BusinessLogic;
-using WebApplication.Definition;
 using PriteRex;
 using PriteRex.Logic.Products;
 using System.Web.UI;
@@ -116,7 +115,7 @@ namespace WebApplication.Admin.ProductInfo
         private void initQueryString()
         {
 
-            if (!Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["TargetCulture"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.Format };
 
             QueryString_TargetCulture = Request.QueryString["TargetCulture"];

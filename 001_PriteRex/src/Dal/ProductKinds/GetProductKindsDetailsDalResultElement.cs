@@ -1,0 +1,25 @@
+using SYLAREL.DataAccess;
+
+namespace PriteRex.Dal.ProductKinds
+{
+    /// <summary>
+    /// 一つの商品種別
+    /// </summary>
+    public class GetProductKindsDetailsDalResultElement : DalSelectResultElement
+    {
+        /// <summary>商品種別名</summary>
+        public string Name { get; set; }
+
+        /// <summary>詳細</summary>
+        public string Details { get; set; }
+
+        /// <summary>表示順</summary>
+        public string KindOrder { get; set; }
+
+        /// <summary>キーワード</summary>
+        public string MetaKeyword { get; set; }
+
+        /// <summary>リンク画像</summary>
+        public string LinkImage { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WebApplication.Admin.ProductInfo
+{
+    public partial class Default
+    {
+        protected global::SYLAREL.Web.Controls.Label DisplayLabel2;
+        protected global::SYLAREL.Web.Controls.MenuTable MenuTable1;
+    }
+}
