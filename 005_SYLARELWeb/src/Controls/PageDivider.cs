@@ -156,7 +156,7 @@ namespace SYLAREL.Web.Controls
                 if (pageCount_ == 0)
                     calPageCount();
 
-                if (pageCount_ <= 1)
+                if (pageCount_ == 1)
                 {
                     output.Write("");
                     return;
