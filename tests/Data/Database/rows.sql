@@ -38,3 +38,6 @@ insert into products (id, kindsid, productid, productname, productorder, price, 
   (2, 1, 'T-2', 'Matcha', 1, 2500.5, 0, '', '', '', '', '2026-06-01 10:00:00'),
   (3, 1, 'T-3', 'Gyokuro', 2, 3000, 2, '', '', '', '', '2026-06-01 10:00:00'),
   (4, 2, 'C-1', 'Mocha', 1, 500, 10, '', '', '', '', '2026-06-01 10:00:00');
+-- page 4 carries tag 1's news block and tag 2's documents (the news pages and feed check it)
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (4, 'en-US', 'News', '++NewsLetter(1, 1)++&lt;hr /&gt;++Document(2)++', 4, 0, 1, '', '', 'Enable');
