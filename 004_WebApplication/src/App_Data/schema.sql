@@ -95,6 +95,41 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Questionnaires (PriteRex.Logic.QuestionnaireManager): a questionnaire's questions, each of type
+-- 0 single choice, 1 multiple choice or 2 free text (textinputrows rows), the choices of a choice
+-- question, and the answers: one row a chosen choice or a free text (questionitemid 0), the rows of
+-- one submission sharing responsesession and responsedatetime.
+create table questionnaire (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  title VARCHAR(255)
+);
+
+create table question (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionnaireid INTEGER,
+  contents TEXT,
+  questiontype VARCHAR(1),
+  questionorder INTEGER,
+  textinputrows INTEGER
+);
+
+create table questionitem (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionid INTEGER,
+  itemcontents VARCHAR(255),
+  itemorder INTEGER
+);
+
+create table response (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionnaireid INTEGER,
+  questionid INTEGER,
+  questionitemid INTEGER,
+  content TEXT,
+  responsedatetime VARCHAR(30),
+  responsesession VARCHAR(32)
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)

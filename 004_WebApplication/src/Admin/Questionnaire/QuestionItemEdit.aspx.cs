@@ -64,11 +64,11 @@ namespace WebApplication.Admin.Questionnaire
             int order = 1;
             foreach (ListQuestionItemBizResultElement element in bizResult.DataList)
             {
-                Label label1 = new Label();
+                SYLAREL.Web.Controls.Label label1 = new SYLAREL.Web.Controls.Label();
                 label1.Text = element.ID;
                 MenuTableList.AddControl(label1);
 
-                Label label = new Label();
+                SYLAREL.Web.Controls.Label label = new SYLAREL.Web.Controls.Label();
                 label.Text = element.ItemContents;
                 MenuTableList.AddControl(label);
 

@@ -60,11 +60,12 @@ namespace WebApplication.Admin.Questionnaire
             
             DisplayLabelSessionList.Text += MessageManager.GetValue("AdminD0129", bizResult.DataList.Count.ToString());
 
+            // The grid binds again to this list when its page changes.
+            SylarelGridView1.DataSource = bizResult.DataList;
             if (!IsPostBack)
             {
                 SylarelGridView1.PageSize = 15;
 
-                SylarelGridView1.DataSource = bizResult.DataList;
                 SylarelGridView1.DataBind();
             }
         }

@@ -38,8 +38,8 @@ namespace WebApplication.Admin.Questionnaire
 
         private void initInterface()
         {
-            this.LabelVerifyImage.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0191", null);
-            this.ButtonUpdate.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0072", null);
+            this.LabelVerifyImage.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0191");
+            this.ButtonUpdate.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0072");
         }
         protected void ButtonUpdate_Click(object sender, EventArgs e)
         {
@@ -52,7 +52,7 @@ namespace WebApplication.Admin.Questionnaire
 
             if (result.Result)
             {
-                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"),
                     TransitionDefinition_OperationResult);
             }
         }

@@ -2,7 +2,6 @@ using System;
 using SYLAREL.BusinessLogic;
 using PriteRex;
 using PriteRex.Pages;
-using PriteRex.Logic.CommunityManager;
 using PriteRex.Logic.QuestionnaireManager;
 using PriteRex.Logic.QuestionnaireManager.Question;
 using PriteRex.Logic.QuestionnaireManager.Response;

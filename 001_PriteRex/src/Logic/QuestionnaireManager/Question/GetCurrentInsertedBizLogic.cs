@@ -1,0 +1,32 @@
+namespace PriteRex.Logic.QuestionnaireManager.Question
+{
+    using PriteRex.Dal.QuestionnaireManager.Question;
+
+    using SYLAREL.BusinessLogic;
+
+    /// <summary>
+    /// 最後に登録した質問のIDを取得する（ResultData、パラメータなし）
+    /// </summary>
+    public class GetCurrentInsertedBizLogic : BizLogic
+    {
+        /// <summary>
+        /// ビジネスロジック
+        /// </summary>
+        /// <param name="param">ビジネスプロセスパラメータ値</param>
+        /// <returns>結果</returns>
+        protected override BizResult BusinessLogicExecute(BizProcessParm param)
+        {
+            var dalFetch = new GetCurrentInsertedDalFetch();
+
+            // joint transaction
+            if (SylarelTransaction != null)
+            {
+                dalFetch.JoinTransaction(SylarelTransaction);
+            }
+
+            object value = dalFetch.ScalarExecuteLogic(null);
+
+            return new BizResult { Result = true, ResultData = value };
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace PriteRex.Logic.QuestionnaireManager.Response
+{
+    using SYLAREL.BusinessLogic;
+
+    /// <summary>
+    /// InsertResponseBizLogic用のプロセスパラメータ
+    /// </summary>
+    public class InsertResponseBizProcess : BizProcessParm
+    {
+        /// <summary>
+        /// アンケートID
+        /// </summary>
+        public string QuestionnaireID { get; set; }
+
+        /// <summary>
+        /// 質問ID
+        /// </summary>
+        public string QuestionID { get; set; }
+
+        /// <summary>
+        /// 選択肢ID（記述は0）
+        /// </summary>
+        public string QuestionItemID { get; set; }
+
+        /// <summary>
+        /// 記述の回答
+        /// </summary>
+        public string Content { get; set; }
+
+        /// <summary>
+        /// 回答日時
+        /// </summary>
+        public string ResponseDatatime { get; set; }
+
+        /// <summary>
+        /// 回答のセッション
+        /// </summary>
+        public string ResponseSession { get; set; }
+    }
+}

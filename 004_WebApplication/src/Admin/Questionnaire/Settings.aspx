@@ -1,0 +1,9 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Admin/AdminHead.Master" Inherits="WebApplication.Admin.Questionnaire.Settings" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <p>
+        <sylarel:Label ID="LabelVerifyImage" runat="server" />
+        <sylarel:RadioButton ID="RadioButtonYes" runat="server" GroupName="VerifyImage" Text="Yes" />
+        <sylarel:RadioButton ID="RadioButtonNo" runat="server" GroupName="VerifyImage" Text="No" />
+    </p>
+    <sylarel:ValidatorButton ID="ButtonUpdate" runat="server" OnClick="ButtonUpdate_Click" />
+</asp:Content>
