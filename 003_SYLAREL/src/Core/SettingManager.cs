@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using SYLAREL.Log;
 using System.Reflection;
+using System.Xml;
 
 namespace SYLAREL.Core
 {
@@ -14,6 +15,11 @@ namespace SYLAREL.Core
         static List<string> settingNeedList_ = new List<string>();
 
         Configuration config_ = null;
+
+        /// <summary>
+        /// 変更した設定のキー
+        /// </summary>
+        List<string> changedKeys_ = new List<string>();
 
         public SettingManager()
         {
@@ -47,7 +53,34 @@ namespace SYLAREL.Core
         /// </summary>
         public void Save()
         {
-            config_.Save(ConfigurationSaveMode.Minimal);
+            if (string.IsNullOrEmpty(config_.AppSettings.File))
+            {
+                config_.Save(ConfigurationSaveMode.Minimal);
+                return;
+            }
+            // Mono cannot write an appSettings section that names a file (it throws and leaves the
+            // file cut), so the changed keys are written into the file's own appSettings.
+            XmlDocument document = new XmlDocument();
+            document.PreserveWhitespace = true;
+            document.Load(config_.FilePath);
+            XmlNode section = document.SelectSingleNode("/configuration/appSettings");
+            foreach (string key in changedKeys_)
+            {
+                XmlElement add = null;
+                foreach (XmlElement element in section.SelectNodes("add"))
+                    if (element.GetAttribute("key") == key) add = element;
+                if (add == null)
+                {
+                    add = document.CreateElement("add");
+                    add.SetAttribute("key", key);
+                    section.AppendChild(add);
+                }
+                add.SetAttribute("value", config_.AppSettings.Settings[key].Value);
+            }
+            using (XmlTextWriter writer = new XmlTextWriter(config_.FilePath, new System.Text.UTF8Encoding(false)))
+            {
+                document.Save(writer);
+            }
 
         }
 
@@ -148,6 +181,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, value);
             ConfigurationManager.AppSettings[key] = value;
+            changedKeys_.Add(key);
         }
 
         /// <summary>
@@ -162,6 +196,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+            changedKeys_.Add(key);
         }
         #endregion
 
