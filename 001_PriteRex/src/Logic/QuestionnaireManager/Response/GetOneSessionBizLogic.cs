@@ -3,6 +3,7 @@ namespace PriteRex.Logic.QuestionnaireManager.Response
     using PriteRex.Dal.QuestionnaireManager.Response;
 
     using SYLAREL.BusinessLogic;
+    using SYLAREL.Core;
 
     /// <summary>
     /// 一回の回答の各行を取得する
@@ -34,7 +35,8 @@ namespace PriteRex.Logic.QuestionnaireManager.Response
                 GetOneSessionBizResultElement element = new GetOneSessionBizResultElement();
                 element.QuestionID = row.QuestionID;
                 element.QuestionItemContent = row.QuestionItemContent;
-                element.ResponseContent = row.ResponseContent;
+                // The text is stored HTML-encoded; the page encodes the plain text it shows.
+                element.ResponseContent = StringUtility.StringDecode(row.ResponseContent);
                 result.DataList.Add(element);
             }
             result.Result = true;
