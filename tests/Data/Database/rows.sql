@@ -26,3 +26,21 @@ insert into postthread (id, forumid, parentthreadid, username, usernickname, pos
 
 -- alice (Members) signs in with the password alice123
 update userinfo set password = '7abdccbea8473767e91378e37850d296' where username = 'alice';
+
+-- Questionnaire 1: a single choice, a multiple choice and a free text question, answered twice.
+insert into questionnaire (id, title) values (1, 'Visitors');
+insert into question (id, questionnaireid, contents, questiontype, questionorder, textinputrows) values
+  (1, 1, 'Found us by', '0', 1, 1), (2, 1, 'Pages read', '1', 2, 1), (3, 1, 'Comments', '2', 3, 3);
+insert into questionitem (id, questionid, itemcontents, itemorder) values
+  (1, 1, 'Search', 1), (2, 1, 'Friend', 2), (3, 2, 'News', 1), (4, 2, 'Shop', 2), (5, 2, 'Forum', 3);
+insert into response (questionnaireid, questionid, questionitemid, content, responsedatetime, responsesession) values
+  (1, 1, 1, ' ', '1/5/2026 10:00:00 AM', 's1'), (1, 2, 3, ' ', '1/5/2026 10:00:00 AM', 's1'),
+  (1, 2, 5, ' ', '1/5/2026 10:00:00 AM', 's1'), (1, 3, 0, 'Fine &amp; dandy', '1/5/2026 10:00:00 AM', 's1'),
+  (1, 1, 2, ' ', '1/6/2026 9:00:00 AM', 's2'), (1, 2, 3, ' ', '1/6/2026 9:00:00 AM', 's2'),
+  (1, 3, 0, 'OK', '1/6/2026 9:00:00 AM', 's2');
+-- Questionnaire 4, shown as a form by the plugins and answered by their tests.
+insert into questionnaire (id, title) values (4, 'Form');
+insert into question (id, questionnaireid, contents, questiontype, questionorder, textinputrows) values
+  (4, 4, 'Colour', '0', 1, 1), (5, 4, 'Days', '1', 2, 1), (6, 4, 'Why', '2', 3, 3);
+insert into questionitem (id, questionid, itemcontents, itemorder) values
+  (6, 4, 'Red', 1), (7, 4, 'Blue', 2), (8, 5, 'Mon', 1), (9, 5, 'Tue', 2);
