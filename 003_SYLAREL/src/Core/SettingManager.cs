@@ -15,11 +15,10 @@ namespace SYLAREL.Core
         static List<string> settingNeedList_ = new List<string>();
 
         Configuration config_ = null;
-
         /// <summary>
-        /// 変更した設定のキー
+        /// 変更した設定（Save が書く）
         /// </summary>
-        List<string> changedKeys_ = new List<string>();
+        Dictionary<string, string> changed_ = new Dictionary<string, string>();
 
         public SettingManager()
         {
@@ -58,30 +57,24 @@ namespace SYLAREL.Core
                 config_.Save(ConfigurationSaveMode.Minimal);
                 return;
             }
-            // Mono cannot write an appSettings section that names a file (it throws and leaves the
-            // file cut), so the changed keys are written into the file's own appSettings.
-            XmlDocument document = new XmlDocument();
-            document.PreserveWhitespace = true;
-            document.Load(config_.FilePath);
-            XmlNode section = document.SelectSingleNode("/configuration/appSettings");
-            foreach (string key in changedKeys_)
+            // Mono can't write an appSettings section that names a file (it empties the config file
+            // and throws): the changed keys are written into the section of the config file itself.
+            XmlDocument doc = new XmlDocument();
+            doc.PreserveWhitespace = true;
+            doc.Load(config_.FilePath);
+            XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
+            foreach (KeyValuePair<string, string> setting in changed_)
             {
-                XmlElement add = null;
-                foreach (XmlElement element in section.SelectNodes("add"))
-                    if (element.GetAttribute("key") == key) add = element;
+                XmlElement add = (XmlElement)section.SelectSingleNode("add[@key='" + setting.Key + "']");
                 if (add == null)
                 {
-                    add = document.CreateElement("add");
-                    add.SetAttribute("key", key);
+                    add = doc.CreateElement("add");
+                    add.SetAttribute("key", setting.Key);
                     section.AppendChild(add);
                 }
-                add.SetAttribute("value", config_.AppSettings.Settings[key].Value);
+                add.SetAttribute("value", setting.Value);
             }
-            using (XmlTextWriter writer = new XmlTextWriter(config_.FilePath, new System.Text.UTF8Encoding(false)))
-            {
-                document.Save(writer);
-            }
-
+            doc.Save(config_.FilePath);
         }
 
         #region 设置配置项方法
@@ -181,7 +174,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, value);
             ConfigurationManager.AppSettings[key] = value;
-            changedKeys_.Add(key);
+            changed_[key] = value;
         }
 
         /// <summary>
@@ -196,7 +189,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
-            changedKeys_.Add(key);
+            changed_[key] = config_.AppSettings.Settings[key].Value;
         }
         #endregion
 

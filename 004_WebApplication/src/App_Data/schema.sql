@@ -95,6 +95,19 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
+create table pageauthsetting (
+  pageid INTEGER,
+  groupid INTEGER
+);
+
+-- Password reset codes (PriteRex.Logic.ReturnPassword): code is DesCryptogram.Encrypt of the
+-- user name, codedate when it was made; ForgotPasswordBizLogic takes it for a day, then deletes it.
+create table returnpassword (
+  code VARCHAR(255),
+  codedate DATETIME
+);
+
 -- Questionnaires (PriteRex.Logic.QuestionnaireManager): a questionnaire's questions, each of type
 -- 0 single choice, 1 multiple choice or 2 free text (textinputrows rows), the choices of a choice
 -- question, and the answers: one row a chosen choice or a free text (questionitemid 0), the rows of
