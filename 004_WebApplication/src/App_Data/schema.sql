@@ -108,7 +108,8 @@ create table productkinds (
 );
 
 -- Products (PriteRex.Logic.Products); kindsid is productkinds.id; productid is the product's
--- number the administrator gives; productorder sorts them in their category; details is HTML.
+-- number the administrator gives; productorder sorts them in their category; details is HTML;
+-- clickcount counts the product's views (UpdateClickCountBizLogic).
 create table products (
   id INTEGER PRIMARY KEY AUTOINCREMENT,
   kindsid INTEGER,
@@ -121,7 +122,8 @@ create table products (
   details TEXT,
   metakeyword VARCHAR(255),
   imagepath VARCHAR(255),
-  registdatetime DATETIME
+  registdatetime DATETIME,
+  clickcount INTEGER DEFAULT 0
 );
 
 -- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
@@ -170,6 +172,12 @@ create table response (
   content TEXT,
   responsedatetime VARCHAR(30),
   responsesession VARCHAR(32)
+);
+
+-- Messages (PriteRex.Logic.Message); DeleteMessageBizLogic removes one by id.
+create table message (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  messagecontent TEXT
 );
 
 -- Seed: the administrators' group and its administrator (password in README).

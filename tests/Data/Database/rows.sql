@@ -59,3 +59,6 @@ insert into question (id, questionnaireid, contents, questiontype, questionorder
   (4, 4, 'Colour', '0', 1, 1), (5, 4, 'Days', '1', 2, 1), (6, 4, 'Why', '2', 3, 3);
 insert into questionitem (id, questionid, itemcontents, itemorder) values
   (6, 4, 'Red', 1), (7, 4, 'Blue', 2), (8, 5, 'Mon', 1), (9, 5, 'Tue', 2);
+
+-- Two messages; DeleteMessageBizLogic removes one by id.
+insert into message (id, messagecontent) values (1, 'First'), (2, 'Second');
