@@ -32,6 +32,38 @@ insert into usershoppinginfo (userid, pcmail) values
   ('alice', 'alice@example.com'),
   ('bob', ''),
   ('dave', 'dave@example.com');
+-- product categories: Tea and Coffee in en-US (listed Coffee first by their order), Cha in ja-JP;
+-- Tea's three products list Matcha, Gyokuro, Sencha by their order; Matcha is sold out
+insert into productkinds (id, culture, kindname, details, kindorder, metakeyword, linkimage) values
+  (1, 'en-US', 'Tea', 'Teas of the world', 2, 'tea', '/img/tea.png'),
+  (2, 'en-US', 'Coffee', '', 1, '', ''),
+  (3, 'ja-JP', 'Cha', '', 1, '', '');
+insert into products (id, kindsid, productid, productname, productorder, price, stockcount, outline, details, metakeyword, imagepath, registdatetime) values
+  (1, 1, 'T-1', 'Sencha', 3, 1200, 5, 'Green', '&lt;p&gt;Steamed&lt;/p&gt;', 'sencha', '/img/sencha.png', '2026-06-01 10:00:00'),
+  (2, 1, 'T-2', 'Matcha', 1, 2500.5, 0, '', '', '', '', '2026-06-01 10:00:00'),
+  (3, 1, 'T-3', 'Gyokuro', 2, 3000, 2, '', '', '', '', '2026-06-01 10:00:00'),
+  (4, 2, 'C-1', 'Mocha', 1, 500, 10, '', '', '', '', '2026-06-01 10:00:00');
 -- page 4 carries tag 1's news block and tag 2's documents (the news pages and feed check it)
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (4, 'en-US', 'News', '++NewsLetter(1, 1)++&lt;hr /&gt;++Document(2)++', 4, 0, 1, '', '', 'Enable');
+
+-- Questionnaire 1: a single choice, a multiple choice and a free text question, answered twice.
+insert into questionnaire (id, title) values (1, 'Visitors');
+insert into question (id, questionnaireid, contents, questiontype, questionorder, textinputrows) values
+  (1, 1, 'Found us by', '0', 1, 1), (2, 1, 'Pages read', '1', 2, 1), (3, 1, 'Comments', '2', 3, 3);
+insert into questionitem (id, questionid, itemcontents, itemorder) values
+  (1, 1, 'Search', 1), (2, 1, 'Friend', 2), (3, 2, 'News', 1), (4, 2, 'Shop', 2), (5, 2, 'Forum', 3);
+insert into response (questionnaireid, questionid, questionitemid, content, responsedatetime, responsesession) values
+  (1, 1, 1, ' ', '1/5/2026 10:00:00 AM', 's1'), (1, 2, 3, ' ', '1/5/2026 10:00:00 AM', 's1'),
+  (1, 2, 5, ' ', '1/5/2026 10:00:00 AM', 's1'), (1, 3, 0, 'Fine &amp; dandy', '1/5/2026 10:00:00 AM', 's1'),
+  (1, 1, 2, ' ', '1/6/2026 9:00:00 AM', 's2'), (1, 2, 3, ' ', '1/6/2026 9:00:00 AM', 's2'),
+  (1, 3, 0, 'OK', '1/6/2026 9:00:00 AM', 's2');
+-- Questionnaire 4, shown as a form by the plugins and answered by their tests.
+insert into questionnaire (id, title) values (4, 'Form');
+insert into question (id, questionnaireid, contents, questiontype, questionorder, textinputrows) values
+  (4, 4, 'Colour', '0', 1, 1), (5, 4, 'Days', '1', 2, 1), (6, 4, 'Why', '2', 3, 3);
+insert into questionitem (id, questionid, itemcontents, itemorder) values
+  (6, 4, 'Red', 1), (7, 4, 'Blue', 2), (8, 5, 'Mon', 1), (9, 5, 'Tue', 2);
+
+-- Two messages; DeleteMessageBizLogic removes one by id.
+insert into message (id, messagecontent) values (1, 'First'), (2, 'Second');
