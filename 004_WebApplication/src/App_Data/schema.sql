@@ -180,8 +180,10 @@ create table message (
   messagecontent TEXT
 );
 
--- Seed: the administrators' group and its administrator (password in README).
+-- Seed: the administrators' group and its administrator (password in README), and the members'
+-- group self-registered users join (NewRegistUserGroup).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
+insert into groupinfo (id, groupname) values (2, 'Members');
 insert into userinfo (username, password, friendlyname, usergroup, status)
   values ('admin', 'c93ccd78b2076528346216b3b2f701e6', 'Administrator', 1, 'Normal');
 

@@ -1,5 +1,4 @@
 -- Rows for the Dal tests, added to a fresh database made from the site's schema.
-insert into groupinfo (id, groupname) values (2, 'Members');
 -- listed in this order (after admin); carol's group does not exist; dave is deleted
 insert into userinfo (username, password, friendlyname, usergroup, status) values
   ('alice', '', 'Alice', 2, 'Normal'),
