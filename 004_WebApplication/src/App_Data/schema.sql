@@ -180,6 +180,29 @@ create table message (
   messagecontent TEXT
 );
 
+-- Intranet schedule (PriteRex.Logic.Schedule): type 0 once, 1 repeating (repeatstring is a
+-- CycleDatetime), 2 over several days; groupid 0 is a personal entry, else the group's;
+-- status is a DataStatus name (Normal, Modified, Delete when cancelled). Participants per entry.
+create table schedule (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  title VARCHAR(100),
+  description TEXT,
+  starttime DATETIME,
+  endtime DATETIME,
+  type INTEGER,
+  repeatstring VARCHAR(30),
+  authorid VARCHAR(50),
+  groupid INTEGER,
+  registedtime DATETIME,
+  lastupdatetime DATETIME,
+  status VARCHAR(20)
+);
+
+create table schedulejoinmember (
+  scheduleid INTEGER,
+  username VARCHAR(50)
+);
+
 -- Seed: the administrators' group and its administrator (password in README), and the members'
 -- group self-registered users join (NewRegistUserGroup).
 insert into groupinfo (id, groupname) values (1, 'Administrators');

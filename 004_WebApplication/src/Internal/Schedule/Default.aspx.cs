@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
-using SYLAREL.AppCommon;
 using PriteRex;
 using PriteRex.Pages;
-using PriteRex.TableUtility;
 using SYLAREL.BusinessLogic;
 using PriteRex.Logic.Schedule;
 using SYLAREL.Core;
@@ -63,32 +61,32 @@ namespace WebApplication.Internal.Schedule
         private void initQueryString()
         {
             //需要注意的是クエリ パラメータを使う時にはnullに注意
-            if (!Validate.ValidateInteger(Request.QueryString["GroupID"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["GroupID"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NotPermit };
             }
             QueryString_GroupId = Request.QueryString["GroupID"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Year"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Year"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NotPermit };
             }
 
             QueryString_Year = Request.QueryString["Year"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Month"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Month"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NotPermit };
             }
             QueryString_Month = Request.QueryString["Month"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Day"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Day"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NotPermit };
             }
             QueryString_Day = Request.QueryString["Day"];
 
-            if (!Validate.ValidateInteger(Request.QueryString["Page"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Page"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.NotPermit };
             }
@@ -624,7 +622,7 @@ namespace WebApplication.Internal.Schedule
                 line.Append(LinkFormat);
             }
             // マイリストで削除されている場合は注意マークを表示する。
-            else if (string.Equals(dataStatus, DataStatus.Deleted.ToString()))
+            else if (string.Equals(dataStatus, DataStatus.Delete.ToString()))
             {
                 line.Append("<img src=\"../../App_Themes/Default/Images/System/DeleteHS.png\" alt=\"");
                 line.Append(MessageManager.GetValue("ScheduleD0005"));

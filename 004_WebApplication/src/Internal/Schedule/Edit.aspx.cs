@@ -9,17 +9,16 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
+using PriteRex;
 using PriteRex.Pages;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
-using SYLAREL.Core.Logging;
 using PriteRex.Logic.Schedule;
 using SYLAREL.Web;
 using SYLAREL.Web.Controls;
 using PriteRex.Logic.GroupInfo;
 using PriteRex.Logic.ScheduleJoinMember;
 using SYLAREL.DataAccess;
-using SYLAREL.Web.Xml;
 
 namespace WebApplication.Internal.Schedule
 {
@@ -183,7 +182,7 @@ namespace WebApplication.Internal.Schedule
         private void initQueryString()
         {
             //グループアドレスが取得できない場合
-            if (!Validate.ValidateInteger(Request.QueryString["GroupID"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["GroupID"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002", "")) { ErrorType = ErrorType.PageDoesNotExist };
 
             QueryString_GroupId = Request.QueryString["GroupID"];
@@ -197,7 +196,7 @@ namespace WebApplication.Internal.Schedule
 
 
             //変更操作等のスケジュールのIDが取得できない場合
-            if (!Validate.ValidateInteger(Request.QueryString["SID"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["SID"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002", "")) { ErrorType = ErrorType.PageDoesNotExist };
 
             QueryString_ScheduleId = Request.QueryString["SID"];
@@ -205,7 +204,7 @@ namespace WebApplication.Internal.Schedule
 
             //ユーザ名を取得する
             QueryString_UserName = Request.QueryString["UserName"];
-            if (!Validate.ValidateInteger(Request.QueryString["Mode"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Mode"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002", "")) { ErrorType = ErrorType.PageDoesNotExist };
 
             // An absent Mode converts to 0, the single-entry mode.
@@ -219,21 +218,21 @@ namespace WebApplication.Internal.Schedule
             }
 
             //年が取得できない場合
-            if (!Validate.ValidateInteger(Request.QueryString["Year"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Year"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002", "")) { ErrorType = ErrorType.PageDoesNotExist };
 
             QueryString_Year = Request.QueryString["Year"];
 
 
             //月が取得できない場合
-            if (!Validate.ValidateInteger(Request.QueryString["Month"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Month"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002", "")) { ErrorType = ErrorType.PageDoesNotExist };
 
             QueryString_Month = Request.QueryString["Month"];
 
 
             //日が取得できない場合
-            if (!Validate.ValidateInteger(Request.QueryString["Day"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["Day"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002", "")) { ErrorType = ErrorType.PageDoesNotExist };
 
             QueryString_Day = Request.QueryString["Day"];
@@ -364,7 +363,7 @@ namespace WebApplication.Internal.Schedule
                 //開始 > 終了 エラー
                 if ((p.EndTime - p.StartTime).Ticks < 0)
                 {
-                    WebMessageBox.Show("ScheduleE0002");
+                    WebMessageBox.Show(MessageManager.GetValue("ScheduleE0002"));
                     return;
                 }
 

@@ -159,7 +159,7 @@ namespace WebApplication.Internal.Schedule
             {
                 LabelStatus.Text = "キャンセルされました";
             }
-            else if (string.Equals(result.Status, DataStatus.Delete.ToString()))
+            else if (string.Equals(result.Status, DataStatus.Modified.ToString()))
             {
                 LabelStatus.Text = "変更されました";
             }
