@@ -4,7 +4,7 @@
         <tr><th><sylarel:Label ID="LabelTitleDes" runat="server" /></th><td><sylarel:Label ID="LabelTitle" runat="server" /></td></tr>
         <tr><th><sylarel:Label ID="LabelTimeDes" runat="server" /></th><td><sylarel:Label ID="LabelTime" runat="server" /></td></tr>
         <tr><th><sylarel:Label ID="LabelStatusDes" runat="server" /></th><td><sylarel:Label ID="LabelStatus" runat="server" /></td></tr>
-        <tr><th><sylarel:Label ID="LabelAuthorDes" runat="server" /></th><td><sylarel:Label ID="LabelAuthor" runat="server" /></td></tr>
+        <tr><th><sylarel:Label ID="LabelAuthorDes" runat="server" Text="Author" /></th><td><sylarel:Label ID="LabelAuthor" runat="server" /></td></tr>
         <tr><th><sylarel:Label ID="LabelDescriptionDes" runat="server" /></th><td><sylarel:Label ID="LabelDescription" runat="server" /></td></tr>
         <tr><th><sylarel:Label ID="LabelJoinMemberDes" runat="server" /></th><td><sylarel:Label ID="LabelJoinMember" runat="server" /></td></tr>
         <tr><th><sylarel:Label ID="LabelHistoryDes" runat="server" /></th><td><sylarel:Label ID="LabelHistory" runat="server" /></td></tr>
