@@ -172,6 +172,29 @@ create table response (
   responsesession VARCHAR(32)
 );
 
+-- Orders (PriteRex.Logic.Sales): one row an order, its id the order number; status is a DataStatus
+-- name (Normal when new); monetaryamount the total as the cart showed it. salesdetails holds its
+-- lines: productid is products.id, subtotal the price times the amount when ordered.
+create table sales (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  userid VARCHAR(50),
+  zipcode VARCHAR(20),
+  address VARCHAR(255),
+  arrivaltime VARCHAR(50),
+  remarks TEXT,
+  monetaryamount VARCHAR(50),
+  purchasedate DATETIME,
+  status VARCHAR(20)
+);
+
+create table salesdetails (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  salesid INTEGER,
+  productid INTEGER,
+  amount INTEGER,
+  subtotal NUMERIC
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)

@@ -9,9 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using PriteRex;
-using PriteRex.BusinessLogic.Products;
-using PriteRex.BusinessLogic.Sales;
-using PriteRex.BusinessLogic.UserShoppingInfo;
 using PriteRex.Logic.Products;
 using PriteRex.Logic.Sales;
 using PriteRex.Logic.UserShoppingInfo;
@@ -21,6 +18,7 @@ using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using SYLAREL.Web;
 using SYLAREL.Web.Controls;
+using Label = SYLAREL.Web.Controls.Label;
 
 namespace WebApplication.Contents
 {

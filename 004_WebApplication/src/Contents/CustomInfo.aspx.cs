@@ -7,7 +7,6 @@ namespace WebApplication.Contents
     using PriteRex.Pages;
     using SYLAREL.Core;
     using SYLAREL.Web;
-    using SYLAREL.Core.Data;
 
     public partial class CustomInfo : NormalMemberPage
     {

@@ -44,7 +44,7 @@ namespace WebApplication.Contents
             // ¼ì²éCookieÊÇ·ñºÏ·¨
             if (!this.Request.Browser.Cookies)
             {
-                this.LabelNotify.Text = SYLAREL.Core.MessageManager.GetValue("PageE0001", null);
+                this.LabelNotify.Text = SYLAREL.Core.MessageManager.GetValue("PageE0001");
                 return;
             }
             else
@@ -56,7 +56,7 @@ namespace WebApplication.Contents
 
         private void InitInterface()
         {
-            this.SylarelButtonCheckOut.Text = SYLAREL.Core.MessageManager.GetValue("ShoppingD0001", null);
+            this.SylarelButtonCheckOut.Text = SYLAREL.Core.MessageManager.GetValue("ShoppingD0001");
         }
 
         private void InitPage()
@@ -71,11 +71,11 @@ namespace WebApplication.Contents
             this.MenuTableShoppingTable.CssClass = "DataTable";
             this.MenuTableShoppingTable.TextHorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Left;
 
-            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0003", null));
-            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0004", null));
-            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0005", null));
-            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0009", null));
-            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("PageD0040", null));
+            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0003"));
+            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0004"));
+            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0005"));
+            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("ShoppingD0009"));
+            this.MenuTableShoppingTable.AddContex(SYLAREL.Core.MessageManager.GetValue("PageD0040"));
 
 
             decimal Total = 0.0m;
@@ -119,7 +119,7 @@ namespace WebApplication.Contents
 
                 Button deleteButton = new Button();
                 deleteButton.UserDatas["ProductID"] = goodsId;
-                deleteButton.Text = SYLAREL.Core.MessageManager.GetValue("ShoppingD0013", null);
+                deleteButton.Text = SYLAREL.Core.MessageManager.GetValue("ShoppingD0013");
                 deleteButton.Click += new EventHandler(deleteButton_Click);
                 this.MenuTableShoppingTable.AddControl(deleteButton);
 
@@ -128,7 +128,7 @@ namespace WebApplication.Contents
             }
 
             this.MenuTableShoppingTable.Flush();
-            this.LabelTotal.Text = SYLAREL.Core.MessageManager.GetValue("ShoppingD0006", null) + " : " + Total.ToString();
+            this.LabelTotal.Text = SYLAREL.Core.MessageManager.GetValue("ShoppingD0006") + " : " + Total.ToString();
 
 
 
