@@ -59,3 +59,17 @@ insert into question (id, questionnaireid, contents, questiontype, questionorder
   (4, 4, 'Colour', '0', 1, 1), (5, 4, 'Days', '1', 2, 1), (6, 4, 'Why', '2', 3, 3);
 insert into questionitem (id, questionid, itemcontents, itemorder) values
   (6, 4, 'Red', 1), (7, 4, 'Blue', 2), (8, 5, 'Mon', 1), (9, 5, 'Tue', 2);
+
+-- Shopping: products of no listed category, bought by the checkout tests (11, 12 ordered; 13, 14 short);
+-- carol's three orders for the search and the status change, carol's details for the order page.
+insert into products (id, kindsid, productid, productname, productorder, price, stockcount, outline, details, metakeyword, imagepath, registdatetime) values
+  (11, 99, 'S-1', 'Cup', 1, 300, 4, '', '', '', '', '2026-06-01 10:00:00'),
+  (12, 99, 'S-2', 'Pot', 2, 1500.5, 1, '', '', '', '', '2026-06-01 10:00:00'),
+  (13, 99, 'S-3', 'Tray', 3, 800, 3, '', '', '', '', '2026-06-01 10:00:00'),
+  (14, 99, 'S-4', 'Whisk', 4, 900, 1, '', '', '', '', '2026-06-01 10:00:00');
+insert into sales (id, userid, zipcode, address, arrivaltime, remarks, monetaryamount, purchasedate, status) values
+  (101, 'carol', '1000001', 'Tokyo 1-1', 'Morning', 'Ring twice', '600', '2026-07-01 10:00:00', 'Normal'),
+  (102, 'carol', '1000001', 'Tokyo 1-1', 'Any time', '', '900', '2026-07-02 10:00:00', 'Processing'),
+  (103, 'dave', '5300001', 'Osaka 2-2', 'Any time', '', '800', '2026-07-03 10:00:00', 'Normal');
+insert into salesdetails (salesid, productid, amount, subtotal) values (101, 11, 2, 600), (102, 14, 1, 900), (103, 13, 1, 800);
+insert into usershoppinginfo (userid, simei, homephone, pcmail) values ('carol', 'Carol King', '0312345678', 'carol@example.com');
