@@ -48,6 +48,12 @@ namespace SYLAREL.Core
         public void Save()
         {
             config_.Save(ConfigurationSaveMode.Minimal);
+            // IIS restarts a site whose web.config changed; Mono keeps the settings it had read when
+            // the site saved the file itself, so the site is restarted here to read the saved ones.
+            if (System.Web.Hosting.HostingEnvironment.IsHosted)
+            {
+                System.Web.HttpRuntime.UnloadAppDomain();
+            }
 
         }
 

@@ -26,14 +26,11 @@ namespace PriteRex.Logic.Settings
                 return result;
             }
 
-            // Dispose が appSettings を読み直すので、保存した値がすぐ読める
-            using (SettingManager manager = new SettingManager())
-            {
-                manager.SetSettingValue("AdminEmail", p.AdminEmail);
-                manager.SetSettingValue("IsSiteOpen", p.IsSiteOpen.ToString());
-                manager.SetSettingValue("AllowRegist", p.AllowRegist.ToString());
-                manager.Save();
-            }
+            SettingManager manager = new SettingManager();
+            manager.SetSettingValue("AdminEmail", p.AdminEmail);
+            manager.SetSettingValue("IsSiteOpen", p.IsSiteOpen.ToString());
+            manager.SetSettingValue("AllowRegist", p.AllowRegist.ToString());
+            manager.Save();
             return result;
         }
 

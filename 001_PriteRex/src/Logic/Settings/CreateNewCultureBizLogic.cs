@@ -50,12 +50,9 @@ namespace PriteRex.Logic.Settings
             if (!cultures.Contains(culture))
             {
                 cultures.Add(culture);
-                // Dispose が appSettings を読み直すので、保存した値がすぐ読める
-                using (SettingManager manager = new SettingManager())
-                {
-                    manager.SetSettingValue("SupportCulture", string.Join(";", cultures.ToArray()));
-                    manager.Save();
-                }
+                SettingManager manager = new SettingManager();
+                manager.SetSettingValue("SupportCulture", string.Join(";", cultures.ToArray()));
+                manager.Save();
             }
             if (!SupportCulture.IsSupport(culture))
             {

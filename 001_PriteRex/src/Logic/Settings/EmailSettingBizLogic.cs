@@ -13,16 +13,13 @@ namespace PriteRex.Logic.Settings
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
             EmailSettingBizProcess p = (EmailSettingBizProcess)param;
-            // Dispose が appSettings を読み直すので、保存した値がすぐ読める
-            using (SettingManager manager = new SettingManager())
-            {
-                manager.SetSettingValue("MailSmtpServerName", p.MailSmtpServerName);
-                manager.SetSettingValue("MailSmtpServerPort", p.MailSmtpServerPort);
-                manager.SetSettingValue("MailSmtpUsername", p.MailSmtpUsername);
-                manager.SetCryptoSettingValue("MailSmtpPs", p.MailSmtpPs);
-                manager.SetSettingValue("MessageNotfytargetList", p.MessageNotfytargetList);
-                manager.Save();
-            }
+            SettingManager manager = new SettingManager();
+            manager.SetSettingValue("MailSmtpServerName", p.MailSmtpServerName);
+            manager.SetSettingValue("MailSmtpServerPort", p.MailSmtpServerPort);
+            manager.SetSettingValue("MailSmtpUsername", p.MailSmtpUsername);
+            manager.SetCryptoSettingValue("MailSmtpPs", p.MailSmtpPs);
+            manager.SetSettingValue("MessageNotfytargetList", p.MessageNotfytargetList);
+            manager.Save();
             return new BizResult() { Result = true };
         }
 

@@ -13,19 +13,16 @@ namespace PriteRex.Logic.Settings
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
             HighLevelSettingBizProcess p = (HighLevelSettingBizProcess)param;
-            // Dispose が appSettings を読み直すので、保存した値がすぐ読める
-            using (SettingManager manager = new SettingManager())
-            {
-                manager.SetSettingValue("AccessDbPath", p.AccessDbPath);
-                manager.SetCryptoSettingValue("AccessDbPw", p.AccessDbPw);
-                manager.SetSettingValue("AdminCulture", p.AdminCulture);
-                manager.SetSettingValue("PageDefaultCulture", p.Culture);
-                manager.SetSettingValue("BackupPath", p.BackupPath);
-                manager.SetSettingValue("DataCacheTime", p.DataCacheTime.ToString());
-                manager.SetSettingValue("DataCacheCount", p.DataCacheCount.ToString());
-                manager.SetSettingValue("IsLogTrace", p.IsLogTrace.ToString());
-                manager.Save();
-            }
+            SettingManager manager = new SettingManager();
+            manager.SetSettingValue("AccessDbPath", p.AccessDbPath);
+            manager.SetCryptoSettingValue("AccessDbPw", p.AccessDbPw);
+            manager.SetSettingValue("AdminCulture", p.AdminCulture);
+            manager.SetSettingValue("PageDefaultCulture", p.Culture);
+            manager.SetSettingValue("BackupPath", p.BackupPath);
+            manager.SetSettingValue("DataCacheTime", p.DataCacheTime.ToString());
+            manager.SetSettingValue("DataCacheCount", p.DataCacheCount.ToString());
+            manager.SetSettingValue("IsLogTrace", p.IsLogTrace.ToString());
+            manager.Save();
             return new BizResult() { Result = true };
         }
 
