@@ -16,10 +16,17 @@ namespace Tests.Settings
 
         public void Dispose() { files.Dispose(); }
 
+        /// <summary>A save answers true, or the site it restarts is gone before it answers.</summary>
+        private static void Saved(Func<bool> save)
+        {
+            try { Assert.True(save()); }
+            catch (AppDomainUnloadedException) { }
+        }
+
         [Fact]
         public void BasicSettingsSetTheCompanyNameTheAdminsAddressTheGateAndRegistration()
         {
-            Assert.True(files.Start().Basic("Acme Trading", "boss@acme.test", false, false));
+            Saved(() => files.Start().Basic("Acme Trading", "boss@acme.test", false, false));
 
             Site site = files.Start();
             Assert.Equal("Acme Trading", site.CompanyName);
@@ -32,12 +39,14 @@ namespace Tests.Settings
         }
 
         [Fact]
-        public void AdvancedSettingsAreSavedThePasswordEncrypted()
+        public void AdvancedSettingsAreSavedThePasswordEncryptedAKeyOfTheNamedFileInIt()
         {
-            Assert.True(files.Start().HighLevel("App_Data/site.mdb", "secret", "en-US", "~/Backup2", 30, 200, true));
+            files.NameSettingsFile("<add key=\"AccessDbPath\" value=\"/var/site.db\" />");
+            Saved(() => files.Start().HighLevel("App_Data/site.mdb", "secret", "en-US", "~/Backup2", 30, 200, true));
 
             Site site = files.Start();
             Assert.Equal("App_Data/site.mdb", site.Setting("AccessDbPath"));
+            Assert.Contains("App_Data/site.mdb", File.ReadAllText(Path.Combine(files.Folder, "appSettings.config")));
             Assert.NotEqual("secret", site.Setting("AccessDbPw"));
             Assert.Equal("secret", site.CryptoSetting("AccessDbPw"));
             Assert.Equal("~/Backup2", site.Setting("BackupPath"));
@@ -48,7 +57,7 @@ namespace Tests.Settings
         [Fact]
         public void MailSettingsAreSavedThePasswordEncrypted()
         {
-            Assert.True(files.Start().Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost;b@localhost"));
+            Saved(() => files.Start().Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost;b@localhost"));
 
             Site site = files.Start();
             Assert.Equal(new[] { "127.0.0.1", "2525", "admin@localhost" }, new[] { site.Setting("MailSmtpServerName"), site.Setting("MailSmtpServerPort"), site.Setting("MailSmtpUsername") });
@@ -60,7 +69,7 @@ namespace Tests.Settings
         [Fact]
         public void ANewLanguageGetsItsMessageFilesItsContentsAndJoinsTheSupportedOnesOnce()
         {
-            Assert.True(files.Start().NewCulture("ja-JP"));
+            Saved(() => files.Start().NewCulture("ja-JP"));
             // the site restarted with it; making it again adds nothing
             Site site = files.Start();
             Assert.True(site.NewCulture("ja-JP"));

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using PriteRex;
@@ -30,6 +31,14 @@ namespace Tests.Settings
                 File.Copy(file, Path.Combine(Folder, "App_Data/Message", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(bin, "*.dll"))
                 File.Copy(file, Path.Combine(Folder, "bin", Path.GetFileName(file)));
+        }
+
+        /// <summary>web.config's appSettings name this file beside it, as ./start's appSettings.config.</summary>
+        public void NameSettingsFile(string settings)
+        {
+            string config = Path.Combine(Folder, "web.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "<appSettings[^>]*>", "<appSettings file=\"appSettings.config\">"));
+            File.WriteAllText(Path.Combine(Folder, "appSettings.config"), "<appSettings>" + settings + "</appSettings>");
         }
 
         public Site Start()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using SYLAREL.Log;
 using System.Reflection;
+using System.Xml;
 
 namespace SYLAREL.Core
 {
@@ -14,6 +15,10 @@ namespace SYLAREL.Core
         static List<string> settingNeedList_ = new List<string>();
 
         Configuration config_ = null;
+        /// <summary>
+        /// 変更した設定（Save が書く）
+        /// </summary>
+        Dictionary<string, string> changed_ = new Dictionary<string, string>();
 
         public SettingManager()
         {
@@ -47,14 +52,54 @@ namespace SYLAREL.Core
         /// </summary>
         public void Save()
         {
-            config_.Save(ConfigurationSaveMode.Minimal);
-            // IIS restarts a site whose web.config changed; Mono keeps the settings it had read when
-            // the site saved the file itself, so the site is restarted here to read the saved ones.
+            if (string.IsNullOrEmpty(config_.AppSettings.File))
+            {
+                config_.Save(ConfigurationSaveMode.Minimal);
+            }
+            else
+            {
+                // Mono can't write an appSettings section that names a file (it empties the config
+                // file and throws): each changed key is written where it stands, in the named file,
+                // whose keys override, or in the section of the config file itself.
+                XmlDocument doc = new XmlDocument();
+                doc.PreserveWhitespace = true;
+                doc.Load(config_.FilePath);
+                XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
+                string filePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(config_.FilePath), config_.AppSettings.File);
+                XmlDocument fileDoc = new XmlDocument();
+                fileDoc.PreserveWhitespace = true;
+                if (System.IO.File.Exists(filePath))
+                {
+                    fileDoc.Load(filePath);
+                }
+                foreach (KeyValuePair<string, string> setting in changed_)
+                {
+                    string path = "add[@key='" + setting.Key + "']";
+                    XmlElement add = (XmlElement)(fileDoc.DocumentElement == null ? null : fileDoc.DocumentElement.SelectSingleNode(path));
+                    if (add == null)
+                    {
+                        add = (XmlElement)section.SelectSingleNode(path);
+                    }
+                    if (add == null)
+                    {
+                        add = doc.CreateElement("add");
+                        add.SetAttribute("key", setting.Key);
+                        section.AppendChild(add);
+                    }
+                    add.SetAttribute("value", setting.Value);
+                }
+                if (fileDoc.DocumentElement != null)
+                {
+                    fileDoc.Save(filePath);
+                }
+                doc.Save(config_.FilePath);
+            }
+            // IIS restarts a site whose web.config changed; Mono doesn't always (its watcher may miss
+            // the site's own write), so a hosted site is restarted here to read the saved settings.
             if (System.Web.Hosting.HostingEnvironment.IsHosted)
             {
                 System.Web.HttpRuntime.UnloadAppDomain();
             }
-
         }
 
         #region 设置配置项方法
@@ -154,6 +199,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, value);
             ConfigurationManager.AppSettings[key] = value;
+            changed_[key] = value;
         }
 
         /// <summary>
@@ -168,6 +214,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+            changed_[key] = config_.AppSettings.Settings[key].Value;
         }
         #endregion
 

@@ -21,6 +21,7 @@ using PriteRex.Logic;
 using PriteRex.Pages;
 using PriteRex.Controls;
 
+using WebApplication.WebParts;
 
 namespace WebApplication.Admin.Settings
 {
