@@ -95,6 +95,37 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Product categories (PriteRex.Logic.ProductKinds), each in one culture; kindorder sorts them;
+-- linkimage is the path of the category's image, '' for none.
+create table productkinds (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  culture VARCHAR(10),
+  kindname VARCHAR(255),
+  details TEXT,
+  kindorder INTEGER,
+  metakeyword VARCHAR(255),
+  linkimage VARCHAR(255)
+);
+
+-- Products (PriteRex.Logic.Products); kindsid is productkinds.id; productid is the product's
+-- number the administrator gives; productorder sorts them in their category; details is HTML;
+-- clickcount counts the product's views (UpdateClickCountBizLogic).
+create table products (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  kindsid INTEGER,
+  productid VARCHAR(50),
+  productname VARCHAR(255),
+  productorder INTEGER,
+  price NUMERIC,
+  stockcount INTEGER,
+  outline TEXT,
+  details TEXT,
+  metakeyword VARCHAR(255),
+  imagepath VARCHAR(255),
+  registdatetime DATETIME,
+  clickcount INTEGER DEFAULT 0
+);
+
 -- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
 create table pageauthsetting (
   pageid INTEGER,
@@ -106,6 +137,47 @@ create table pageauthsetting (
 create table returnpassword (
   code VARCHAR(255),
   codedate DATETIME
+);
+
+-- Questionnaires (PriteRex.Logic.QuestionnaireManager): a questionnaire's questions, each of type
+-- 0 single choice, 1 multiple choice or 2 free text (textinputrows rows), the choices of a choice
+-- question, and the answers: one row a chosen choice or a free text (questionitemid 0), the rows of
+-- one submission sharing responsesession and responsedatetime.
+create table questionnaire (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  title VARCHAR(255)
+);
+
+create table question (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionnaireid INTEGER,
+  contents TEXT,
+  questiontype VARCHAR(1),
+  questionorder INTEGER,
+  textinputrows INTEGER
+);
+
+create table questionitem (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionid INTEGER,
+  itemcontents VARCHAR(255),
+  itemorder INTEGER
+);
+
+create table response (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionnaireid INTEGER,
+  questionid INTEGER,
+  questionitemid INTEGER,
+  content TEXT,
+  responsedatetime VARCHAR(30),
+  responsesession VARCHAR(32)
+);
+
+-- Messages (PriteRex.Logic.Message); DeleteMessageBizLogic removes one by id.
+create table message (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  messagecontent TEXT
 );
 
 -- Seed: the administrators' group and its administrator (password in README).
