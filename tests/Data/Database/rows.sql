@@ -1,5 +1,4 @@
 -- Rows for the Dal tests, added to a fresh database made from the site's schema.
-insert into groupinfo (id, groupname) values (2, 'Members');
 -- listed in this order (after admin); carol's group does not exist; dave is deleted
 insert into userinfo (username, password, friendlyname, usergroup, status) values
   ('alice', '', 'Alice', 2, 'Normal'),
@@ -27,6 +26,11 @@ insert into postthread (id, forumid, parentthreadid, username, usernickname, pos
 -- alice (Members) signs in with the password alice123
 update userinfo set password = '7abdccbea8473767e91378e37850d296' where username = 'alice';
 
+-- members' mail addresses: alice's and dave's (deleted) are set, bob's is empty, carol has none
+insert into usershoppinginfo (userid, pcmail) values
+  ('alice', 'alice@example.com'),
+  ('bob', ''),
+  ('dave', 'dave@example.com');
 -- product categories: Tea and Coffee in en-US (listed Coffee first by their order), Cha in ja-JP;
 -- Tea's three products list Matcha, Gyokuro, Sencha by their order; Matcha is sold out
 insert into productkinds (id, culture, kindname, details, kindorder, metakeyword, linkimage) values
