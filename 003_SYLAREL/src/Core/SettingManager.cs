@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using SYLAREL.Log;
 using System.Reflection;
+using System.Xml;
 
 namespace SYLAREL.Core
 {
@@ -14,6 +15,11 @@ namespace SYLAREL.Core
         static List<string> settingNeedList_ = new List<string>();
 
         Configuration config_ = null;
+
+        /// <summary>
+        /// 変更した設定（Save で設定ファイルに書く）
+        /// </summary>
+        Dictionary<string, string> changed_ = new Dictionary<string, string>();
 
         public SettingManager()
         {
@@ -47,8 +53,24 @@ namespace SYLAREL.Core
         /// </summary>
         public void Save()
         {
-            config_.Save(ConfigurationSaveMode.Minimal);
-
+            // Mono cannot write an appSettings section that names a file (it empties the file, then
+            // throws NotImplementedException): the changed values go into the file's own appSettings.
+            XmlDocument doc = new XmlDocument();
+            doc.PreserveWhitespace = true;
+            doc.Load(config_.FilePath);
+            XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
+            foreach (KeyValuePair<string, string> pair in changed_)
+            {
+                XmlElement add = (XmlElement)section.SelectSingleNode("add[@key='" + pair.Key + "']");
+                if (add == null)
+                {
+                    add = doc.CreateElement("add");
+                    add.SetAttribute("key", pair.Key);
+                    section.AppendChild(add);
+                }
+                add.SetAttribute("value", pair.Value);
+            }
+            doc.Save(config_.FilePath);
         }
 
         #region 设置配置项方法
@@ -148,6 +170,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, value);
             ConfigurationManager.AppSettings[key] = value;
+            changed_[key] = value;
         }
 
         /// <summary>
@@ -162,6 +185,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+            changed_[key] = Security.DesCryptogram.Encrypt(value);
         }
         #endregion
 
