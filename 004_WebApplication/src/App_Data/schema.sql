@@ -107,3 +107,8 @@ insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, 
   values (2, 'en-US', 'About us', '&lt;p&gt;About us, part one.&lt;/p&gt;++----++&lt;p&gt;About us, part two.&lt;/p&gt;', 2, 0, 1, '', '', 'Enable');
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (3, 'en-US', 'Old news', '&lt;p&gt;No longer shown.&lt;/p&gt;', 3, 0, 1, '', '', 'Cancel');
+
+-- Forums: a forum's description, shown on the forum list; a thread's view count, counted each
+-- time the thread is read.
+alter table forum add column description VARCHAR(255);
+alter table postthread add column clickcount INTEGER DEFAULT 0;

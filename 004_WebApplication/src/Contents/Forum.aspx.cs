@@ -4,11 +4,9 @@ using SYLAREL;
 using SYLAREL.Core;
 using SYLAREL.Security;
 using SYLAREL.Web.Controls;
-using SYLAREL.Web.Security;
 using PriteRex;
 using PriteRex.Logic.BBS;
 using PriteRex.Logic.NewsLetter.News;
-using PriteRex.Logic.NewsLetter.NewsTags;
 
 namespace WebApplication.Contents
 {
@@ -43,11 +41,11 @@ namespace WebApplication.Contents
 
 
             MenuTable forumListTable = new MenuTable();
-            forumListTable.RowCount = result.DataList.Count;
-            forumListTable.TurnBackNumber = result.DataList.Count;
+            forumListTable.RowCount = result.DataList.Count + 1;
+            forumListTable.TurnBackNumber = 2;
 
-            forumListTable.AddContex(MessageManager.GetValue("PageD0123", null));
-            forumListTable.AddContex(MessageManager.GetValue("PageD0124", null));
+            forumListTable.AddContex(MessageManager.GetValue("PageD0123"));
+            forumListTable.AddContex(MessageManager.GetValue("PageD0124"));
 
 
 
@@ -66,8 +64,8 @@ namespace WebApplication.Contents
                 if (i.Moderator == 1)
                 {
                     ReplaceHyperLink itemEditLink = new ReplaceHyperLink();
-                    itemEditLink.Text = MessageManager.GetValue("AdminD0008", null);
-                    itemEditLink.NavigateUrl = "~/Admin/BBSManager/BbsEdit.aspx?BbsID=" + i.ID;
+                    itemEditLink.Text = MessageManager.GetValue("AdminD0008");
+                    itemEditLink.NavigateUrl = "~/Admin/BBS/BbsEdit.aspx?BbsID=" + i.ID;
                     forumListTable.AddControl(itemEditLink);
                 }
 
@@ -76,13 +74,13 @@ namespace WebApplication.Contents
             }
 
             forumListTable.Flush();
-            this.MiddlePagePlaceHolder.Controls.Add(new LiteralControl("<BR>" + MessageManager.GetValue("PageD0125", null) + "<BR>"));
+            this.MiddlePagePlaceHolder.Controls.Add(new LiteralControl("<BR>" + MessageManager.GetValue("PageD0125") + "<BR>"));
             this.MiddlePagePlaceHolder.Controls.Add(forumListTable);
 
 
             SylarelLinkButton AddBBS = new SylarelLinkButton();
-            AddBBS.Text = MessageManager.GetValue("AdminD0050", null);
-            AddBBS.NavigateUrl = "~/Admin/BBSManager/BbsEdit.aspx";
+            AddBBS.Text = MessageManager.GetValue("AdminD0050");
+            AddBBS.NavigateUrl = "~/Admin/BBS/BbsEdit.aspx";
             this.MiddlePagePlaceHolder.Controls.Add(new LiteralControl("<BR>"));
             this.MiddlePagePlaceHolder.Controls.Add(AddBBS);
     

@@ -8,9 +8,7 @@ namespace WebApplication.Contents
     using SYLAREL.BusinessLogic;
     using SYLAREL.Core;
     using SYLAREL.IO;
-    using SYLAREL.Core.Data;
     using SYLAREL.Web.Controls;
-    using SYLAREL.Core.Data.Component;
     using System.Data;
     using System.Collections.Generic;
     using System.Text.RegularExpressions;
@@ -38,21 +36,21 @@ namespace WebApplication.Contents
         private void initQueryString()
         {
 
-            if (!Validate.ValidateInteger(base.Request.QueryString["ForumId"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(base.Request.QueryString["ForumId"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ParameterException };
             }
 
             this.QueryString_ForumId = Convert.ToInt32(base.Request.QueryString["ForumId"]);
 
-            if (!Validate.ValidateInteger(base.Request.QueryString["ThreadId"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(base.Request.QueryString["ThreadId"], true))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ParameterException };
             }
 
             this.QueryString_ThreadId = Convert.ToInt32(base.Request.QueryString["ThreadId"]);
 
-            if (!Validate.ValidateInteger(base.Request.QueryString["PageId"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(base.Request.QueryString["PageId"]))
             {
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.ParameterException };
             }

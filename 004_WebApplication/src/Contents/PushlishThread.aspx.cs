@@ -77,34 +77,34 @@ namespace WebApplication.Contents
         /// </summary>
         private void initQueryString()
         {
-            if (!Validate.ValidateInteger(Request.QueryString["ForumId"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["ForumId"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.FatalError
                 };
             QueryString_ForumId = Convert.ToInt32(Request.QueryString["ForumId"]);
 
-            if (!Validate.ValidateInteger(Request.QueryString["ParentId"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["ParentId"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.FatalError
                 };
             QueryString_ParentThreadId = Convert.ToInt32(Request.QueryString["ParentId"]);
 
-            if (!Validate.ValidateInteger(Request.QueryString["ThreadId"], true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["ThreadId"], true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.FatalError
                 };
             QueryString_ThreadId = Convert.ToInt32(Request.QueryString["ThreadId"]);
 
-            if (!Validate.ValidataRequired(Request.QueryString["Action"]))
+            if (!SYLAREL.Core.Validate.ValidataRequired(Request.QueryString["Action"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.FatalError
                 };
             QueryString_Action = Request.QueryString["Action"];
-            if (!Validate.ValidateInteger(Request.QueryString["PageId"]))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["PageId"]))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.FatalError
@@ -160,8 +160,11 @@ namespace WebApplication.Contents
                     new PriteRex.Logic.PostThread.SingleThreadBizLogic();
                 PriteRex.Logic.PostThread.SingleThreadBizResult singleThreadBizResult =
                     (PriteRex.Logic.PostThread.SingleThreadBizResult)singleThreadBizLogic.Execute(singleThreadBizProcess);
-                TextBoxContent.Text = singleThreadBizResult.PostContent;
-                TextBoxTitle.Text = singleThreadBizResult.PostTitle;
+                if (!IsPostBack)
+                {
+                    TextBoxContent.Text = singleThreadBizResult.PostContent;
+                    TextBoxTitle.Text = singleThreadBizResult.PostTitle;
+                }
                 TextBoxUserName.Visible = false;
                 LabelUserName.Visible = false;
                 RequiredFieldValidator3.Enabled = false;

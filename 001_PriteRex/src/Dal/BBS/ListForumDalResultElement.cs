@@ -10,6 +10,7 @@ namespace PriteRex.Dal.BBS
         private int _ID;
         private string _ForumName;
         private int _ClickCount;
+        private string _Description;
 
         public int ID
         {
@@ -21,6 +22,12 @@ namespace PriteRex.Dal.BBS
         {
             get { return _ForumName; }
             set { _ForumName = value; }
+        }
+
+        public string Description
+        {
+            get { return _Description; }
+            set { _Description = value; }
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace WebApplication.Admin.BBS
 
         private void initInterface()
         {
-            ButtonAdd.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0165", null);
+            ButtonAdd.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0165");
         }
         private void initPage()
         {
@@ -42,10 +42,10 @@ namespace WebApplication.Admin.BBS
 
             if (result.DataList.Count > 0)
             {
-                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0166", null));
-                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0179", null));
-                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073", null));
-                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073", null));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0166"));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0179"));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073"));
+                MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073"));
             }
             int queue = 1;
             foreach (ListForumBizResultElement i in result.DataList)
@@ -71,15 +71,15 @@ namespace WebApplication.Admin.BBS
                 ValidatorButton upButton = new ValidatorButton();
                 upButton.UserDatas["TagID"] = i.ID.ToString();
                 upButton.UserDatas["RowIndex"] = queue.ToString();
-                upButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0008", null);
+                upButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0008");
                 upButton.Click += new EventHandler(this.updateButton_Click);
                 MenuTable.AddControl(upButton);
 
 
                 ValidatorButton delButton = new ValidatorButton();
                 delButton.UserDatas["TagID"] = i.ID.ToString();
-                delButton.ConfirmMessage = SYLAREL.Core.MessageManager.GetValue("AdminD0037", null);
-                delButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0031", null);
+                delButton.ConfirmMessage = SYLAREL.Core.MessageManager.GetValue("AdminD0037");
+                delButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0031");
                 delButton.Click += new EventHandler(this.delButton_Click);
                 MenuTable.AddControl(delButton);
 
@@ -104,7 +104,7 @@ namespace WebApplication.Admin.BBS
 
             if (result.Result)
             {
-                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030", null),
+                WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"),
                     TransitionDefinition_OperationResult);
             }
 

@@ -106,7 +106,7 @@ namespace WebApplication.Admin.BBS
 
             // The validator is called with the flag true. Any non-integer text throws a format
             // error.
-            if (!Validate.ValidateInteger(Request.QueryString["BbsID"],true))
+            if (!SYLAREL.Core.Validate.ValidateInteger(Request.QueryString["BbsID"],true))
                 throw new SylarelException(MessageManager.GetValue("AdminE0002"))
                 {
                     ErrorType = ErrorType.Format

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using PriteRex;
-using PriteRex.BusinessLogic.BBS;
 using PriteRex.Logic.BBS;
 using PriteRex.Pages;
 using SYLAREL.BusinessLogic;

@@ -8,25 +8,18 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using SYLAREL;
-using SYLAREL.Settings;
 using SYLAREL.Core;
-using SYLAREL.Core.Operator;
-using SYLAREL.Core.StringOperator;
 using SYLAREL.Security;
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using SYLAREL.Entities;
 using SYLAREL.IO;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web;
 
 using PriteRex;
 using PriteRex.Logic;
-using PriteRex.Ado;
 using PriteRex.Pages;
-using PriteRex.Controls;
 
-using WebApplication.WebParts;
 
 namespace WebApplication.Admin.BBS
 {

@@ -1,0 +1,13 @@
+namespace PriteRex.Logic.BBS
+{
+    using SYLAREL.BusinessLogic;
+
+    /// <summary>
+    /// ListForumBizLogic のパラメータ（なしでもよい）
+    /// </summary>
+    public class ListForumBizProcess : BizProcessParm
+    {
+        /// <summary>一覧の用途</summary>
+        public ManchesterType MancheterType { get; set; }
+    }
+}

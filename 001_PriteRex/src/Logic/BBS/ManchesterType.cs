@@ -1,0 +1,11 @@
+namespace PriteRex.Logic.BBS
+{
+    /// <summary>
+    /// フォーラムの一覧の用途
+    /// </summary>
+    public enum ManchesterType
+    {
+        /// <summary>公開ページのフォーラム一覧</summary>
+        Forum
+    }
+}
