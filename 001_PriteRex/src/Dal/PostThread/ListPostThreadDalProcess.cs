@@ -3,7 +3,7 @@ using SYLAREL.DataAccess;
 namespace PriteRex.Dal.PostThread
 {
     /// <summary>
-    /// ListPostThreadDalFetch と PostThreadCountDalFetch のパラメータ
+    /// ListPostThreadDalFetch と CountPostThreadDalFetch のパラメータ
     /// </summary>
     public class ListPostThreadDalProcess : FetchProcessParam
     {

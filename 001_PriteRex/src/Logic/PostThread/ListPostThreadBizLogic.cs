@@ -20,7 +20,7 @@ namespace PriteRex.Logic.PostThread
             dp.OnePageMaxItemsCount = param.OnePageMaxItemsCount;
 
             DalSelectFetch fetch = new ListPostThreadDalFetch();
-            DalScalarFetch count = new PostThreadCountDalFetch();
+            DalScalarFetch count = new CountPostThreadDalFetch();
             if (SylarelTransaction != null)
             {
                 fetch.JoinTransaction(SylarelTransaction);

@@ -3,9 +3,9 @@ using SYLAREL.DataAccess;
 namespace PriteRex.Dal.PostThread
 {
     /// <summary>
-    /// フォーラムのスレッドの数を取得する
+    /// フォーラムのスレッド数
     /// </summary>
-    public class PostThreadCountDalFetch : DalScalarFetch
+    public class CountPostThreadDalFetch : DalScalarFetch
     {
         public override void SetScalarCommand(FetchProcessParam param)
         {
