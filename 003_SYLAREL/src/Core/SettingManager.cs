@@ -15,9 +15,8 @@ namespace SYLAREL.Core
         static List<string> settingNeedList_ = new List<string>();
 
         Configuration config_ = null;
-
         /// <summary>
-        /// 変更した設定（Save で設定ファイルに書く）
+        /// 変更した設定（Save が書く）
         /// </summary>
         Dictionary<string, string> changed_ = new Dictionary<string, string>();
 
@@ -53,22 +52,27 @@ namespace SYLAREL.Core
         /// </summary>
         public void Save()
         {
-            // Mono cannot write an appSettings section that names a file (it empties the file, then
-            // throws NotImplementedException): the changed values go into the file's own appSettings.
+            if (string.IsNullOrEmpty(config_.AppSettings.File))
+            {
+                config_.Save(ConfigurationSaveMode.Minimal);
+                return;
+            }
+            // Mono can't write an appSettings section that names a file (it empties the config file
+            // and throws): the changed keys are written into the section of the config file itself.
             XmlDocument doc = new XmlDocument();
             doc.PreserveWhitespace = true;
             doc.Load(config_.FilePath);
             XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
-            foreach (KeyValuePair<string, string> pair in changed_)
+            foreach (KeyValuePair<string, string> setting in changed_)
             {
-                XmlElement add = (XmlElement)section.SelectSingleNode("add[@key='" + pair.Key + "']");
+                XmlElement add = (XmlElement)section.SelectSingleNode("add[@key='" + setting.Key + "']");
                 if (add == null)
                 {
                     add = doc.CreateElement("add");
-                    add.SetAttribute("key", pair.Key);
+                    add.SetAttribute("key", setting.Key);
                     section.AppendChild(add);
                 }
-                add.SetAttribute("value", pair.Value);
+                add.SetAttribute("value", setting.Value);
             }
             doc.Save(config_.FilePath);
         }
@@ -185,7 +189,7 @@ namespace SYLAREL.Core
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
-            changed_[key] = Security.DesCryptogram.Encrypt(value);
+            changed_[key] = config_.AppSettings.Settings[key].Value;
         }
         #endregion
 
