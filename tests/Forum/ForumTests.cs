@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Web;
+using System.Xml.Linq;
 using PriteRex.Logic.BBS;
 using PriteRex.Logic.PostThread;
 using SYLAREL.Core;
+using Tests.Web;
 using Xunit;
 
 namespace Tests.Forum
@@ -106,6 +110,31 @@ namespace Tests.Forum
             WebApplication.Contents.PushlishThread form = new WebApplication.Contents.PushlishThread();
             typeof(WebApplication.Contents.PushlishThread).GetField("QueryString_ForumId", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 3);
             Assert.Equal(allowed, form.AuthValidate(new List<string> { call }));
+        }
+
+        [Theory]
+        [InlineData("16", true)]
+        [InlineData("4", false)]
+        public void TheFeedListsTheForumsLatestThreadsOnlyForAPageCarryingTheForum(string pageId, bool served)
+        {
+            TestRequest request = new TestRequest("/Rss2.0.aspx", null, null, "PageID=" + pageId + "&Culture=en-US&Target=Forum&ID=1");
+            Exception error = Record.Exception(() =>
+            {
+                request.Context.Handler = new WebApplication.Rss2_0();
+                request.Context.Handler.ProcessRequest(request.Context);
+                request.Context.Response.Flush();
+            });
+            if (!served)
+            {
+                Assert.Equal(ErrorType.Page, ((SylarelException)(error is HttpUnhandledException ? error.InnerException : error)).ErrorType);
+                return;
+            }
+            Assert.Null(error);
+            XDocument feed = XDocument.Parse(Encoding.UTF8.GetString(request.Body.ToArray()));
+            Assert.Equal("General", feed.Root.Element("channel").Element("title").Value);
+            XElement thread = feed.Root.Element("channel").Elements("item").Single(i => i.Element("guid").Value == "5");
+            Assert.Equal("For replies", thread.Element("title").Value);
+            Assert.Equal("ForumThread.aspx?ThreadId=5&ForumId=1&PageId=16", thread.Element("link").Value);
         }
 
         private static void StateBagOf(System.Web.UI.Control page, out object displayType)

@@ -59,3 +59,7 @@ insert into question (id, questionnaireid, contents, questiontype, questionorder
   (4, 4, 'Colour', '0', 1, 1), (5, 4, 'Days', '1', 2, 1), (6, 4, 'Why', '2', 3, 3);
 insert into questionitem (id, questionid, itemcontents, itemorder) values
   (6, 4, 'Red', 1), (7, 4, 'Blue', 2), (8, 5, 'Mon', 1), (9, 5, 'Tue', 2);
+
+-- Page 16 carries forum 1's thread list (the forum feed's host-page check).
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (16, 'en-US', 'Forum', '++Forum(1)++', 16, 0, 0, '', '', 'Enable');
