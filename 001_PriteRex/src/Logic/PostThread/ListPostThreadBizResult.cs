@@ -4,14 +4,19 @@ namespace PriteRex.Logic.PostThread
     using SYLAREL.BusinessLogic;
 
     /// <summary>
-    /// ListPostThreadBizLogic の結果
+    /// フォーラムのスレッドの1ページ
     /// </summary>
     public class ListPostThreadBizResult : BizResult
     {
-        /// <summary>このページのスレッド（新しい順）</summary>
-        public List<ListPostThreadBizResultElement> DataList { get; } = new List<ListPostThreadBizResultElement>();
+        private readonly List<ListPostThreadBizResultElement> dataList_ = new List<ListPostThreadBizResultElement>();
 
-        /// <summary>フォーラムのスレッド数</summary>
+        /// <summary>スレッド（新しい順）</summary>
+        public List<ListPostThreadBizResultElement> DataList
+        {
+            get { return dataList_; }
+        }
+
+        /// <summary>フォーラムのスレッドの数</summary>
         public int TotalThreadCount { get; set; }
     }
 }
