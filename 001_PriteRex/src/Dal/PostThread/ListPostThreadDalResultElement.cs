@@ -1,14 +1,14 @@
+using System;
+using SYLAREL.DataAccess;
+
 namespace PriteRex.Dal.PostThread
 {
-    using System;
-    using SYLAREL.DataAccess;
-
     /// <summary>
-    /// スレッド一つ（最初の投稿と返信数）
+    /// スレッドの一覧の1件（スレッドの最初の投稿）
     /// </summary>
     public class ListPostThreadDalResultElement : DalSelectResultElement
     {
-        /// <summary>スレッドID</summary>
+        /// <summary>ID</summary>
         public int ID { get; set; }
 
         /// <summary>フォーラムID</summary>
@@ -23,7 +23,10 @@ namespace PriteRex.Dal.PostThread
         /// <summary>投稿日時</summary>
         public DateTime PostDatetime { get; set; }
 
-        /// <summary>返信数</summary>
+        /// <summary>閲覧回数</summary>
+        public int ClickCount { get; set; }
+
+        /// <summary>返信の数</summary>
         public int ReplyCount { get; set; }
     }
 }
