@@ -67,6 +67,26 @@ namespace Tests.Settings
         }
 
         [Fact]
+        public void TheUserRulesAreSavedAndTheSiteFollowsThem()
+        {
+            Saved(() => files.Start().UserRules(30, 3, 1, "4", true, "boss;root"));
+
+            Site site = files.Start();
+            Assert.Equal(new[] { "30", "3", "1", "4", "True", "boss;root" },
+                new[] { "UserPasswordExpires", "NewRegistUserGroup", "AdminPageUserGroup", "InternalPageUserGroup", "IsUserUseVerifyImage", "ForbidsNickName" }.Select(site.Setting));
+        }
+
+        [Fact]
+        public void TheProductSettingsAreSaved()
+        {
+            Saved(() => files.Start().ProductSettings(true, false, "2", "4"));
+
+            Site site = files.Start();
+            Assert.Equal(new[] { "True", "False", "2", "4" },
+                new[] { "IsShoppingMode", "EnableProductInfo", "ProductColumnCount", "ProductCountInPage" }.Select(site.Setting));
+        }
+
+        [Fact]
         public void ANewLanguageGetsItsMessageFilesItsContentsAndJoinsTheSupportedOnesOnce()
         {
             Saved(() => files.Start().NewCulture("ja-JP"));

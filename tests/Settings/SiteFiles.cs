@@ -5,7 +5,9 @@ using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using PriteRex;
+using PriteRex.Logic.Products;
 using PriteRex.Logic.Settings;
+using PriteRex.Logic.UserInfo;
 using SYLAREL.Core;
 
 namespace Tests.Settings
@@ -83,6 +85,19 @@ namespace Tests.Settings
         public bool NewCulture(string culture)
         {
             return new CreateNewCultureBizLogic().Execute(new CreateNewCultureBizProcess { Culture = culture }).Result;
+        }
+
+        public bool UserRules(int expires, int newGroup, int adminGroup, string internalGroup, bool captcha, string bannedNames)
+        {
+            UserSettingBizProcess p = new UserSettingBizProcess { UserPasswordExpires = expires, NewRegistUserGroup = newGroup, AdminPageUserGroup = adminGroup,
+                InternalPageUserGroup = internalGroup, IsUserUseVerifyImage = captcha, ForbidsNickName = bannedNames };
+            return new UserSettingBizLogic().Execute(p).Result;
+        }
+
+        public bool ProductSettings(bool shopping, bool productInfo, string columns, string perPage)
+        {
+            ProductSettingBizProcess p = new ProductSettingBizProcess { IsShoppingMode = shopping, EnableProductInfo = productInfo, ProductColumnCount = columns, ProductCountInPage = perPage };
+            return new ProductSettingBizLogic().Execute(p).Result;
         }
 
         public string Setting(string key) { return SettingManager.GetSettingValue(key); }
