@@ -30,19 +30,19 @@ namespace SYLAREL.Core
 
 		#region メソッド
 		/// <summary>
-		/// 日時の範囲が重なるかどうか
+		/// 日付の範囲が重なるかどうか（日単位、両端の日を含む）
 		/// </summary>
 		public bool HasRangeDateIntersection( RangeDateTime other )
 		{
-			return this.Begin < other.End && other.Begin < this.End;
+			return this.Begin.Date <= other.End.Date && other.Begin.Date <= this.End.Date;
 		}
 
 		/// <summary>
-		/// 時刻の範囲が重なるかどうか（日付は見ない）
+		/// 日時の範囲が重なるかどうか（終了時刻に始まる範囲とは重ならない）
 		/// </summary>
 		public bool HasRangeTimeIntersection( RangeDateTime other )
 		{
-			return this.Begin.TimeOfDay < other.End.TimeOfDay && other.Begin.TimeOfDay < this.End.TimeOfDay;
+			return this.Begin < other.End && other.Begin < this.End;
 		}
 		#endregion
 	}

@@ -95,6 +95,44 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Bookable items (PriteRex.Logic.ReservationItem): unit -1 a day, -2 a range of days, 0 any time
+-- span, 1 a slot of datetimelength minutes; reservationbegintime/endtime are the day's hours
+-- (HH:mm), intervaltime a break (HH:mm/minutes), datetimelength the slot's minutes (the most days
+-- for unit -2), holidaylist the closed days as a CycleDatetime string (month/day/week/weekday).
+create table reservationitem (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  name VARCHAR(255),
+  unit VARCHAR(10),
+  reservationbegintime VARCHAR(50),
+  reservationendtime VARCHAR(50),
+  intervaltime VARCHAR(50),
+  datetimelength VARCHAR(10),
+  simultaneousnumber VARCHAR(10),
+  displaydatecount VARCHAR(10),
+  holidaylist VARCHAR(50),
+  itemdetail TEXT,
+  imagepath VARCHAR(255),
+  canmailnotify VARCHAR(10),
+  canrepetition VARCHAR(10),
+  itemorder VARCHAR(10),
+  permission VARCHAR(10)
+);
+
+-- Bookings (PriteRex.Logic.ReservationData); the id is the booking's number; reservationend is
+-- 9999-12-31 for units without an end; reservatedatetime is when it was booked; status is a
+-- DataStatus name (Normal, Processing, DummyDelete = done, Cancel).
+create table reservationdata (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  itemid INTEGER,
+  reservationbegin DATETIME,
+  reservationend DATETIME,
+  reservatedatetime DATETIME,
+  username VARCHAR(100),
+  userphone VARCHAR(50),
+  usermail VARCHAR(255),
+  status VARCHAR(20)
+);
+
 -- Seed: the administrators' group and its administrator (password in README).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
 insert into userinfo (username, password, friendlyname, usergroup, status)

@@ -307,6 +307,8 @@ namespace WebApplication.Contents
 
                 PriteRex.Logic.ReservationData.CheckReservatedBizProcess checkProcess = new PriteRex.Logic.ReservationData.CheckReservatedBizProcess();
 
+                checkProcess.ItemID = QueryString_ReservationItemID;
+
                 checkProcess.ReservatedDateTime = begin;
 
                 PriteRex.Logic.ReservationData.CheckReservatedBizLogic checkLogic = new PriteRex.Logic.ReservationData.CheckReservatedBizLogic();
@@ -335,6 +337,8 @@ namespace WebApplication.Contents
                 string begin = DropDownListDate.SelectedValue;
 
                 PriteRex.Logic.ReservationData.CheckReservatedBizProcess checkProcess = new PriteRex.Logic.ReservationData.CheckReservatedBizProcess();
+
+                checkProcess.ItemID = QueryString_ReservationItemID;
 
                 checkProcess.ReservatedDateTime = begin;
 
@@ -400,7 +404,7 @@ namespace WebApplication.Contents
                 // Only the days strictly between begin and end are checked against the holiday
                 // list. For example, begin on the 1st and end on the 4th gives Days = 3, so the
                 // 2nd and 3rd are checked.
-                for (int i = 1; i < (endDate - beginDate).Days; i++)
+                for (int i = 1; i < (endDate - beginDate).Days && !string.IsNullOrEmpty(ViewState[HolidayList].ToString()); i++)
                 {
                     if (CycleDatetime.Compare(beginDate.AddDays(i), CycleDatetime.Parse(ViewState[HolidayList].ToString())))
                     {
@@ -430,11 +434,11 @@ namespace WebApplication.Contents
 
                 List<RangeDateTime> reservatedRangeList = GetReservatedList(QueryString_ReservationItemID);
 
-                if (IsReservatedRangeData(
+                if (IsReservatedTime(
                     reservatedRangeList,
                     new RangeDateTime(
-                        DateTime.Parse(DropDownListBeginTime.SelectedValue),
-                        DateTime.Parse(DropDownListEndTime.SelectedValue)),
+                        DateTime.Parse(DropDownListDate.SelectedValue + " " + DropDownListBeginTime.SelectedValue),
+                        DateTime.Parse(DropDownListDate.SelectedValue + " " + DropDownListEndTime.SelectedValue)),
                     Convert.ToInt32(ViewState[SimultaneousNumber])))
                 {
                     WebMessageBox.Show(MessageManager.GetValue("PageD0055"));
@@ -580,7 +584,7 @@ namespace WebApplication.Contents
         /// <returns>True：予約不可</returns>
         private bool IsReservatedTime(List<RangeDateTime> list, RangeDateTime datetime, int simultaneousNumber)
         {
-            // This is the same rule as IsReservatedRangeData, but it compares by time of day using
+            // This is the same rule as IsReservatedRangeData, but it compares the date and time using
             // HasRangeTimeIntersection.
             int result = list.FindAll(delegate(RangeDateTime rd)
             {

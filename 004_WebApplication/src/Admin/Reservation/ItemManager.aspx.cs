@@ -11,13 +11,10 @@ namespace WebApplication.Admin.Reservation
 	using SYLAREL.Web.Controls;
 	using SYLAREL.Web;
 	using SYLAREL.Core;
-	using SYLAREL.Utility;
 	using SYLAREL.BusinessLogic;
 	using SYLAREL.Web.Validator;
 	using PriteRex;
 	using PriteRex.Pages;
-	using PriteRex.Data;
-	using PriteRex.Data.Entity;
 	using PriteRex.Logic;
 	using PriteRex.Logic.ReservationItem;
 

@@ -10,7 +10,6 @@ using SYLAREL.Core;
 using SYLAREL.BusinessLogic;
 
 using PriteRex;
-using PriteRex.Logic.ProductClassInfo;
 using PriteRex.Logic.UserInfo;
 using PriteRex.Logic.ReservationData;
 
