@@ -133,8 +133,95 @@ create table reservationdata (
   status VARCHAR(20)
 );
 
--- Seed: the administrators' group and its administrator (password in README).
+-- Product categories (PriteRex.Logic.ProductKinds), each in one culture; kindorder sorts them;
+-- linkimage is the path of the category's image, '' for none.
+create table productkinds (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  culture VARCHAR(10),
+  kindname VARCHAR(255),
+  details TEXT,
+  kindorder INTEGER,
+  metakeyword VARCHAR(255),
+  linkimage VARCHAR(255)
+);
+
+-- Products (PriteRex.Logic.Products); kindsid is productkinds.id; productid is the product's
+-- number the administrator gives; productorder sorts them in their category; details is HTML;
+-- clickcount counts the product's views (UpdateClickCountBizLogic).
+create table products (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  kindsid INTEGER,
+  productid VARCHAR(50),
+  productname VARCHAR(255),
+  productorder INTEGER,
+  price NUMERIC,
+  stockcount INTEGER,
+  outline TEXT,
+  details TEXT,
+  metakeyword VARCHAR(255),
+  imagepath VARCHAR(255),
+  registdatetime DATETIME,
+  clickcount INTEGER DEFAULT 0
+);
+
+-- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
+create table pageauthsetting (
+  pageid INTEGER,
+  groupid INTEGER
+);
+
+-- Password reset codes (PriteRex.Logic.ReturnPassword): code is DesCryptogram.Encrypt of the
+-- user name, codedate when it was made; ForgotPasswordBizLogic takes it for a day, then deletes it.
+create table returnpassword (
+  code VARCHAR(255),
+  codedate DATETIME
+);
+
+-- Questionnaires (PriteRex.Logic.QuestionnaireManager): a questionnaire's questions, each of type
+-- 0 single choice, 1 multiple choice or 2 free text (textinputrows rows), the choices of a choice
+-- question, and the answers: one row a chosen choice or a free text (questionitemid 0), the rows of
+-- one submission sharing responsesession and responsedatetime.
+create table questionnaire (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  title VARCHAR(255)
+);
+
+create table question (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionnaireid INTEGER,
+  contents TEXT,
+  questiontype VARCHAR(1),
+  questionorder INTEGER,
+  textinputrows INTEGER
+);
+
+create table questionitem (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionid INTEGER,
+  itemcontents VARCHAR(255),
+  itemorder INTEGER
+);
+
+create table response (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  questionnaireid INTEGER,
+  questionid INTEGER,
+  questionitemid INTEGER,
+  content TEXT,
+  responsedatetime VARCHAR(30),
+  responsesession VARCHAR(32)
+);
+
+-- Messages (PriteRex.Logic.Message); DeleteMessageBizLogic removes one by id.
+create table message (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  messagecontent TEXT
+);
+
+-- Seed: the administrators' group and its administrator (password in README), and the members'
+-- group self-registered users join (NewRegistUserGroup).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
+insert into groupinfo (id, groupname) values (2, 'Members');
 insert into userinfo (username, password, friendlyname, usergroup, status)
   values ('admin', 'c93ccd78b2076528346216b3b2f701e6', 'Administrator', 1, 'Normal');
 
@@ -145,3 +232,8 @@ insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, 
   values (2, 'en-US', 'About us', '&lt;p&gt;About us, part one.&lt;/p&gt;++----++&lt;p&gt;About us, part two.&lt;/p&gt;', 2, 0, 1, '', '', 'Enable');
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (3, 'en-US', 'Old news', '&lt;p&gt;No longer shown.&lt;/p&gt;', 3, 0, 1, '', '', 'Cancel');
+
+-- Forums: a forum's description, shown on the forum list; a thread's view count, counted each
+-- time the thread is read.
+alter table forum add column description VARCHAR(255);
+alter table postthread add column clickcount INTEGER DEFAULT 0;

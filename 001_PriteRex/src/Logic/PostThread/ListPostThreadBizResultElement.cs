@@ -4,7 +4,7 @@ namespace PriteRex.Logic.PostThread
     using SYLAREL.BusinessLogic;
 
     /// <summary>
-    /// スレッド一つ（最初の投稿）
+    /// スレッドの一覧の1件（文字はHTMLとXMLにそのまま書ける形）
     /// </summary>
     public class ListPostThreadBizResultElement : BizResultElement
     {
@@ -17,16 +17,16 @@ namespace PriteRex.Logic.PostThread
         /// <summary>タイトル</summary>
         public string PostTitle { get; set; }
 
-        /// <summary>内容</summary>
+        /// <summary>内容（サニタイズしたHTMLをエンコードしたもの）</summary>
         public string PostContent { get; set; }
 
         /// <summary>投稿日時</summary>
         public DateTime PostDatetime { get; set; }
 
-        /// <summary>クリック数</summary>
+        /// <summary>閲覧回数</summary>
         public int ClickCount { get; set; }
 
-        /// <summary>返信数</summary>
+        /// <summary>返信の数</summary>
         public int ReplyCount { get; set; }
     }
 }
