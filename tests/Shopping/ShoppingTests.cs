@@ -79,14 +79,14 @@ namespace Tests.Shopping
         [Fact]
         public void TheOrderPageShowsTheOrderAndItsBuyerAndChangesItsStatus()
         {
-            PageDriver details = PageDriver.Of<OrderDetails>(request_ = new TestRequest("/Admin/Shopping/OrderDetails.aspx", query: "SalesId=101")).Click("Page_Load");
-            Assert.Equal(new[] { "Tokyo 1-1", "Ring twice", "600", "Carol King", "carol@example.com" },
+            PageDriver details = PageDriver.Of<OrderDetails>(request_ = new TestRequest("/Admin/Shopping/OrderDetails.aspx", query: "SalesId=103")).Click("Page_Load");
+            Assert.Equal(new[] { "Osaka 2-2", "After six", "800", "Dave Jones", "dave@example.com" },
                 new[] { "LabelJyusyo", "LabelRemark", "LabelTotal", "LabelUserName", "LabelPCMail" }.Select(l => details.Get<Label>(l).Text));
-            Assert.Equal(new[] { "Cup S-1 300 2 600" }, Lines("101"));
+            Assert.Equal(new[] { "Tray S-3 800 1 800" }, Lines("103"));
 
             details.Choose("DropDownListStatus", "DummyDelete").Click("ButtonChangeStatus_Click");
-            Assert.Equal(new[] { 101 }, Orders("", "", "DummyDelete").Cast<ListOrdersBizResultElement>().Select(o => o.SalesID));
-            Assert.Empty(Orders("", "101", "Normal"));
+            Assert.Equal(new[] { 103 }, Orders("", "", "DummyDelete").Cast<ListOrdersBizResultElement>().Select(o => o.SalesID));
+            Assert.Empty(Orders("", "103", "Normal"));
         }
 
         /// <summary>Confirms the order on Checkout with the cart given, the delivery details CustomInfo keeps, and the total the cart showed.</summary>

@@ -55,26 +55,51 @@ namespace SYLAREL.Core
             if (string.IsNullOrEmpty(config_.AppSettings.File))
             {
                 config_.Save(ConfigurationSaveMode.Minimal);
-                return;
             }
-            // Mono can't write an appSettings section that names a file (it empties the config file
-            // and throws): the changed keys are written into the section of the config file itself.
-            XmlDocument doc = new XmlDocument();
-            doc.PreserveWhitespace = true;
-            doc.Load(config_.FilePath);
-            XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
-            foreach (KeyValuePair<string, string> setting in changed_)
+            else
             {
-                XmlElement add = (XmlElement)section.SelectSingleNode("add[@key='" + setting.Key + "']");
-                if (add == null)
+                // Mono can't write an appSettings section that names a file (it empties the config
+                // file and throws): each changed key is written where it stands, in the named file,
+                // whose keys override, or in the section of the config file itself.
+                XmlDocument doc = new XmlDocument();
+                doc.PreserveWhitespace = true;
+                doc.Load(config_.FilePath);
+                XmlNode section = doc.SelectSingleNode("/configuration/appSettings");
+                string filePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(config_.FilePath), config_.AppSettings.File);
+                XmlDocument fileDoc = new XmlDocument();
+                fileDoc.PreserveWhitespace = true;
+                if (System.IO.File.Exists(filePath))
                 {
-                    add = doc.CreateElement("add");
-                    add.SetAttribute("key", setting.Key);
-                    section.AppendChild(add);
+                    fileDoc.Load(filePath);
                 }
-                add.SetAttribute("value", setting.Value);
+                foreach (KeyValuePair<string, string> setting in changed_)
+                {
+                    string path = "add[@key='" + setting.Key + "']";
+                    XmlElement add = (XmlElement)(fileDoc.DocumentElement == null ? null : fileDoc.DocumentElement.SelectSingleNode(path));
+                    if (add == null)
+                    {
+                        add = (XmlElement)section.SelectSingleNode(path);
+                    }
+                    if (add == null)
+                    {
+                        add = doc.CreateElement("add");
+                        add.SetAttribute("key", setting.Key);
+                        section.AppendChild(add);
+                    }
+                    add.SetAttribute("value", setting.Value);
+                }
+                if (fileDoc.DocumentElement != null)
+                {
+                    fileDoc.Save(filePath);
+                }
+                doc.Save(config_.FilePath);
             }
-            doc.Save(config_.FilePath);
+            // IIS restarts a site whose web.config changed; Mono doesn't always (its watcher may miss
+            // the site's own write), so a hosted site is restarted here to read the saved settings.
+            if (System.Web.Hosting.HostingEnvironment.IsHosted)
+            {
+                System.Web.HttpRuntime.UnloadAppDomain();
+            }
         }
 
         #region 设置配置项方法

@@ -95,6 +95,44 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Bookable items (PriteRex.Logic.ReservationItem): unit -1 a day, -2 a range of days, 0 any time
+-- span, 1 a slot of datetimelength minutes; reservationbegintime/endtime are the day's hours
+-- (HH:mm), intervaltime a break (HH:mm/minutes), datetimelength the slot's minutes (the most days
+-- for unit -2), holidaylist the closed days as a CycleDatetime string (month/day/week/weekday).
+create table reservationitem (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  name VARCHAR(255),
+  unit VARCHAR(10),
+  reservationbegintime VARCHAR(50),
+  reservationendtime VARCHAR(50),
+  intervaltime VARCHAR(50),
+  datetimelength VARCHAR(10),
+  simultaneousnumber VARCHAR(10),
+  displaydatecount VARCHAR(10),
+  holidaylist VARCHAR(50),
+  itemdetail TEXT,
+  imagepath VARCHAR(255),
+  canmailnotify VARCHAR(10),
+  canrepetition VARCHAR(10),
+  itemorder VARCHAR(10),
+  permission VARCHAR(10)
+);
+
+-- Bookings (PriteRex.Logic.ReservationData); the id is the booking's number; reservationend is
+-- 9999-12-31 for units without an end; reservatedatetime is when it was booked; status is a
+-- DataStatus name (Normal, Processing, DummyDelete = done, Cancel).
+create table reservationdata (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  itemid INTEGER,
+  reservationbegin DATETIME,
+  reservationend DATETIME,
+  reservatedatetime DATETIME,
+  username VARCHAR(100),
+  userphone VARCHAR(50),
+  usermail VARCHAR(255),
+  status VARCHAR(20)
+);
+
 -- Product categories (PriteRex.Logic.ProductKinds), each in one culture; kindorder sorts them;
 -- linkimage is the path of the category's image, '' for none.
 create table productkinds (
@@ -108,7 +146,8 @@ create table productkinds (
 );
 
 -- Products (PriteRex.Logic.Products); kindsid is productkinds.id; productid is the product's
--- number the administrator gives; productorder sorts them in their category; details is HTML.
+-- number the administrator gives; productorder sorts them in their category; details is HTML;
+-- clickcount counts the product's views (UpdateClickCountBizLogic).
 create table products (
   id INTEGER PRIMARY KEY AUTOINCREMENT,
   kindsid INTEGER,
@@ -121,7 +160,8 @@ create table products (
   details TEXT,
   metakeyword VARCHAR(255),
   imagepath VARCHAR(255),
-  registdatetime DATETIME
+  registdatetime DATETIME,
+  clickcount INTEGER DEFAULT 0
 );
 
 -- The groups that may read a page (PageInfoAppendEdit's read groups), one row a page and group.
@@ -195,8 +235,16 @@ create table salesdetails (
   subtotal NUMERIC
 );
 
--- Seed: the administrators' group and its administrator (password in README).
+-- Messages (PriteRex.Logic.Message); DeleteMessageBizLogic removes one by id.
+create table message (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  messagecontent TEXT
+);
+
+-- Seed: the administrators' group and its administrator (password in README), and the members'
+-- group self-registered users join (NewRegistUserGroup).
 insert into groupinfo (id, groupname) values (1, 'Administrators');
+insert into groupinfo (id, groupname) values (2, 'Members');
 insert into userinfo (username, password, friendlyname, usergroup, status)
   values ('admin', 'c93ccd78b2076528346216b3b2f701e6', 'Administrator', 1, 'Normal');
 
@@ -207,3 +255,8 @@ insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, 
   values (2, 'en-US', 'About us', '&lt;p&gt;About us, part one.&lt;/p&gt;++----++&lt;p&gt;About us, part two.&lt;/p&gt;', 2, 0, 1, '', '', 'Enable');
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (3, 'en-US', 'Old news', '&lt;p&gt;No longer shown.&lt;/p&gt;', 3, 0, 1, '', '', 'Cancel');
+
+-- Forums: a forum's description, shown on the forum list; a thread's view count, counted each
+-- time the thread is read.
+alter table forum add column description VARCHAR(255);
+alter table postthread add column clickcount INTEGER DEFAULT 0;

@@ -3,11 +3,11 @@ namespace PriteRex.Logic.BBS
     using SYLAREL.BusinessLogic;
 
     /// <summary>
-    /// SingleForunInfoBizLogic の結果
+    /// 一つのフォーラムの情報
     /// </summary>
     public class SingleForunInfoBizResult : BizResult
     {
-        /// <summary>フォーラム名</summary>
+        /// <summary>フォーラム名（入力された文字のまま）</summary>
         public string ForumName { get; set; }
     }
 }

@@ -1,28 +1,30 @@
-using System;
-using SYLAREL.BusinessLogic;
-using PriteRex.Dal.PostThread;
-
 namespace PriteRex.Logic.PostThread
 {
+    using System;
+    using PriteRex.Dal.PostThread;
+    using SYLAREL.BusinessLogic;
+    using SYLAREL.Core;
+    using SYLAREL.DataAccess;
+    using SYLAREL.Web.Util;
+
     /// <summary>
-    /// フォーラムのスレッドの一ページ（新しい順）とスレッド数
+    /// フォーラムのスレッドを新しい順に1ページ分と、スレッドの数を取得する
     /// </summary>
     public class ListPostThreadBizLogic : BizLogic
     {
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
-            ListPostThreadBizProcess process = (ListPostThreadBizProcess)param;
             ListPostThreadDalProcess dp = new ListPostThreadDalProcess();
-            dp.ForumId = process.ForumId;
-            dp.PageIndex = process.PageIndex;
-            dp.OnePageMaxItemsCount = process.OnePageMaxItemsCount;
+            dp.ForumId = ((ListPostThreadBizProcess)param).ForumId;
+            dp.PageIndex = param.PageIndex;
+            dp.OnePageMaxItemsCount = param.OnePageMaxItemsCount;
 
-            ListPostThreadDalFetch fetch = new ListPostThreadDalFetch();
-            CountPostThreadDalFetch countFetch = new CountPostThreadDalFetch();
+            DalSelectFetch fetch = new ListPostThreadDalFetch();
+            DalScalarFetch count = new CountPostThreadDalFetch();
             if (SylarelTransaction != null)
             {
                 fetch.JoinTransaction(SylarelTransaction);
-                countFetch.JoinTransaction(SylarelTransaction);
+                count.JoinTransaction(SylarelTransaction);
             }
 
             ListPostThreadBizResult result = new ListPostThreadBizResult();
@@ -31,13 +33,15 @@ namespace PriteRex.Logic.PostThread
                 ListPostThreadBizResultElement element = new ListPostThreadBizResultElement();
                 element.ID = thread.ID.ToString();
                 element.ForumId = thread.ForumId;
-                element.PostTitle = thread.PostTitle;
+                // 保存したタイトルはサニタイズしてエンコードしたもの：入力された文字をエンコードし直す
+                element.PostTitle = StringUtility.StringEncode(HtmlSanitize.Desanitize(StringUtility.StringDecode(thread.PostTitle)));
                 element.PostContent = thread.PostContent;
                 element.PostDatetime = thread.PostDatetime;
+                element.ClickCount = thread.ClickCount;
                 element.ReplyCount = thread.ReplyCount;
                 result.DataList.Add(element);
             }
-            result.TotalThreadCount = Convert.ToInt32(countFetch.ScalarExecuteLogic(dp));
+            result.TotalThreadCount = Convert.ToInt32(count.ScalarExecuteLogic(dp));
             result.Result = true;
             return result;
         }
