@@ -95,6 +95,44 @@ create table usershoppinginfo (
   secretanswer VARCHAR(255)
 );
 
+-- Bookable items (PriteRex.Logic.ReservationItem): unit -1 a day, -2 a range of days, 0 any time
+-- span, 1 a slot of datetimelength minutes; reservationbegintime/endtime are the day's hours
+-- (HH:mm), intervaltime a break (HH:mm/minutes), datetimelength the slot's minutes (the most days
+-- for unit -2), holidaylist the closed days as a CycleDatetime string (month/day/week/weekday).
+create table reservationitem (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  name VARCHAR(255),
+  unit VARCHAR(10),
+  reservationbegintime VARCHAR(50),
+  reservationendtime VARCHAR(50),
+  intervaltime VARCHAR(50),
+  datetimelength VARCHAR(10),
+  simultaneousnumber VARCHAR(10),
+  displaydatecount VARCHAR(10),
+  holidaylist VARCHAR(50),
+  itemdetail TEXT,
+  imagepath VARCHAR(255),
+  canmailnotify VARCHAR(10),
+  canrepetition VARCHAR(10),
+  itemorder VARCHAR(10),
+  permission VARCHAR(10)
+);
+
+-- Bookings (PriteRex.Logic.ReservationData); the id is the booking's number; reservationend is
+-- 9999-12-31 for units without an end; reservatedatetime is when it was booked; status is a
+-- DataStatus name (Normal, Processing, DummyDelete = done, Cancel).
+create table reservationdata (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  itemid INTEGER,
+  reservationbegin DATETIME,
+  reservationend DATETIME,
+  reservatedatetime DATETIME,
+  username VARCHAR(100),
+  userphone VARCHAR(50),
+  usermail VARCHAR(255),
+  status VARCHAR(20)
+);
+
 -- Product categories (PriteRex.Logic.ProductKinds), each in one culture; kindorder sorts them;
 -- linkimage is the path of the category's image, '' for none.
 create table productkinds (
@@ -174,6 +212,29 @@ create table response (
   responsesession VARCHAR(32)
 );
 
+-- Orders (PriteRex.Logic.Sales): one row an order, its id the order number; status is a DataStatus
+-- name (Normal when new); monetaryamount the total as the cart showed it. salesdetails holds its
+-- lines: productid is products.id, subtotal the price times the amount when ordered.
+create table sales (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  userid VARCHAR(50),
+  zipcode VARCHAR(20),
+  address VARCHAR(255),
+  arrivaltime VARCHAR(50),
+  remarks TEXT,
+  monetaryamount VARCHAR(50),
+  purchasedate DATETIME,
+  status VARCHAR(20)
+);
+
+create table salesdetails (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  salesid INTEGER,
+  productid INTEGER,
+  amount INTEGER,
+  subtotal NUMERIC
+);
+
 -- Messages (PriteRex.Logic.Message); DeleteMessageBizLogic removes one by id.
 create table message (
   id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -217,3 +278,8 @@ insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, 
   values (2, 'en-US', 'About us', '&lt;p&gt;About us, part one.&lt;/p&gt;++----++&lt;p&gt;About us, part two.&lt;/p&gt;', 2, 0, 1, '', '', 'Enable');
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (3, 'en-US', 'Old news', '&lt;p&gt;No longer shown.&lt;/p&gt;', 3, 0, 1, '', '', 'Cancel');
+
+-- Forums: a forum's description, shown on the forum list; a thread's view count, counted each
+-- time the thread is read.
+alter table forum add column description VARCHAR(255);
+alter table postthread add column clickcount INTEGER DEFAULT 0;

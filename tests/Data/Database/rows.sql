@@ -64,5 +64,21 @@ insert into question (id, questionnaireid, contents, questiontype, questionorder
 insert into questionitem (id, questionid, itemcontents, itemorder) values
   (6, 4, 'Red', 1), (7, 4, 'Blue', 2), (8, 5, 'Mon', 1), (9, 5, 'Tue', 2);
 
+-- Shopping: products of no listed category, bought by the checkout tests (11, 12 ordered; 13, 14 short);
+-- three orders for the search, dave's for the order page and the status change (dave is deleted: no member mail).
+insert into products (id, kindsid, productid, productname, productorder, price, stockcount, outline, details, metakeyword, imagepath, registdatetime) values
+  (11, 99, 'S-1', 'Cup', 1, 300, 4, '', '', '', '', '2026-06-01 10:00:00'),
+  (12, 99, 'S-2', 'Pot', 2, 1500.5, 1, '', '', '', '', '2026-06-01 10:00:00'),
+  (13, 99, 'S-3', 'Tray', 3, 800, 3, '', '', '', '', '2026-06-01 10:00:00'),
+  (14, 99, 'S-4', 'Whisk', 4, 900, 1, '', '', '', '', '2026-06-01 10:00:00');
+insert into sales (id, userid, zipcode, address, arrivaltime, remarks, monetaryamount, purchasedate, status) values
+  (101, 'carol', '1000001', 'Tokyo 1-1', 'Morning', 'Ring twice', '600', '2026-07-01 10:00:00', 'Normal'),
+  (102, 'carol', '1000001', 'Tokyo 1-1', 'Any time', '', '900', '2026-07-02 10:00:00', 'Processing'),
+  (103, 'dave', '5300001', 'Osaka 2-2', 'Any time', 'After six', '800', '2026-07-03 10:00:00', 'Normal');
+insert into salesdetails (salesid, productid, amount, subtotal) values (101, 11, 2, 600), (102, 14, 1, 900), (103, 13, 1, 800);
+update usershoppinginfo set simei = 'Dave Jones', homephone = '0612345678' where userid = 'dave';
+-- Page 16 carries forum 1's thread list (the forum feed's host-page check).
+insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
+  values (16, 'en-US', 'Forum', '++Forum(1)++', 16, 0, 0, '', '', 'Enable');
 -- Two messages; DeleteMessageBizLogic removes one by id.
 insert into message (id, messagecontent) values (1, 'First'), (2, 'Second');

@@ -1,9 +1,9 @@
+using SYLAREL.DataAccess;
+
 namespace PriteRex.Dal.PostThread
 {
-    using SYLAREL.DataAccess;
-
     /// <summary>
-    /// ListPostThreadDalFetch、CountPostThreadDalFetch用のプロセスパラメータクラス
+    /// ListPostThreadDalFetch と CountPostThreadDalFetch のパラメータ
     /// </summary>
     public class ListPostThreadDalProcess : FetchProcessParam
     {
@@ -13,7 +13,7 @@ namespace PriteRex.Dal.PostThread
         /// <summary>ページ番号（1から）</summary>
         public int PageIndex { get; set; }
 
-        /// <summary>1ページのスレッド数</summary>
+        /// <summary>1ページの件数</summary>
         public int OnePageMaxItemsCount { get; set; }
     }
 }

@@ -1,10 +1,12 @@
-using SYLAREL.BusinessLogic;
-using PriteRex.Dal.BBS;
-
 namespace PriteRex.Logic.BBS
 {
+    using PriteRex.Dal.BBS;
+    using SYLAREL.BusinessLogic;
+    using SYLAREL.Core;
+    using SYLAREL.DataAccess;
+
     /// <summary>
-    /// 一つのフォーラムの情報（フォーラム名）
+    /// 一つのフォーラムの名前を取得する（なければ Result が false）
     /// </summary>
     public class SingleForunInfoBizLogic : BizLogic
     {
@@ -13,16 +15,16 @@ namespace PriteRex.Logic.BBS
             SingleForunInfoDalProcess dp = new SingleForunInfoDalProcess();
             dp.ID = ((SingleForunInfoBizProcess)param).ID.ToString();
 
-            SingleForunInfoDalFetch fetch = new SingleForunInfoDalFetch();
+            DalSelectFetch fetch = new SingleForunInfoDalFetch();
             if (SylarelTransaction != null)
             {
                 fetch.JoinTransaction(SylarelTransaction);
             }
-            SingleForunInfoDalResult dalResult = (SingleForunInfoDalResult)fetch.SelectExecuteLogic(dp);
+            SingleForunInfoDalResult forum = (SingleForunInfoDalResult)fetch.SelectExecuteLogic(dp);
 
             SingleForunInfoBizResult result = new SingleForunInfoBizResult();
-            result.ForumName = dalResult.ForumName;
-            result.Result = dalResult.ForumName != null;
+            result.ForumName = StringUtility.StringDecode(forum.ForumName);
+            result.Result = forum.ForumName != null;
             return result;
         }
     }

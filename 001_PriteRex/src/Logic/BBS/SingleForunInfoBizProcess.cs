@@ -3,7 +3,7 @@ namespace PriteRex.Logic.BBS
     using SYLAREL.BusinessLogic;
 
     /// <summary>
-    /// SingleForunInfoBizLogic用のプロセスパラメータクラス
+    /// SingleForunInfoBizLogic のパラメータ
     /// </summary>
     public class SingleForunInfoBizProcess : BizProcessParm
     {
