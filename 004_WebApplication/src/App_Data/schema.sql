@@ -38,10 +38,12 @@ create table newsletter (
 );
 
 -- Forums and their posts; a reply's parentthreadid is its thread's first post, 0 for that
--- first post; a guest's post has username '' and its name in usernickname.
+-- first post; a guest's post has username '' and its name in usernickname. A forum's description
+-- is shown on the forum list; clickcount counts each time a thread is read.
 create table forum (
   id INTEGER PRIMARY KEY AUTOINCREMENT,
-  forumname VARCHAR(255)
+  forumname VARCHAR(255),
+  description VARCHAR(255)
 );
 
 create table postthread (
@@ -53,7 +55,8 @@ create table postthread (
   posttitle VARCHAR(255),
   postcontent TEXT,
   postdatetime DATETIME,
-  updatedatetime DATETIME
+  updatedatetime DATETIME,
+  clickcount INTEGER DEFAULT 0
 );
 
 -- Content pages; toppageid is the parent page's id, 0 for a top page; isshowinmenu is 1 or 0;
@@ -278,8 +281,3 @@ insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, 
   values (2, 'en-US', 'About us', '&lt;p&gt;About us, part one.&lt;/p&gt;++----++&lt;p&gt;About us, part two.&lt;/p&gt;', 2, 0, 1, '', '', 'Enable');
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (3, 'en-US', 'Old news', '&lt;p&gt;No longer shown.&lt;/p&gt;', 3, 0, 1, '', '', 'Cancel');
-
--- Forums: a forum's description, shown on the forum list; a thread's view count, counted each
--- time the thread is read.
-alter table forum add column description VARCHAR(255);
-alter table postthread add column clickcount INTEGER DEFAULT 0;
