@@ -11,7 +11,19 @@ namespace PriteRex.Logic.Products
     {
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
-            InsertUpdateProductBizProcess bp = (InsertUpdateProductBizProcess)param;
+            DalUdiFetch fetch = new InsertProductDalFetch();
+            if (SylarelTransaction != null)
+            {
+                fetch.JoinTransaction(SylarelTransaction);
+            }
+            return new BizResult() { Result = fetch.UDIExecuteLogic(ToDalProcess((InsertUpdateProductBizProcess)param)) > 0 };
+        }
+
+        /// <summary>
+        /// 商品の値を Dal のパラメータに移す（UpdateProductBizLogic も使う）
+        /// </summary>
+        internal static InsertUpdateProductDalProcess ToDalProcess(InsertUpdateProductBizProcess bp)
+        {
             InsertUpdateProductDalProcess dp = new InsertUpdateProductDalProcess();
             dp.ID = bp.ID;
             dp.KindsID = bp.KindsID;
@@ -25,13 +37,7 @@ namespace PriteRex.Logic.Products
             dp.MetaKeyword = bp.MetaKeyword;
             dp.ImagePath = bp.ImagePath;
             dp.RegistDatetime = bp.RegistDatetime;
-
-            DalUdiFetch fetch = new InsertProductDalFetch();
-            if (SylarelTransaction != null)
-            {
-                fetch.JoinTransaction(SylarelTransaction);
-            }
-            return new BizResult() { Result = fetch.UDIExecuteLogic(dp) > 0 };
+            return dp;
         }
     }
 }

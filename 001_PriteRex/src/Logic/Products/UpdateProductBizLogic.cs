@@ -11,27 +11,12 @@ namespace PriteRex.Logic.Products
     {
         protected override BizResult BusinessLogicExecute(BizProcessParm param)
         {
-            InsertUpdateProductBizProcess bp = (InsertUpdateProductBizProcess)param;
-            InsertUpdateProductDalProcess dp = new InsertUpdateProductDalProcess();
-            dp.ID = bp.ID;
-            dp.KindsID = bp.KindsID;
-            dp.ProductID = bp.ProductID;
-            dp.Name = bp.Name;
-            dp.ProductOrder = bp.ProductOrder;
-            dp.Price = bp.Price;
-            dp.StockCount = bp.StockCount;
-            dp.OutLine = bp.OutLine;
-            dp.Details = bp.Details;
-            dp.MetaKeyword = bp.MetaKeyword;
-            dp.ImagePath = bp.ImagePath;
-            dp.RegistDatetime = bp.RegistDatetime;
-
             DalUdiFetch fetch = new UpdateProductDalFetch();
             if (SylarelTransaction != null)
             {
                 fetch.JoinTransaction(SylarelTransaction);
             }
-            return new BizResult() { Result = fetch.UDIExecuteLogic(dp) > 0 };
+            return new BizResult() { Result = fetch.UDIExecuteLogic(InsertProductBizLogic.ToDalProcess((InsertUpdateProductBizProcess)param)) > 0 };
         }
     }
 }
