@@ -3,6 +3,5 @@
     <div id="SideMenu"><asp:PlaceHolder ID="PlaceHolderSideMenu" runat="server" /></div>
     <div id="Content">
         <sylarel:Label ID="DisplayLabelProductDetails" runat="server" />
-        <sylarel:PageDivider ID="PageDivider1" runat="server" Visible="false" />
     </div>
 </asp:Content>

@@ -13,7 +13,6 @@
         </sylarel:DropDownList>
         <sylarel:Button ID="ButtonSearch" runat="server" Text="Search" OnClick="ButtonSearch_Click" />
     </p>
-    <sylarel:MenuTable ID="MenuTableOrderList" runat="server" />
     <sylarel:SylarelGridView ID="SylarelGridView1" runat="server" AutoGenerateColumns="false" CssClass="AdminTable">
         <Columns>
             <asp:HyperLinkField HeaderText="Order number" DataTextField="SalesID" DataNavigateUrlFields="SalesID" DataNavigateUrlFormatString="~/Admin/Shopping/OrderDetails.aspx?SalesId={0}" />
