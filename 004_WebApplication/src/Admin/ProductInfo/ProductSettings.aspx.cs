@@ -90,8 +90,7 @@ namespace WebApplication.Admin.ProductInfo
         {
             ProductSettingBizProcess p = new ProductSettingBizProcess();
 
-            // The column and page counts are passed as raw text. Any number check happens inside
-            // the business logic, not on this page.
+            // The column and page counts are passed as raw text; the page's validators check them.
             p.ProductColumnCount = this.TextBoxColumnCount.Text;
             p.IsShoppingMode = this.RadioButtonShoppingYes.Checked;
 
