@@ -1,5 +1,3 @@
-using SYLAREL.Data;
-
 namespace SYLAREL.BusinessLogic
 {
 	/// <summary>

@@ -1,6 +1,4 @@
-using System;
 using System.Globalization;
-using System.Resources;
 using SYLAREL.Resource;
 
 namespace SYLAREL.Core

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web;
 using System.Web.UI;
-using System.Web.UI.WebControls;
 using SYLAREL.UI;
 
 namespace SYLAREL.Web.Controls

@@ -1,4 +1,3 @@
-using System.Web.UI.WebControls;
 using SYLAREL.UI;
 
 namespace SYLAREL.Web.Controls
