@@ -1,8 +1,6 @@
 // Calendar: a month in areaId; a day, or a week back or forward, opens this page at that date
 // (Year, Month and Day of the query string, its other values kept).
-var calendarHolidays = [];
 function HolidaySet(month, day, week, weekDay, name) {
-    calendarHolidays.push([month, day, week, weekDay, name]);
 }
 function calendarQuery(name) {
     var m = new RegExp("[?&]" + name + "=([^&]*)").exec(location.search);
