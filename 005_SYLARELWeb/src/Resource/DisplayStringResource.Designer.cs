@@ -229,5 +229,317 @@ namespace SYLAREL.Web.Resource {
                 return ResourceManager.GetString("V0037", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Every month.
+        /// </summary>
+        public static string D0001 {
+            get {
+                return ResourceManager.GetString("D0001", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to month.
+        /// </summary>
+        public static string D0002 {
+            get {
+                return ResourceManager.GetString("D0002", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Every day.
+        /// </summary>
+        public static string D0003 {
+            get {
+                return ResourceManager.GetString("D0003", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to day.
+        /// </summary>
+        public static string D0004 {
+            get {
+                return ResourceManager.GetString("D0004", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Every week.
+        /// </summary>
+        public static string D0005 {
+            get {
+                return ResourceManager.GetString("D0005", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Week {0}.
+        /// </summary>
+        public static string D0006 {
+            get {
+                return ResourceManager.GetString("D0006", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sunday.
+        /// </summary>
+        public static string D0007 {
+            get {
+                return ResourceManager.GetString("D0007", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Monday.
+        /// </summary>
+        public static string D0008 {
+            get {
+                return ResourceManager.GetString("D0008", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tuesday.
+        /// </summary>
+        public static string D0009 {
+            get {
+                return ResourceManager.GetString("D0009", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wednesday.
+        /// </summary>
+        public static string D0010 {
+            get {
+                return ResourceManager.GetString("D0010", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Thursday.
+        /// </summary>
+        public static string D0011 {
+            get {
+                return ResourceManager.GetString("D0011", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Friday.
+        /// </summary>
+        public static string D0012 {
+            get {
+                return ResourceManager.GetString("D0012", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Saturday.
+        /// </summary>
+        public static string D0013 {
+            get {
+                return ResourceManager.GetString("D0013", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Verification code.
+        /// </summary>
+        public static string D0014 {
+            get {
+                return ResourceManager.GetString("D0014", resourceCulture);
+            }
+        }
+        
+        public static string E0001 {
+            get {
+                return ResourceManager.GetString("E0001", resourceCulture);
+            }
+        }
+        
+        public static string E0002 {
+            get {
+                return ResourceManager.GetString("E0002", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The upload folder is not set.
+        /// </summary>
+        public static string E0013 {
+            get {
+                return ResourceManager.GetString("E0013", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No file was uploaded.
+        /// </summary>
+        public static string E0014 {
+            get {
+                return ResourceManager.GetString("E0014", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This file type is not supported.
+        /// </summary>
+        public static string E0015 {
+            get {
+                return ResourceManager.GetString("E0015", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder to save the file in does not exist.
+        /// </summary>
+        public static string E0016 {
+            get {
+                return ResourceManager.GetString("E0016", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No permission to create the folder.
+        /// </summary>
+        public static string E0017 {
+            get {
+                return ResourceManager.GetString("E0017", resourceCulture);
+            }
+        }
+        
+        public static string E0018 {
+            get {
+                return ResourceManager.GetString("E0018", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The URL holds a value that is not allowed.
+        /// </summary>
+        public static string E0019 {
+            get {
+                return ResourceManager.GetString("E0019", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The table has more items than its rows can hold.
+        /// </summary>
+        public static string E0020 {
+            get {
+                return ResourceManager.GetString("E0020", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Call InitTable or set RowCount before adding items to the table.
+        /// </summary>
+        public static string E0021 {
+            get {
+                return ResourceManager.GetString("E0021", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The cookie could not be used.
+        /// </summary>
+        public static string E0022 {
+            get {
+                return ResourceManager.GetString("E0022", resourceCulture);
+            }
+        }
+        
+        public static string V0001 {
+            get {
+                return ResourceManager.GetString("V0001", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enter a time as HH:MM.
+        /// </summary>
+        public static string V0002 {
+            get {
+                return ResourceManager.GetString("V0002", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enter a card number of 14 to 19 digits.
+        /// </summary>
+        public static string V0003 {
+            get {
+                return ResourceManager.GetString("V0003", resourceCulture);
+            }
+        }
+        
+        public static string V0004 {
+            get {
+                return ResourceManager.GetString("V0004", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enter a valid e-mail address.
+        /// </summary>
+        public static string V0005 {
+            get {
+                return ResourceManager.GetString("V0005", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enter full-width katakana only.
+        /// </summary>
+        public static string V0020 {
+            get {
+                return ResourceManager.GetString("V0020", resourceCulture);
+            }
+        }
+        
+        public static string V0021 {
+            get {
+                return ResourceManager.GetString("V0021", resourceCulture);
+            }
+        }
+        
+        public static string V0022 {
+            get {
+                return ResourceManager.GetString("V0022", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The verification code is wrong.
+        /// </summary>
+        public static string V0023 {
+            get {
+                return ResourceManager.GetString("V0023", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Check this box.
+        /// </summary>
+        public static string V0024 {
+            get {
+                return ResourceManager.GetString("V0024", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose at least one item.
+        /// </summary>
+        public static string V0025 {
+            get {
+                return ResourceManager.GetString("V0025", resourceCulture);
+            }
+        }
     }
 }
