@@ -48,8 +48,8 @@ namespace WebApplication.Admin.Reservation
 		/// <categoryandkindofmethod>イベント処理/イベント</categoryandkindofmethod>
 		protected void Page_Load( object sender, System.EventArgs e )
 		{
-			// The query string is checked before the list is built. A missing or non-integer
-			// KindId throws a user error, so no table is built.
+			// The query string is checked before the list is built. A non-integer KindId throws a
+			// user error, so no table is built; a missing one is let through.
 			initQueryString();
 			// The list is rebuilt on every request, postbacks included. The dynamic edit and
 			// delete buttons must exist again on postback or their Click handlers will never fire.
