@@ -612,8 +612,7 @@ namespace WebApplication.Contents
 
             process.ItemId = itemId;
 
-            // IsFromNow is set on the request, so the list reflects whatever that flag selects in
-            // the logic.
+            // IsFromNow leaves out the bookings that have already ended.
             process.IsFromNow = true;
 
             PriteRex.Logic.ReservationData.ListDataBizLogic logic = new PriteRex.Logic.ReservationData.ListDataBizLogic();
