@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Web.UI;
-using System.Web.UI.HtmlControls;
 using PriteRex;
 using PriteRex.Logic.ReservationData;
 using PriteRex.Logic.ReservationItem;

@@ -1,5 +1,3 @@
-using System;
-
 using PriteRex.Plugin;
 
 namespace PriteRex.BuiltinPlugin
