@@ -76,7 +76,7 @@ namespace Tests.Questionnaire
             SingleForunInfoDalFetch wrong = new SingleForunInfoDalFetch();
             wrong.JoinTransaction(failed);
             Assert.Throws<SylarelException>(() => wrong.SelectExecuteLogic(new SingleForunInfoDalProcess { ID = "none" }));
-            Assert.Empty(Sessions("9").Where(s => s.StartsWith("t2")));
+            Assert.DoesNotContain(Sessions("9"), s => s.StartsWith("t2"));
 
             Assert.Equal(new[] { "t1 1/7/2026 8:00:00 AM" }, Sessions("9"));
             new DeleteSessionResponseBizLogic().Execute(new DeleteSessionResponseBizProcess { SessionID = "t1" });
