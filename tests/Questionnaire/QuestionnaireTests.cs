@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
@@ -13,7 +12,6 @@ using PriteRex.Logic.QuestionnaireManager.QuestionItem;
 using PriteRex.Logic.QuestionnaireManager.Questionnaire;
 using PriteRex.Logic.QuestionnaireManager.Response;
 using PriteRex.Plugin;
-using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using Tests.Web;
@@ -78,7 +76,7 @@ namespace Tests.Questionnaire
             SingleForunInfoDalFetch wrong = new SingleForunInfoDalFetch();
             wrong.JoinTransaction(failed);
             Assert.Throws<SylarelException>(() => wrong.SelectExecuteLogic(new SingleForunInfoDalProcess { ID = "none" }));
-            Assert.Empty(Sessions("9").Where(s => s.StartsWith("t2")));
+            Assert.DoesNotContain(Sessions("9"), s => s.StartsWith("t2"));
 
             Assert.Equal(new[] { "t1 1/7/2026 8:00:00 AM" }, Sessions("9"));
             new DeleteSessionResponseBizLogic().Execute(new DeleteSessionResponseBizProcess { SessionID = "t1" });
