@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Web.UI;
 using System.Text;
-using System.Web.UI.HtmlControls;
+using System.Web.UI;
 using System.Web;
-using PriteRex.Utility;
 using PriteRex.Logic.NewsLetter.News;
 using PriteRex.Plugin;
 using SYLAREL.Core;
@@ -14,48 +11,27 @@ namespace PriteRex.BuiltinPlugin
     /// <summary>
     /// ++Document(tagId)++ : shows the tag's news as documents, each with its title, date and content.
     /// </summary>
-    class Document : ContentPluginBase, IContentInlinePlugin
+    class Document : NewsLetter, IContentInlinePlugin
     {
-        public string RegionString
+        public new string RegionString
         {
             get { return @"^(Document\()(\s*[0-9]{1,}\s*|\s*[0-9]{1,}\s*[,]\s*[0-9]{1,}\s*)(\))$"; }
         }
 
-        public List<Control> ConvertControls(params string[] param)
-        {
-            return new List<Control>() { (Control)(getContent(param)) };
-        }
-
-        private LiteralControl getContent(string[] param)
+        protected override LiteralControl getContent(string[] param)
         {
             StringBuilder sb = new StringBuilder();
 
-            HtmlLink link = new HtmlLink();
-            link.Href = CaSettings.SkinDirectory + "NewsLetter.css";
-            link.Attributes.Add("rel", "stylesheet");
-            link.Attributes.Add("type", "text/css");
-            PageInstance.Header.Controls.Add(link);
-
             int tagID = Convert.ToInt32(param[0].Trim());
 
-            ListNewsForDisplayBizProcess bizProcess = new ListNewsForDisplayBizProcess();
-            bizProcess.TagID = tagID;
-            if (param.Length == 2)
-                bizProcess.SelectCount = Convert.ToInt32(param[1].Trim());
-
-            ListNewsForDisplayBizResult result = (ListNewsForDisplayBizResult)new ListNewsForDisplayBizLogic().Execute(bizProcess);
+            ListNewsForDisplayBizResult result = listNews(param, tagID);
 
             string pageId = HttpUtility.HtmlAttributeEncode(HttpUtility.UrlEncode(HttpContext.Current.Request.QueryString["PageId"]));
-            string cn = SupportCulture.GetCultureFromUrl();
-            if (string.IsNullOrEmpty(cn)) cn = CaSettings.PageDefaultCulture;
 
             sb.Append("<div class=documentTag>\r\n");
             sb.Append("<div class=newsTagTitle><div style='float: left'>" + result.TagName + "</div>");
             sb.Append("<div style='clear: right; float: right;'>");
-            if (param.Length == 2 && result.DataList.Count < result.TotalPostCount)
-                sb.Append("<a href='NewsTag.aspx?NewsTagID=" + tagID + "&PageID=" + pageId + "'>More</a>&nbsp;&nbsp;");
-            sb.Append("<a href=\"" + UrlPathUtil.RootPath + "Rss2.0.aspx?PageID=" + pageId + "&Culture=" + cn + "&Target=QuickPost&ID=" + tagID + "\">");
-            sb.Append("<img src=\"" + UrlPathUtil.RootPath + "App_Themes/Default/Images/System/rss.jpg\" height=\"15\" /></a>");
+            appendTagLinks(sb, param, result, tagID, pageId);
             sb.Append("</div><div style='clear: both'></div></div>\r\n");
             foreach (ListNewsForDisplayBizResultElement element in result.DataList)
             {
