@@ -79,26 +79,7 @@ namespace PriteRex.BuiltinPlugin
             PageDividerControl.ItemCount = result.TotalThreadCount;
             PageDividerControl.OnePageMaxItemCount = maxcount;
 
-            // FrameのテンプレートHTMLを読み込む
-            string templatePath = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumFrame.html");
-            string frame = FileIO.ReadWholeFile(templatePath);
-
-            string templatePath2 = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumLine.html");
-            string item = FileIO.ReadWholeFile(templatePath2);
-
             string pageIdParam = HttpUtility.UrlEncode(HttpContext.Current.Request.QueryString["PageId"]);
-
-            var threadBuilder = new StringBuilder();
-            foreach (ListPostThreadBizResultElement threadResult in result.DataList)
-            {
-                threadBuilder.Append(string.Format(item,
-                                                   threadResult.ID,
-                                                   threadResult.ForumId,
-                                                   pageIdParam,
-                                                   threadResult.PostTitle,
-                                                   threadResult.ClickCount,
-                                                   threadResult.ReplyCount));
-            }
 
             returnString.Append("<div style='float: right;'>");
 
@@ -121,16 +102,43 @@ namespace PriteRex.BuiltinPlugin
             returnString.Append(forumId);
             returnString.Append(@"""><img src=""" + UrlPathUtil.RootPath + @"App_Themes/Default/Images/System/rss.jpg"" height=""15"" /></a>");
             returnString.Append("</div><br />");
-            returnString.Append(string.Format(frame,
-                MessageManager.GetValue("PageD0043"),
-                MessageManager.GetValue("PageD0044"),
-                MessageManager.GetValue("PageD0045"),
-                threadBuilder.ToString()));
+            returnString.Append(threadList(result, pageIdParam));
 
             var returnControlList = new List<Control>();
             returnControlList.Add(new LiteralControl(returnString.ToString()));
 
             return returnControlList;
+        }
+
+        /// <summary>
+        /// スレッドの一覧の表（Blog はスレッドを記事として表示する）
+        /// </summary>
+        protected virtual string threadList(ListPostThreadBizResult result, string pageIdParam)
+        {
+            // FrameのテンプレートHTMLを読み込む
+            string templatePath = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumFrame.html");
+            string frame = FileIO.ReadWholeFile(templatePath);
+
+            string templatePath2 = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumLine.html");
+            string item = FileIO.ReadWholeFile(templatePath2);
+
+            var threadBuilder = new StringBuilder();
+            foreach (ListPostThreadBizResultElement threadResult in result.DataList)
+            {
+                threadBuilder.Append(string.Format(item,
+                                                   threadResult.ID,
+                                                   threadResult.ForumId,
+                                                   pageIdParam,
+                                                   threadResult.PostTitle,
+                                                   threadResult.ClickCount,
+                                                   threadResult.ReplyCount));
+            }
+
+            return string.Format(frame,
+                MessageManager.GetValue("PageD0043"),
+                MessageManager.GetValue("PageD0044"),
+                MessageManager.GetValue("PageD0045"),
+                threadBuilder.ToString());
         }
     }
 }
