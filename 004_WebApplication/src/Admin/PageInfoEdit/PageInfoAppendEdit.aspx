@@ -57,7 +57,7 @@
         <tr>
             <td><sylarel:Label ID="DisplayLabelLinkImage" runat="server" /></td>
             <td>
-                <input type="text" id="xImagePath" name="xImagePath" style="width:400px" />
+                <input type="text" id="xImagePath" name="xImagePath" style="width:400px" value="<%= HttpUtility.HtmlAttributeEncode(linkImage_) %>" />
                 <sylarel:Label ID="DisplayLabelImageNotfiy" runat="server" /><br />
                 <sylarel:ImageView ID="ImageViewLink" runat="server" Width="120px" Height="90px" />
                 <sylarel:ValidatorButton ID="CustomButtonDeleteLinkImage" runat="server" Enabled="false" CausesValidation="false" OnClick="CustomButtonDeleteLinkImage_Click" />

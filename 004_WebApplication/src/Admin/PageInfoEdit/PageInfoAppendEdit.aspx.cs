@@ -19,6 +19,11 @@ namespace WebApplication.Admin.PageInfoEdit
         private string QueryString_TargetCulture = string.Empty;
         private string topPageID_ = string.Empty;
 
+        /// <summary>
+        /// The stored link image, written into the xImagePath field, so that saving keeps it
+        /// </summary>
+        protected string linkImage_ = string.Empty;
+
         private string TransitionDefinition_OperationResult = "PageInfoManager.aspx";
 
         #region ユーザーインターフェース初期化
@@ -110,6 +115,7 @@ namespace WebApplication.Admin.PageInfoEdit
             if (string.Equals(testResult.IsShowInMenu, "1")) RadioButtonShowInMenuYes.Checked = true;
             else RadioButtonShowInMenuNo.Checked = true;
             ImageViewLink.ImageUrl = testResult.LinkImage;
+            linkImage_ = StringUtility.StringDecode(testResult.LinkImage);
         }
 
         protected void InitPageListInfo()
