@@ -38,7 +38,7 @@ namespace PriteRex.Dal.Schedule
             DalSelectResult result = new DalSelectResult();
             foreach (Row row in ((TableData)dataContainer).Rows)
             {
-                result.Add(ListScheduleDalResultElement.Read(row));
+                result.Add(ListScheduleDalResultElement.Read(new ListScheduleDalResultElement(), row));
             }
             return result;
         }

@@ -23,11 +23,10 @@ namespace PriteRex.Dal.Schedule
         public string Status { get; set; }
 
         /// <summary>
-        /// Columnsの順の行から作成する
+        /// Columnsの順の行の値を element に入れる
         /// </summary>
-        internal static ListScheduleDalResultElement Read(Row row)
+        internal static T Read<T>(T element, Row row) where T : ListScheduleDalResultElement
         {
-            ListScheduleDalResultElement element = new ListScheduleDalResultElement();
             element.ID = Convert.ToInt32(row[0].ToString());
             element.Title = row[1].ToString();
             element.StartTime = Convert.ToDateTime(row[2].ToString());

@@ -30,12 +30,7 @@ namespace PriteRex.Dal.Schedule
             DalSelectResult result = new DalSelectResult();
             foreach (Row row in ((TableData)dataContainer).Rows)
             {
-                ListScheduleDalResultElement line = ListScheduleDalResultElement.Read(row);
-                ScheduleDetailDalResultElement detail = new ScheduleDetailDalResultElement
-                {
-                    ID = line.ID, Title = line.Title, StartTime = line.StartTime, EndTime = line.EndTime, Type = line.Type,
-                    RepeatString = line.RepeatString, AuthorID = line.AuthorID, GroupID = line.GroupID, Status = line.Status
-                };
+                ScheduleDetailDalResultElement detail = ListScheduleDalResultElement.Read(new ScheduleDetailDalResultElement(), row);
                 detail.Description = row[9].ToString();
                 detail.LastUpdateTime = string.IsNullOrEmpty(row[10].ToString()) ? DateTime.MinValue : Convert.ToDateTime(row[10].ToString());
                 detail.FriendlyName = row[11].ToString();
