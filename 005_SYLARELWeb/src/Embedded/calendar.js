@@ -1,8 +1,6 @@
 // Calendar: a month in areaId; a day, or a week back or forward, opens this page at that date
 // (Year, Month and Day of the query string, its other values kept).
-var calendarHolidays = [];
 function HolidaySet(month, day, week, weekDay, name) {
-    calendarHolidays.push([month, day, week, weekDay, name]);
 }
 function calendarQuery(name) {
     var m = new RegExp("[?&]" + name + "=([^&]*)").exec(location.search);
@@ -18,8 +16,7 @@ function calendarGo(date) {
 function calendarMonth(area, shown, current, pick) {
     var html = "<table class=\"calendar\"><tr><th><a href=\"#\" data-m=\"-1\">&lt;</a></th><th colspan=\"5\">"
         + shown.getFullYear() + "/" + (shown.getMonth() + 1) + "</th><th><a href=\"#\" data-m=\"1\">&gt;</a></th></tr><tr>";
-    var first = new Date(shown.getFullYear(), shown.getMonth(), 1);
-    var day = new Date(first.getFullYear(), first.getMonth(), 1 - first.getDay());
+    var day = new Date(shown.getFullYear(), shown.getMonth(), 1 - shown.getDay());
     for (var i = 0; i < 42; i++, day.setDate(day.getDate() + 1)) {
         if (i > 0 && i % 7 == 0) html += "</tr><tr>";
         var css = (day.getMonth() != shown.getMonth() ? "other " : "") + (current && day.getTime() == current.getTime() ? "current" : "");
