@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
-using SYLAREL.IO;
 
 namespace PriteRex.Logic.BackupFileManager
 {

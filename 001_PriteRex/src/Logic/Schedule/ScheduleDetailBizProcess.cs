@@ -1,4 +1,3 @@
-using System;
 using SYLAREL.BusinessLogic;
 
 namespace PriteRex.Logic.Schedule
