@@ -29,7 +29,7 @@ namespace Tests.Dal
 
         private static int Count(string sql)
         {
-            return Convert.ToInt32(new Scalar(sql).ScalarExecuteLogic(new PriteRex.Dal.Products.UpdateClickCountDalProcess()));
+            return Convert.ToInt32(new Scalar(sql).ScalarExecuteLogic(null));
         }
 
         private class Scalar : DalScalarFetch
