@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using ICSharpCode.SharpZipLib.Zip;
 using PriteRex.Logic.BackupFileManager;
 using PriteRex.Logic.LogManager;
-using SYLAREL.BusinessLogic;
 using Tests.Web;
 using WebApplication.Admin.SystemManager;
 using Xunit;

@@ -8,7 +8,6 @@ using System.Web.UI;
 using PriteRex;
 using PriteRex.Logic.ImageGallery;
 using PriteRex.Plugin;
-using SYLAREL.BusinessLogic;
 using SYLAREL.Data;
 using SYLAREL.XML;
 using Tests.Web;
