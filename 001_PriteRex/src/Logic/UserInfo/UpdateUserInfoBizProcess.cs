@@ -37,7 +37,7 @@ namespace PriteRex.Logic.UserInfo
         private string password_;
 
         /// <summary>
-        /// 密码，明文
+        /// 新密码，Md5Cryptogram.Md5Hash 的散列值（不变时为 null）
         /// </summary>
         public string Password
         {
