@@ -15,7 +15,7 @@ namespace PriteRex.Dal.GroupInfo
         public override void SetScalarCommand(FetchProcessParam param)
         {
             List<object> values = new List<object>();
-            ScalarCommand = "select count(*)" + ListGroupUsersDalFetch.Condition(((CountGroupUsersDalProcess)param).GroupList ?? new List<string>(), values);
+            ScalarCommand = "select count(*)" + ListGroupUsersDalFetch.Condition(((CountGroupUsersDalProcess)param).GroupList, values);
             Parameters = values.ToArray();
         }
     }

@@ -32,7 +32,7 @@ namespace PriteRex.Dal.GroupInfo
         {
             ListGroupUsersDalProcess process = (ListGroupUsersDalProcess)param;
             List<object> values = new List<object>();
-            string condition = Condition(process.GroupList ?? new List<string>(), values);
+            string condition = Condition(process.GroupList, values);
             if (process.OnePageMaxItemsCount <= 0)
             {
                 SelectCommand = "select username, friendlyname" + condition + " order by username";
