@@ -17,7 +17,7 @@ namespace Tests.Admin
         [Fact]
         public void TheSeededAdministratorSignsInAsAnAdministrator()
         {
-            ValidationUserBizResult first = Validate("admin", "admin1234"), second = Validate("admin", "admin1234");
+            ValidationUserBizResult first = SignIn("admin", "admin1234"), second = SignIn("admin", "admin1234");
             Assert.True(first.Result);
             Assert.Equal(CaSettings.AdminPageUserGroup, first.UserGroup);
             Assert.Equal("Administrator", first.FriendlyName);
@@ -31,19 +31,20 @@ namespace Tests.Admin
         [InlineData("dave", "")]
         public void AWrongPasswordAnUnknownOrDeletedUserIsRefused(string user, string password)
         {
-            Assert.False(Validate(user, password).Result);
+            Assert.False(SignIn(user, password).Result);
         }
 
         [Fact]
         public void AUserOfAnotherGroupIsKnownButNotAnAdministrator()
         {
-            ValidationUserBizResult member = Validate("alice", "alice123");
+            ValidationUserBizResult member = SignIn("alice", "alice123");
             Assert.True(member.Result);
             Assert.Equal("2", member.UserGroup);
             Assert.NotEqual(CaSettings.AdminPageUserGroup, member.UserGroup);
         }
 
-        private static ValidationUserBizResult Validate(string user, string password)
+        /// <summary>The user check of the sign-in pages: the user name and the MD5 of the password.</summary>
+        internal static ValidationUserBizResult SignIn(string user, string password)
         {
             return (ValidationUserBizResult)new ValidationUserBizLogic().Execute(
                 new ValidationUserBizProcess { UserName = user, Password = Md5Cryptogram.Md5Hash(password) });

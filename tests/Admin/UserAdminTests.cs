@@ -7,6 +7,7 @@ using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
 using SYLAREL.Security;
 using Xunit;
+using static Tests.Admin.SignInTests;
 
 namespace Tests.Admin
 {
@@ -103,11 +104,6 @@ namespace Tests.Admin
         private static bool Exists(string user)
         {
             return new UserExistCheckBizLogic().Execute(new UserExistCheckBizProcess { UserID = user }).Result;
-        }
-
-        private static ValidationUserBizResult SignIn(string user, string password)
-        {
-            return (ValidationUserBizResult)new ValidationUserBizLogic().Execute(new ValidationUserBizProcess { UserName = user, Password = Md5Cryptogram.Md5Hash(password) });
         }
 
         private static ListGroupInfoBizResultElement[] Groups()

@@ -18,6 +18,7 @@ using SYLAREL.Web;
 using Tests.Web;
 using WebApplication.Contents;
 using Xunit;
+using static Tests.Admin.SignInTests;
 using Page = System.Web.UI.Page;
 using Sylarel = SYLAREL.Web.Controls;
 
@@ -203,12 +204,6 @@ namespace Tests.Members
         private static bool Forgot(string user, string code, string password)
         {
             return new ForgotPasswordBizLogic().Execute(new ForgotPasswordBizProcess { UserName = user, Code = code, Password = Md5Cryptogram.Md5Hash(password) }).Result;
-        }
-
-        private static ValidationUserBizResult SignIn(string user, string password)
-        {
-            return (ValidationUserBizResult)new ValidationUserBizLogic().Execute(
-                new ValidationUserBizProcess { UserName = user, Password = Md5Cryptogram.Md5Hash(password) });
         }
     }
 
