@@ -57,9 +57,9 @@ namespace Tests.Admin
             new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "rita", Password = Md5Cryptogram.Md5Hash("old12345"), FriendlyName = "Rita", UserGroup = 2 });
             try
             {
-                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita R", UserGroup = 1 }).Result);
+                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita & R", UserGroup = 1 }).Result);
                 SingleUserInfoBizResult user = (SingleUserInfoBizResult)new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "rita" });
-                Assert.Equal(new[] { "1", "Rita R" }, new[] { user.UserGroup, user.FriendlyName });
+                Assert.Equal(new[] { "1", "Rita & R" }, new[] { user.UserGroup, user.FriendlyName });
                 Assert.True(SignIn("rita", "old12345").Result);
 
                 new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita R", UserGroup = 1, Password = Md5Cryptogram.Md5Hash("new12345") });

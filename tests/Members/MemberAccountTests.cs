@@ -37,11 +37,11 @@ namespace Tests.Members
         [Fact]
         public void AVisitorRegistersIntoTheNewMembersGroupAndSignsIn()
         {
-            Assert.Equal("/UserOperateResult.aspx?Result=true&MessageId=UserLoginS0050", Register("erin", "Erin"));
+            Assert.Equal("/UserOperateResult.aspx?Result=true&MessageId=UserLoginS0050", Register("erin", "Erin & Co"));
             ValidationUserBizResult member = SignIn("erin", "erin1234");
             Assert.True(member.Result);
             Assert.Equal(CaSettings.NewRegistUserGroup.ToString(), member.UserGroup);
-            Assert.Equal("Erin", member.FriendlyName);
+            Assert.Equal("Erin & Co", member.FriendlyName);
             Assert.Equal("erin@example.com", Profile("erin").Get<Sylarel.TextBox>("TextBoxPcEmail").Text);
         }
 
@@ -91,14 +91,14 @@ namespace Tests.Members
         {
             Register("ivy", "Ivy");
             PageDriver edit = Profile("ivy");
-            edit.Text("TextBoxJyusyo", "5-6 Osaka").Text("TextBoxCompany", "Initech").Text("TextBoxRegisterNameOther", "Club").Choose("DropDownListSecretQuestion", "3");
+            edit.Text("TextBoxJyusyo", "5-6 Osaka").Text("TextBoxCompany", "Initech & Co").Text("TextBoxRegisterNameOther", "Club").Choose("DropDownListSecretQuestion", "3");
             edit.Get<Sylarel.RadioButton>("RadioButtonRegisterNameJitaku").Checked = false;
             edit.Click("CustomButtonUpdate_Click");
             Assert.EndsWith("MessageId=UserLoginS0044", request_.Context.Response.RedirectLocation);
 
             PageDriver again = Profile("ivy");
             Assert.Equal("5-6 Osaka", again.Get<Sylarel.TextBox>("TextBoxJyusyo").Text);
-            Assert.Equal("Initech", again.Get<Sylarel.TextBox>("TextBoxCompany").Text);
+            Assert.Equal("Initech & Co", again.Get<Sylarel.TextBox>("TextBoxCompany").Text);
             Assert.Equal("Club", again.Get<Sylarel.TextBox>("TextBoxRegisterNameOther").Text);
             Assert.True(again.Get<Sylarel.RadioButton>("RadioButtonRegisterNameOther").Checked);
             Assert.Equal("ivy@example.com", again.Get<Sylarel.TextBox>("TextBoxPcEmail").Text);

@@ -1,4 +1,5 @@
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using PriteRex.Dal.UserInfo;
 
@@ -31,7 +32,7 @@ namespace PriteRex.Logic.UserInfo
             {
                 ValidationUserDalResultElement user = (ValidationUserDalResultElement)dalResult[0];
                 result.UserGroup = user.UserGroup;
-                result.FriendlyName = user.FriendlyName;
+                result.FriendlyName = StringUtility.StringDecode(user.FriendlyName);
             }
             return result;
         }

@@ -1,5 +1,6 @@
 using System;
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using PriteRex.Dal.UserInfo;
 
@@ -35,7 +36,7 @@ namespace PriteRex.Logic.UserInfo
             }
             ValidationUserDalResultElement user = (ValidationUserDalResultElement)dalResult[0];
             result.UserGroup = user.UserGroup;
-            result.FriendlyName = user.FriendlyName;
+            result.FriendlyName = StringUtility.StringDecode(user.FriendlyName);
             result.LastChangePasswordDate = user.LastChangePasswordDate;
             result.UserToken = Guid.NewGuid().ToString();
             result.Result = true;

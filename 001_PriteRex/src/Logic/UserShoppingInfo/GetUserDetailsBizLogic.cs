@@ -1,4 +1,5 @@
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using PriteRex.Dal.UserShoppingInfo;
 
@@ -28,21 +29,22 @@ namespace PriteRex.Logic.UserShoppingInfo
             {
                 return result;
             }
+            // 登录时 Dal 编码了文字，所以返回会员写的原文
             GetUserDetailsDalResultElement user = (GetUserDetailsDalResultElement)dalResult[0];
-            result.Simei = user.Simei;
-            result.Furigana = user.Furigana;
-            result.ZipCode = user.ZipCode;
-            result.Address = user.Address;
-            result.HomePhone = user.HomePhone;
-            result.Mobile = user.Mobile;
-            result.Fax = user.Fax;
-            result.PCMail = user.PCMail;
-            result.MobileMail = user.MobileMail;
-            result.Company = user.Company;
-            result.OfficialPosition = user.OfficialPosition;
-            result.LoginType = user.LoginType;
+            result.Simei = StringUtility.StringDecode(user.Simei);
+            result.Furigana = StringUtility.StringDecode(user.Furigana);
+            result.ZipCode = StringUtility.StringDecode(user.ZipCode);
+            result.Address = StringUtility.StringDecode(user.Address);
+            result.HomePhone = StringUtility.StringDecode(user.HomePhone);
+            result.Mobile = StringUtility.StringDecode(user.Mobile);
+            result.Fax = StringUtility.StringDecode(user.Fax);
+            result.PCMail = StringUtility.StringDecode(user.PCMail);
+            result.MobileMail = StringUtility.StringDecode(user.MobileMail);
+            result.Company = StringUtility.StringDecode(user.Company);
+            result.OfficialPosition = StringUtility.StringDecode(user.OfficialPosition);
+            result.LoginType = StringUtility.StringDecode(user.LoginType);
             result.SecretQuestion = user.SecretQuestion;
-            result.SecretAnswer = user.SecretAnswer;
+            result.SecretAnswer = StringUtility.StringDecode(user.SecretAnswer);
             result.Result = true;
             return result;
         }
