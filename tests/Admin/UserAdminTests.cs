@@ -81,8 +81,8 @@ namespace Tests.Admin
             Assert.Equal("Staff", staff.GroupName);
             int id = Convert.ToInt32(staff.GroupID);
 
-            Assert.True(new UpdateGroupBizLogic().Execute(new UpdateGroupBizProcess { GroupId = id, GroupName = "Team" }).Result);
-            Assert.Equal("Team", ((GetGroupInfoBizResult)new GetGroupInfoBizLogic().Execute(new GetGroupInfoBizProcess { GroupId = id })).GroupName);
+            Assert.True(new UpdateGroupBizLogic().Execute(new UpdateGroupBizProcess { GroupId = id, GroupName = "Team & Co" }).Result);
+            Assert.Equal("Team & Co", ((GetGroupInfoBizResult)new GetGroupInfoBizLogic().Execute(new GetGroupInfoBizProcess { GroupId = id })).GroupName);
 
             new DeleteGroupBizLogic().Execute(new DeleteGroupBizProcess { GroupId = id });
             Assert.Equal(new[] { "Administrators", "Members" }, Groups().Select(g => g.GroupName));

@@ -1,4 +1,5 @@
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using PriteRex.Dal.GroupInfo;
 
 namespace PriteRex.Logic.GroupInfo
@@ -26,7 +27,7 @@ namespace PriteRex.Logic.GroupInfo
             //构造返回结果
             GetGroupInfoBizResult result = new GetGroupInfoBizResult();
             result.Result = groupName != null;
-            result.GroupName = result.Result ? groupName.ToString() : null;
+            result.GroupName = result.Result ? StringUtility.StringDecode(groupName.ToString()) : null;
             return result;
         }
         #endregion
