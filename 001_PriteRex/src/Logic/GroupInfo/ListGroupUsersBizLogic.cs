@@ -1,5 +1,6 @@
 using System;
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using PriteRex.Dal.GroupInfo;
 
 namespace PriteRex.Logic.GroupInfo
@@ -35,7 +36,7 @@ namespace PriteRex.Logic.GroupInfo
             {
                 ListGroupUsersBizResultElement element = new ListGroupUsersBizResultElement();
                 element.UserName = user.UserName;
-                element.FriendlyName = user.FriendlyName;
+                element.FriendlyName = StringUtility.StringDecode(user.FriendlyName);
                 result.DataList.Add(element);
             }
             result.TotalUserCount = Convert.ToInt32(countFetch.ScalarExecuteLogic(countProcess));
