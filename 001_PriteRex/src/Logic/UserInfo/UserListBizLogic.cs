@@ -1,4 +1,5 @@
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using System;
 using SYLAREL.DataAccess;
 using PriteRex.Dal.UserInfo;
@@ -33,9 +34,9 @@ namespace PriteRex.Logic.UserInfo
             {
                 UserListBizResultElement element = new UserListBizResultElement();
                 element.UserName = user.UserName;
-                element.FriendlyName = user.FriendlyName;
+                element.FriendlyName = StringUtility.StringDecode(user.FriendlyName);
                 element.UserGroupID = user.UserGroupID;
-                element.UserGroupName = user.UserGroupName;
+                element.UserGroupName = StringUtility.StringDecode(user.UserGroupName);
                 result.DataList.Add(element);
             }
             result.TotalUserCount = Convert.ToInt32(countFetch.ScalarExecuteLogic(null));
