@@ -76,9 +76,9 @@ namespace Tests.Admin
         [Fact]
         public void AGroupIsAddedRenamedAndDeleted()
         {
-            Assert.True(new InsertGroupBizLogic().Execute(new InsertGroupBizProcess { GroupName = "Staff" }).Result);
+            Assert.True(new InsertGroupBizLogic().Execute(new InsertGroupBizProcess { GroupName = "Staff & Co" }).Result);
             ListGroupInfoBizResultElement staff = Groups().Last();
-            Assert.Equal("Staff", staff.GroupName);
+            Assert.Equal("Staff & Co", staff.GroupName);
             int id = Convert.ToInt32(staff.GroupID);
 
             Assert.True(new UpdateGroupBizLogic().Execute(new UpdateGroupBizProcess { GroupId = id, GroupName = "Team & Co" }).Result);

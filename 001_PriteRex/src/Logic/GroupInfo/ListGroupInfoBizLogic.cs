@@ -1,4 +1,5 @@
 using SYLAREL.BusinessLogic;
+using SYLAREL.Core;
 using PriteRex.Dal.GroupInfo;
 
 namespace PriteRex.Logic.GroupInfo
@@ -24,7 +25,7 @@ namespace PriteRex.Logic.GroupInfo
             {
                 ListGroupInfoBizResultElement element = new ListGroupInfoBizResultElement();
                 element.GroupID = group.GroupID;
-                element.GroupName = group.GroupName;
+                element.GroupName = StringUtility.StringDecode(group.GroupName);
                 result.DataList.Add(element);
             }
             result.Result = true;
