@@ -7,6 +7,7 @@ using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
 using SYLAREL.Security;
 using Xunit;
+using static Tests.Admin.SignInTests;
 
 namespace Tests.Admin
 {
@@ -56,9 +57,9 @@ namespace Tests.Admin
             new InsertUserBizLogic().Execute(new InsertUserBizProcess { UserName = "rita", Password = Md5Cryptogram.Md5Hash("old12345"), FriendlyName = "Rita", UserGroup = 2 });
             try
             {
-                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita R", UserGroup = 1 }).Result);
+                Assert.True(new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita & R", UserGroup = 1 }).Result);
                 SingleUserInfoBizResult user = (SingleUserInfoBizResult)new SingleUserInfoBizLogic().Execute(new SingleUserInfoBizProcess { UserName = "rita" });
-                Assert.Equal(new[] { "1", "Rita R" }, new[] { user.UserGroup, user.FriendlyName });
+                Assert.Equal(new[] { "1", "Rita & R" }, new[] { user.UserGroup, user.FriendlyName });
                 Assert.True(SignIn("rita", "old12345").Result);
 
                 new UpdateUserInfoBizLogic().Execute(new UpdateUserInfoBizProcess { UserName = "rita", FriendlyName = "Rita R", UserGroup = 1, Password = Md5Cryptogram.Md5Hash("new12345") });
@@ -75,13 +76,13 @@ namespace Tests.Admin
         [Fact]
         public void AGroupIsAddedRenamedAndDeleted()
         {
-            Assert.True(new InsertGroupBizLogic().Execute(new InsertGroupBizProcess { GroupName = "Staff" }).Result);
+            Assert.True(new InsertGroupBizLogic().Execute(new InsertGroupBizProcess { GroupName = "Staff & Co" }).Result);
             ListGroupInfoBizResultElement staff = Groups().Last();
-            Assert.Equal("Staff", staff.GroupName);
+            Assert.Equal("Staff & Co", staff.GroupName);
             int id = Convert.ToInt32(staff.GroupID);
 
-            Assert.True(new UpdateGroupBizLogic().Execute(new UpdateGroupBizProcess { GroupId = id, GroupName = "Team" }).Result);
-            Assert.Equal("Team", ((GetGroupInfoBizResult)new GetGroupInfoBizLogic().Execute(new GetGroupInfoBizProcess { GroupId = id })).GroupName);
+            Assert.True(new UpdateGroupBizLogic().Execute(new UpdateGroupBizProcess { GroupId = id, GroupName = "Team & Co" }).Result);
+            Assert.Equal("Team & Co", ((GetGroupInfoBizResult)new GetGroupInfoBizLogic().Execute(new GetGroupInfoBizProcess { GroupId = id })).GroupName);
 
             new DeleteGroupBizLogic().Execute(new DeleteGroupBizProcess { GroupId = id });
             Assert.Equal(new[] { "Administrators", "Members" }, Groups().Select(g => g.GroupName));
@@ -103,11 +104,6 @@ namespace Tests.Admin
         private static bool Exists(string user)
         {
             return new UserExistCheckBizLogic().Execute(new UserExistCheckBizProcess { UserID = user }).Result;
-        }
-
-        private static ValidationUserBizResult SignIn(string user, string password)
-        {
-            return (ValidationUserBizResult)new ValidationUserBizLogic().Execute(new ValidationUserBizProcess { UserName = user, Password = Md5Cryptogram.Md5Hash(password) });
         }
 
         private static ListGroupInfoBizResultElement[] Groups()
