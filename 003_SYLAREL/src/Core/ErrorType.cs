@@ -43,6 +43,8 @@ namespace SYLAREL.Core
 		FatalError,
 		/// <summary>Forbidden</summary>
 		Forbidden,
+		/// <summary>Security</summary>
+		Security = Forbidden,
 		/// <summary>Format</summary>
 		Format,
 		/// <summary>Friendly</summary>
@@ -67,8 +69,6 @@ namespace SYLAREL.Core
 		PageDoesNotExist,
 		/// <summary>ParameterException</summary>
 		ParameterException,
-		/// <summary>Security</summary>
-		Security,
 		/// <summary>SecurityError</summary>
 		SecurityError,
 		/// <summary>StopSystem</summary>
