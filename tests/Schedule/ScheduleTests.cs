@@ -130,10 +130,17 @@ namespace Tests.Schedule
             Add("sam", "Mode=2&UserName=sam", "Trip", "2030/06/07", "2030/06/12", "00:00", "00:00");
             Add("sam", "Mode=2&UserName=sam", "Course", "2030/05/30", "2030/06/04", "00:00", "00:00");
             Add("sam", "UserName=sam", "Last week", "2030/05/31", "", "09:00", "10:00");
+            Add("sam", "Mode=1&UserName=sam", "Daily standup", "2030/05/01", "2030/07/31", "08:00", "08:15", "0/0/-1/0");
+            Add("sam", "Mode=1&GroupID=1", "Daily group check", "2030/05/01", "2030/07/31", "17:00", "17:15", "0/0/-1/0");
+            int[] everyDay = { 0, 1, 2, 3, 4, 5, 6 };
 
             string grid = Grid("sam", "");
             Assert.Equal(new[] { 2 }, Days(grid, "sam", "Dentist"));
             Assert.Equal(new[] { 1 }, Days(grid, "sam", "Tuesday call"));
+            Assert.Equal(everyDay, Days(grid, "sam", "Daily standup"));
+            Assert.Equal(everyDay, Days(Grid("sam", "&GroupID=-1"), "Sam", "Daily standup"));
+            Assert.Equal(everyDay, Days(Grid("sam", "&GroupID=1"), "Sam", "Daily standup"));
+            Assert.Equal(everyDay, Days(Grid("sam", "&GroupID=1"), "Administrators", "Daily group check"));
             Assert.Matches("<td class=\"ContinuousEmpty\" colspan=\"4\">[^<]*</td><td class=\"Continuous\" colspan=\"3\">", grid);
             Assert.Contains("<tr><td class=\"Continuous\" colspan=\"2\"><img", grid);
             Assert.Matches("06/07～06/12\\W+Trip", grid);
@@ -142,6 +149,7 @@ namespace Tests.Schedule
             Run<Default>("sam", "Page_Load", "Year=2030&Month=6&Day=10");
             grid = LastPage.Get<SYLAREL.Web.Controls.Label>("LabelSchedule").Text;
             Assert.Equal(new[] { 1 }, Days(grid, "sam", "Tuesday call"));
+            Assert.Equal(everyDay, Days(grid, "sam", "Daily standup"));
             Assert.Contains("<tr><td class=\"Continuous\" colspan=\"3\">", grid);
             Assert.DoesNotContain("Dentist", grid);
         }

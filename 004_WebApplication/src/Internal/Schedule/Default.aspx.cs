@@ -267,27 +267,27 @@ namespace WebApplication.Internal.Schedule
                         {
                             userSchedule[e.AuthorID][0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(1).Date))
+                        if (td.Compare(dt.AddDays(1).Date))
                         {
                             userSchedule[e.AuthorID][1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(2).Date))
+                        if (td.Compare(dt.AddDays(2).Date))
                         {
                             userSchedule[e.AuthorID][2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(3).Date))
+                        if (td.Compare(dt.AddDays(3).Date))
                         {
                             userSchedule[e.AuthorID][3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(4).Date))
+                        if (td.Compare(dt.AddDays(4).Date))
                         {
                             userSchedule[e.AuthorID][4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(5).Date))
+                        if (td.Compare(dt.AddDays(5).Date))
                         {
                             userSchedule[e.AuthorID][5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(6).Date))
+                        if (td.Compare(dt.AddDays(6).Date))
                         {
                             userSchedule[e.AuthorID][6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
@@ -475,27 +475,27 @@ namespace WebApplication.Internal.Schedule
                     {
                         schedule[0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
-                    else if (td.Compare(dt.AddDays(1).Date))
+                    if (td.Compare(dt.AddDays(1).Date))
                     {
                         schedule[1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
-                    else if (td.Compare(dt.AddDays(2).Date))
+                    if (td.Compare(dt.AddDays(2).Date))
                     {
                         schedule[2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
-                    else if (td.Compare(dt.AddDays(3).Date))
+                    if (td.Compare(dt.AddDays(3).Date))
                     {
                         schedule[3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
-                    else if (td.Compare(dt.AddDays(4).Date))
+                    if (td.Compare(dt.AddDays(4).Date))
                     {
                         schedule[4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
-                    else if (td.Compare(dt.AddDays(5).Date))
+                    if (td.Compare(dt.AddDays(5).Date))
                     {
                         schedule[5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
-                    else if (td.Compare(dt.AddDays(6).Date))
+                    if (td.Compare(dt.AddDays(6).Date))
                     {
                         schedule[6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                     }
@@ -777,27 +777,27 @@ namespace WebApplication.Internal.Schedule
                         {
                             aa[0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(1).Date))
+                        if (td.Compare(dt.AddDays(1).Date))
                         {
                             aa[1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(2).Date))
+                        if (td.Compare(dt.AddDays(2).Date))
                         {
                             aa[2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(3).Date))
+                        if (td.Compare(dt.AddDays(3).Date))
                         {
                             aa[3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(4).Date))
+                        if (td.Compare(dt.AddDays(4).Date))
                         {
                             aa[4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(5).Date))
+                        if (td.Compare(dt.AddDays(5).Date))
                         {
                             aa[5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(6).Date))
+                        if (td.Compare(dt.AddDays(6).Date))
                         {
                             aa[6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
@@ -887,27 +887,27 @@ namespace WebApplication.Internal.Schedule
                         {
                             userSchedule[e.AuthorID][0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(1).Date))
+                        if (td.Compare(dt.AddDays(1).Date))
                         {
                             userSchedule[e.AuthorID][1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(2).Date))
+                        if (td.Compare(dt.AddDays(2).Date))
                         {
                             userSchedule[e.AuthorID][2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(3).Date))
+                        if (td.Compare(dt.AddDays(3).Date))
                         {
                             userSchedule[e.AuthorID][3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(4).Date))
+                        if (td.Compare(dt.AddDays(4).Date))
                         {
                             userSchedule[e.AuthorID][4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(5).Date))
+                        if (td.Compare(dt.AddDays(5).Date))
                         {
                             userSchedule[e.AuthorID][5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
-                        else if (td.Compare(dt.AddDays(6).Date))
+                        if (td.Compare(dt.AddDays(6).Date))
                         {
                             userSchedule[e.AuthorID][6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
