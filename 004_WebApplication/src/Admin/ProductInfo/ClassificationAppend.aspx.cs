@@ -40,6 +40,11 @@ namespace WebApplication.Admin.ProductInfo
         string QueryString_TargetCulture = string.Empty;
         #endregion
 
+        /// <summary>
+        /// The stored link image, written into the xImagePath field, so that saving keeps it
+        /// </summary>
+        protected string linkImage_ = string.Empty;
+
         #region 画面遷移定義
         string TransitionDefinition_OperationResult = string.Empty;
         #endregion
@@ -124,6 +129,7 @@ namespace WebApplication.Admin.ProductInfo
             CustomTextBoxOrder.Text = br.KindOrder;
             CustomTextBoxKeyword.Text = br.MetaKeyword;
             ImageView1.ImageUrl = br.LinkImage;
+            linkImage_ = StringUtility.StringDecode(br.LinkImage);
             if (string.IsNullOrEmpty(br.LinkImage))
             {
                 CustomButtonDeleteLinkImage.Enabled = false;

@@ -28,7 +28,7 @@
         <tr>
             <td><sylarel:Label ID="DisplayLabelLinkImage" runat="server" /></td>
             <td>
-                <input type="text" name="xImagePath" />
+                <input type="text" name="xImagePath" value="<%= HttpUtility.HtmlAttributeEncode(linkImage_) %>" />
                 <sylarel:Label ID="DisplayLabelImageNotfiy" runat="server" /><br />
                 <sylarel:ImageView ID="ImageView1" runat="server" />
                 <sylarel:ValidatorButton ID="CustomButtonDeleteLinkImage" runat="server" CausesValidation="false" OnClick="CustomButtonDeleteLinkImage_Click" />
