@@ -139,8 +139,9 @@ namespace Tests.Schedule
             Assert.Equal(new[] { 1 }, Days(grid, "sam", "Tuesday call"));
             Assert.Equal(everyDay, Days(grid, "sam", "Daily standup"));
             Assert.Equal(everyDay, Days(Grid("sam", "&GroupID=-1"), "Sam", "Daily standup"));
-            Assert.Equal(everyDay, Days(Grid("sam", "&GroupID=1"), "Sam", "Daily standup"));
-            Assert.Equal(everyDay, Days(Grid("sam", "&GroupID=1"), "Administrators", "Daily group check"));
+            string groupGrid = Grid("sam", "&GroupID=1");
+            Assert.Equal(everyDay, Days(groupGrid, "Sam", "Daily standup"));
+            Assert.Equal(everyDay, Days(groupGrid, "Administrators", "Daily group check"));
             Assert.Matches("<td class=\"ContinuousEmpty\" colspan=\"4\">[^<]*</td><td class=\"Continuous\" colspan=\"3\">", grid);
             Assert.Contains("<tr><td class=\"Continuous\" colspan=\"2\"><img", grid);
             Assert.Matches("06/07～06/12\\W+Trip", grid);
