@@ -1,6 +1,6 @@
 using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
-using PriteRex.Dal.GroupInfo;
+using PriteRex.Logic.GroupInfo;
 using PriteRex.Dal.Schedule;
 
 namespace PriteRex.Logic.Schedule
@@ -24,13 +24,8 @@ namespace PriteRex.Logic.Schedule
             {
                 df = new ListGroupScheduleDalFetch();
                 dp = new ListGroupScheduleDalProcess { GroupID = p.GroupID, StartDate = p.StartDate };
-                GetGroupInfoDalFetch groupFetch = new GetGroupInfoDalFetch();
-                if (SylarelTransaction != null)
-                {
-                    groupFetch.JoinTransaction(SylarelTransaction);
-                }
-                object groupName = groupFetch.ScalarExecuteLogic(new GetGroupInfoDalProcess { GroupId = p.GroupID });
-                result.GroupName = groupName == null ? null : groupName.ToString();
+                GetGroupInfoBizLogic group = new GetGroupInfoBizLogic { SylarelTransaction = SylarelTransaction };
+                result.GroupName = ((GetGroupInfoBizResult)group.Execute(new GetGroupInfoBizProcess { GroupId = p.GroupID })).GroupName;
             }
             else
             {
