@@ -23,8 +23,5 @@ namespace PriteRex.Logic.NewsLetter.News
             set { _SelectCount = value; }
         }
 
-        public int PageIndex { get; set; }
-
-        public int OnePageMaxItemsCount { get; set; }
     }
 }
