@@ -1,4 +1,5 @@
 using System.Data.Common;
+using System.Globalization;
 using System.Data.Odbc;
 using SYLAREL.Data;
 using SYLAREL.Core;
@@ -109,6 +110,7 @@ namespace SYLAREL.DataAccess
 
         /// <summary>
         /// コマンドを作り、SQLの ? に渡す値を順に加えます。
+        /// decimal はテキストで渡します（ODBCドライバが decimal をバインドしないため）。
         /// </summary>
         private DbCommand command(string fetch, DbConnection connection, object[] parameters)
         {
@@ -119,7 +121,7 @@ namespace SYLAREL.DataAccess
             foreach (object value in parameters)
             {
                 DbParameter parameter = cmd.CreateParameter();
-                parameter.Value = value ?? System.DBNull.Value;
+                parameter.Value = value is decimal ? ((decimal)value).ToString(CultureInfo.InvariantCulture) : (value ?? System.DBNull.Value);
                 cmd.Parameters.Add(parameter);
             }
             return cmd;

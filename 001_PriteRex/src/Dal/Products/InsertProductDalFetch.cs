@@ -1,4 +1,3 @@
-using System.Globalization;
 using SYLAREL.DataAccess;
 
 namespace PriteRex.Dal.Products
@@ -11,9 +10,8 @@ namespace PriteRex.Dal.Products
         public override void SetUDICommand(FetchProcessParam param)
         {
             InsertUpdateProductDalProcess p = (InsertUpdateProductDalProcess)param;
-            // 価格はテキストで渡す（ODBCドライバが decimal をバインドしないため）
             UDICommand = "insert into products (kindsid, productid, productname, productorder, price, stockcount, outline, details, metakeyword, imagepath, registdatetime) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-            Parameters = new object[] { p.KindsID, p.ProductID, p.Name, p.ProductOrder, p.Price.ToString(CultureInfo.InvariantCulture), p.StockCount, p.OutLine, p.Details, p.MetaKeyword, p.ImagePath, p.RegistDatetime };
+            Parameters = new object[] { p.KindsID, p.ProductID, p.Name, p.ProductOrder, p.Price, p.StockCount, p.OutLine, p.Details, p.MetaKeyword, p.ImagePath, p.RegistDatetime };
         }
     }
 }

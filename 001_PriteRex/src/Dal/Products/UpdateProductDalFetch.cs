@@ -1,4 +1,3 @@
-using System.Globalization;
 using SYLAREL.DataAccess;
 
 namespace PriteRex.Dal.Products
@@ -11,16 +10,15 @@ namespace PriteRex.Dal.Products
         public override void SetUDICommand(FetchProcessParam param)
         {
             InsertUpdateProductDalProcess p = (InsertUpdateProductDalProcess)param;
-            // 価格はテキストで渡す（ODBCドライバが decimal をバインドしないため）
             // 画像が指定されなければ今の画像のまま
             if (p.ImagePath == null)
             {
                 UDICommand = "update products set kindsid = ?, productid = ?, productname = ?, productorder = ?, price = ?, stockcount = ?, outline = ?, details = ?, metakeyword = ?, registdatetime = ? where id = ?";
-                Parameters = new object[] { p.KindsID, p.ProductID, p.Name, p.ProductOrder, p.Price.ToString(CultureInfo.InvariantCulture), p.StockCount, p.OutLine, p.Details, p.MetaKeyword, p.RegistDatetime, p.ID };
+                Parameters = new object[] { p.KindsID, p.ProductID, p.Name, p.ProductOrder, p.Price, p.StockCount, p.OutLine, p.Details, p.MetaKeyword, p.RegistDatetime, p.ID };
                 return;
             }
             UDICommand = "update products set kindsid = ?, productid = ?, productname = ?, productorder = ?, price = ?, stockcount = ?, outline = ?, details = ?, metakeyword = ?, imagepath = ?, registdatetime = ? where id = ?";
-            Parameters = new object[] { p.KindsID, p.ProductID, p.Name, p.ProductOrder, p.Price.ToString(CultureInfo.InvariantCulture), p.StockCount, p.OutLine, p.Details, p.MetaKeyword, p.ImagePath, p.RegistDatetime, p.ID };
+            Parameters = new object[] { p.KindsID, p.ProductID, p.Name, p.ProductOrder, p.Price, p.StockCount, p.OutLine, p.Details, p.MetaKeyword, p.ImagePath, p.RegistDatetime, p.ID };
         }
     }
 }

@@ -16,7 +16,7 @@ namespace PriteRex.Dal.Sales
         /// <summary>個数</summary>
         public int Amount { get; set; }
 
-        /// <summary>小計（テキスト：ODBCドライバが decimal をバインドしないため）</summary>
-        public string Subtotal { get; set; }
+        /// <summary>小計</summary>
+        public decimal Subtotal { get; set; }
     }
 }

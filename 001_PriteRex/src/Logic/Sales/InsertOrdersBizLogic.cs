@@ -1,7 +1,6 @@
 namespace PriteRex.Logic.Sales
 {
     using System;
-    using System.Globalization;
     using PriteRex.Dal.Sales;
     using SYLAREL.BusinessLogic;
     using SYLAREL.DataAccess;
@@ -43,7 +42,7 @@ namespace PriteRex.Logic.Sales
                 line.SalesID = id;
                 line.ProductID = Convert.ToInt32(element.ProductID);
                 line.Amount = element.Amount;
-                line.Subtotal = element.Subtotal.ToString(CultureInfo.InvariantCulture);
+                line.Subtotal = element.Subtotal;
                 DalUdiFetch details = new InsertOrdersDetailsDalFetch();
                 if (SylarelTransaction != null)
                 {
