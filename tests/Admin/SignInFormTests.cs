@@ -1,4 +1,3 @@
-using System.Web;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web.Validator;
 using Tests.Web;

@@ -3,7 +3,6 @@ using System.Linq;
 using PriteRex.Dal.UserShoppingInfo;
 using PriteRex.Logic.GroupInfo;
 using PriteRex.Logic.UserInfo;
-using SYLAREL.BusinessLogic;
 using SYLAREL.DataAccess;
 using SYLAREL.Security;
 using Xunit;

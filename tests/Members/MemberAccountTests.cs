@@ -10,7 +10,6 @@ using PriteRex.Logic.ReturnPassword;
 using PriteRex.Logic.UserInfo;
 using PriteRex.Logic.UserShoppingInfo;
 using PriteRex.Pages;
-using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using SYLAREL.Security;

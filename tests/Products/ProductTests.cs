@@ -7,7 +7,6 @@ using PriteRex;
 using PriteRex.Logic.ProductKinds;
 using PriteRex.Logic.Products;
 using PriteRex.Plugin;
-using SYLAREL.BusinessLogic;
 using Tests.Web;
 using Xunit;
 

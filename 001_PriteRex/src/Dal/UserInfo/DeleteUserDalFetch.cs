@@ -1,7 +1,5 @@
 namespace PriteRex.Dal.UserInfo
 {
-    using System;
-
     using SYLAREL.DataAccess;
 
     /// <summary>

@@ -1,5 +1,3 @@
-using SYLAREL.BusinessLogic;
-
 namespace PriteRex.Logic.Schedule
 {
     /// <summary>

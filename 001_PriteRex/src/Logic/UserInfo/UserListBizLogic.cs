@@ -1,7 +1,6 @@
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
 using System;
-using SYLAREL.DataAccess;
 using PriteRex.Dal.UserInfo;
 
 namespace PriteRex.Logic.UserInfo

@@ -1,6 +1,5 @@
 namespace PriteRex.Logic.NewsLetter.News
 {
-    using System.Collections.Generic;
     using SYLAREL.BusinessLogic;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using SYLAREL.BusinessLogic;
-using SYLAREL.DataAccess;
 using PriteRex.Dal.NewsLetter.NewsTags;
 
 namespace PriteRex.Logic.NewsLetter.NewsTags
