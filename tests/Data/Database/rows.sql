@@ -1,4 +1,4 @@
--- Rows for the Dal tests, added to a fresh database made from the site's schema.
+-- Rows for the database tests, added to a fresh database made from the site's schema.
 -- listed in this order (after admin); carol's group does not exist; dave is deleted
 insert into userinfo (username, password, friendlyname, usergroup, status) values
   ('alice', '', 'Alice', 2, 'Normal'),
@@ -14,7 +14,7 @@ insert into newsletter (id, newstitle, newscontent, reg_datetime, newstagid, cli
   (4, 'Summer', 'Summer fair.', '2026-04-01 10:00:00', 1, 2, 'Available');
 
 insert into forum (id, forumname) values (1, 'General');
--- thread 1 has a member's reply and a guest's; thread 2 is for the update, 3 and 4 for inserts
+-- thread 1 has a guest's reply and a member's; thread 4 is for the update, 5 and 6 for replies
 insert into postthread (id, forumid, parentthreadid, username, usernickname, posttitle, postcontent, postdatetime, updatedatetime) values
   (1, 1, 0, 'alice', '', 'Hello', 'First post', '2026-05-01 09:00:00', NULL),
   (2, 1, 1, '', 'Gil', 'Re: Hello', 'From a guest', '2026-05-01 10:00:00', NULL),
