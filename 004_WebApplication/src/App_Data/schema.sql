@@ -240,8 +240,7 @@ create table salesdetails (
 
 -- Messages (PriteRex.Logic.Message); DeleteMessageBizLogic removes one by id.
 create table message (
-  id INTEGER PRIMARY KEY AUTOINCREMENT,
-  messagecontent TEXT
+  id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 -- Intranet schedule (PriteRex.Logic.Schedule): type 0 once, 1 repeating (repeatstring is a

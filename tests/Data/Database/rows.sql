@@ -81,4 +81,4 @@ update usershoppinginfo set simei = 'Dave Jones', homephone = '0612345678' where
 insert into pageinfo (id, culture, displaytext, contents, pageorder, toppageid, isshowinmenu, metakeyword, linkimage, status)
   values (16, 'en-US', 'Forum', '++Forum(1)++', 16, 0, 0, '', '', 'Enable');
 -- Two messages; DeleteMessageBizLogic removes one by id.
-insert into message (id, messagecontent) values (1, 'First'), (2, 'Second');
+insert into message (id) values (1), (2);
