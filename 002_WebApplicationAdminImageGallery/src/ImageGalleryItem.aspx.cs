@@ -27,7 +27,7 @@ namespace WebApplication.Admin.ImageGallery
         /// <summary>
         /// 画像が保存されているpath
         /// </summary>
-        private const string IMAGE_FILE_PATH = "~/Attach/image/ImageGallery{0}.xml";
+        internal const string IMAGE_FILE_PATH = "~/Attach/image/ImageGallery{0}.xml";
 
         /// <summary>
         /// Postback対象

@@ -20,13 +20,13 @@ namespace WebApplication.Admin.ImageGallery.Plugin
 
         public List<Control> ConvertControls(params string[] param)
         {
-            return new List<Control>() { (Control)(getContent(param)) };
+            return new List<Control>() { getContent(param) };
         }
 
         private LiteralControl getContent(string[] param)
         {
             StringBuilder sb = new StringBuilder();
-            string file = HttpContext.Current.Server.MapPath("~/Attach/image/ImageGallery" + param[0].Trim() + ".xml");
+            string file = HttpContext.Current.Server.MapPath(string.Format(ImageGalleryItem.IMAGE_FILE_PATH, param[0].Trim()));
 
             sb.Append("<div class=\"imageGallery\">\r\n");
             if (File.Exists(file))
