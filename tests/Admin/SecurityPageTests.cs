@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using System.Web.SessionState;
 using PriteRex.Pages;
 using SYLAREL.Core;
 using Tests.Web;
@@ -23,9 +22,7 @@ namespace Tests.Admin
         [InlineData(false, null, false)]
         public void OnlyASignedInAdministratorGetsThePage(bool signedIn, string group, bool opens)
         {
-            TestRequest request = new TestRequest("/Admin/AdminPage.aspx");
-            SessionStateUtility.AddHttpSessionStateToContext(request.Context, new HttpSessionStateContainer("s1",
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            TestRequest request = new TestRequest("/Admin/AdminPage.aspx").WithSession();
             ClientInfoContext.Current.UserPrincipal.IsLogined = signedIn;
             ClientInfoContext.Current.UserPrincipal.UserGroup = group;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Web;
-using System.Web.SessionState;
 using System.Web.UI;
 using PriteRex;
 using PriteRex.Logic.ReturnPassword;
@@ -115,8 +114,7 @@ namespace Tests.Members
             new Age("update userinfo set lastchangepassworddate = ? where username = ?", days, user).UDIExecuteLogic(null);
             WebApplicationContext.LoginBlockList.Clear();
             PageDriver page = PageDriver.Of<UserLogin>(request_ = new TestRequest("/UserLogin.aspx"));
-            SessionStateUtility.AddHttpSessionStateToContext(request_.Context, new HttpSessionStateContainer("s1",
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            request_.WithSession();
             page.Click("Page_Load").Text("TextBoxUsername", user).Text("TextBoxPassword", "erin1234").Click("ButtonLogin_Click");
 
             Assert.True(ClientInfoContext.Current.UserPrincipal.IsLogined);
@@ -152,9 +150,7 @@ namespace Tests.Members
         [InlineData(false)]
         public void ASignedOutVisitorIsSentToSignInAndTheAddressIsKeptForTheReturn(bool signedIn)
         {
-            TestRequest request = new TestRequest("/MemberPage.aspx");
-            SessionStateUtility.AddHttpSessionStateToContext(request.Context, new HttpSessionStateContainer("s1",
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            TestRequest request = new TestRequest("/MemberPage.aspx").WithSession();
             ClientInfoContext.Current.UserPrincipal.IsLogined = signedIn;
 
             MembersOnlyPage page = new MembersOnlyPage();

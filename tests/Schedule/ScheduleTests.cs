@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
-using System.Web.SessionState;
 using System.Web.UI;
 using PriteRex.Logic.GroupInfo;
 using PriteRex.Logic.Schedule;
@@ -243,9 +242,7 @@ namespace Tests.Schedule
         [InlineData(true, "1", true)]
         public void TheIntranetLetsInOnlySignedInUsersOfItsGroups(bool signedIn, string group, bool allowed)
         {
-            TestRequest request = new TestRequest("/Internal/InternalPage.aspx");
-            SessionStateUtility.AddHttpSessionStateToContext(request.Context, new HttpSessionStateContainer("s1",
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            TestRequest request = new TestRequest("/Internal/InternalPage.aspx").WithSession();
             ClientInfoContext.Current.UserPrincipal.IsLogined = signedIn;
             ClientInfoContext.Current.UserPrincipal.UserGroup = group;
             IntranetOnlyPage page = new IntranetOnlyPage();

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Web;
-using System.Web.SessionState;
 using System.Web.UI;
 using PriteRex;
 using PriteRex.Logic.Products;
@@ -107,8 +106,7 @@ namespace Tests.Shopping
         private PageDriver Member<T>(string user, string cookies) where T : Page, new()
         {
             PageDriver page = PageDriver.Of<T>(request_ = new TestRequest("/" + typeof(T).Name + ".aspx", null, cookies));
-            SessionStateUtility.AddHttpSessionStateToContext(request_.Context, new HttpSessionStateContainer("s1",
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            request_.WithSession();
             ClientInfoContext.Current.UserPrincipal.UserName = user;
             return page;
         }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Web.Hosting;
+using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 
@@ -37,6 +38,14 @@ namespace Tests.Web
             cookie_ = cookie;
             Context = new HttpContext(this);
             HttpContext.Current = Context;
+        }
+
+        /// <summary>Gives the request a session, as the site's session state module does.</summary>
+        public TestRequest WithSession()
+        {
+            SessionStateUtility.AddHttpSessionStateToContext(Context, new HttpSessionStateContainer("s1",
+                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            return this;
         }
 
         /// <summary>Runs a page whose form holds the controls build adds, as a browser's request would.</summary>
