@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Security;
+using SYLAREL.DataAccess;
 using Xunit;
 
 namespace Tests.Dal
@@ -44,6 +45,25 @@ namespace Tests.Dal
         {
             File.Delete(settings);
             Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>Runs an insert, update or delete that a test writes itself, with the values for its ?s.</summary>
+    internal class Sql : DalUdiFetch
+    {
+        private readonly string sql_;
+        private readonly object[] values_;
+
+        public Sql(string sql, params object[] values)
+        {
+            sql_ = sql;
+            values_ = values;
+        }
+
+        public override void SetUDICommand(FetchProcessParam param)
+        {
+            UDICommand = sql_;
+            Parameters = values_;
         }
     }
 

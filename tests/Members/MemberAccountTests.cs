@@ -13,6 +13,7 @@ using SYLAREL.Core;
 using SYLAREL.DataAccess;
 using SYLAREL.Security;
 using SYLAREL.Web;
+using Tests.Dal;
 using Tests.Web;
 using WebApplication.Contents;
 using Xunit;
@@ -79,7 +80,7 @@ namespace Tests.Members
             Assert.False(Forgot("hank", code, "reset222"));
 
             new InsertCodeBizLogic().Execute(new InsertCodeBizProcess { Code = code });
-            new Age("update returnpassword set codedate = ?", 2).UDIExecuteLogic(null);
+            new Sql("update returnpassword set codedate = ?", DateTime.Now.AddDays(-2)).UDIExecuteLogic(null);
             Assert.False(Forgot("hank", code, "reset333"));
             Assert.True(SignIn("hank", "reset111").Result);
         }
@@ -111,7 +112,7 @@ namespace Tests.Members
         public void AMemberSignsInAndIsToldToChangeAPasswordOlderThanTheSetting(string user, int days, string redirect, string script)
         {
             Register(user, "K");
-            new Age("update userinfo set lastchangepassworddate = ? where username = ?", days, user).UDIExecuteLogic(null);
+            new Sql("update userinfo set lastchangepassworddate = ? where username = ?", DateTime.Now.AddDays(-days), user).UDIExecuteLogic(null);
             WebApplicationContext.LoginBlockList.Clear();
             PageDriver page = PageDriver.Of<UserLogin>(request_ = new TestRequest("/UserLogin.aspx"));
             request_.WithSession();
@@ -120,25 +121,6 @@ namespace Tests.Members
             Assert.True(ClientInfoContext.Current.UserPrincipal.IsLogined);
             Assert.Equal(redirect, request_.Context.Response.RedirectLocation);
             Assert.Equal(script != null, Output().Contains(script ?? "alert"));
-        }
-
-        /// <summary>Runs an update whose first ? is a date some days ago, the others the values given.</summary>
-        private class Age : DalUdiFetch
-        {
-            private readonly string sql_;
-            private readonly object[] values_;
-
-            public Age(string sql, int days, params object[] values)
-            {
-                sql_ = sql;
-                values_ = new object[] { DateTime.Now.AddDays(-days) }.Concat(values).ToArray();
-            }
-
-            public override void SetUDICommand(FetchProcessParam param)
-            {
-                UDICommand = sql_;
-                Parameters = values_;
-            }
         }
 
         private class MembersOnlyPage : NormalMemberPage

@@ -10,6 +10,7 @@ using PriteRex.Logic.GroupInfo;
 using PriteRex.Logic.Schedule;
 using SYLAREL.Core;
 using SYLAREL.DataAccess;
+using Tests.Dal;
 using Tests.Members;
 using Tests.Web;
 using WebApplication.Internal.Schedule;
@@ -36,21 +37,6 @@ namespace Tests.Schedule
         public void Dispose()
         {
             new Sql("delete from userinfo where username in ('sam', 'tina')").UDIExecuteLogic(null);
-        }
-
-        private class Sql : DalUdiFetch
-        {
-            private readonly string sql_;
-
-            public Sql(string sql)
-            {
-                sql_ = sql;
-            }
-
-            public override void SetUDICommand(FetchProcessParam param)
-            {
-                UDICommand = sql_;
-            }
         }
 
         /// <summary>Runs a page's handler as user, with the query and the posted fields; the page's output.</summary>
