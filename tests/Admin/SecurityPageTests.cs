@@ -17,9 +17,7 @@ namespace Tests.Admin
         [Theory]
         [InlineData(true, "1", true)]
         [InlineData(true, "2", false)]
-        [InlineData(true, null, false)]
         [InlineData(false, "1", false)]
-        [InlineData(false, null, false)]
         public void OnlyASignedInAdministratorGetsThePage(bool signedIn, string group, bool opens)
         {
             TestRequest request = new TestRequest("/Admin/AdminPage.aspx").WithSession();

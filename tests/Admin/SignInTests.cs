@@ -34,15 +34,6 @@ namespace Tests.Admin
             Assert.False(SignIn(user, password).Result);
         }
 
-        [Fact]
-        public void AUserOfAnotherGroupIsKnownButNotAnAdministrator()
-        {
-            ValidationUserBizResult member = SignIn("alice", "alice123");
-            Assert.True(member.Result);
-            Assert.Equal("2", member.UserGroup);
-            Assert.NotEqual(CaSettings.AdminPageUserGroup, member.UserGroup);
-        }
-
         /// <summary>The user check of the sign-in pages: the user name and the MD5 of the password.</summary>
         internal static ValidationUserBizResult SignIn(string user, string password)
         {

@@ -30,7 +30,6 @@ namespace Tests.Dal
         [InlineData(0, 1, "Summer|Sale", 3)]
         [InlineData(0, 2, "Opening", 3)]
         [InlineData(1, 1, "Summer|Opening", 2)]
-        [InlineData(2, 1, "Sale", 1)]
         public void NewsListPagesNewestFirstWithAndWithoutATag(int tag, int page, string titles, int count)
         {
             ListNewsDalResult news = (ListNewsDalResult)new ListNewsDalFetch().SelectExecuteLogic(

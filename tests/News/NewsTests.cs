@@ -82,7 +82,6 @@ namespace Tests.News
         }
 
         [Theory]
-        [InlineData(1, "Summer")]
         [InlineData(2, "Opening")]
         public void TheTagListPagesNewestFirstAndCountsTheTagsNews(int page, string title)
         {

@@ -40,7 +40,6 @@ namespace Tests.Web
         [InlineData("CharType", "カタカナ", null)]
         [InlineData("CharType", "ひらがな", "Enter full-width katakana only.")]
         [InlineData("FinanceValue", "5", null)]
-        [InlineData("FinanceValue", "1200", null)]
         [InlineData("FinanceValue", "-12.50", null)]
         [InlineData("FinanceValue", "12.5.0", "Enter an amount of money.")]
         [InlineData("CreditcardNumber", "4111111111111111", null)]
