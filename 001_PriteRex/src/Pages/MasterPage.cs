@@ -20,14 +20,10 @@ namespace PriteRex.Pages
             string path = Server.MapPath(CaSettings.SkinDirectory + templateFile);
             if (!File.Exists(path))
                 return;
-            foreach (Control control in Controls)
+            ContentPlaceHolder holder = findPlaceHolder(this);
+            if (holder != null)
             {
-                ContentPlaceHolder holder = findPlaceHolder(control);
-                if (holder != null)
-                {
-                    holder.Controls.AddAt(0, new LiteralControl(FileIO.ReadWholeFile(path)));
-                    return;
-                }
+                holder.Controls.AddAt(0, new LiteralControl(FileIO.ReadWholeFile(path)));
             }
         }
 
