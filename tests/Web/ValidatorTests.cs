@@ -36,7 +36,7 @@ namespace Tests.Web
         [InlineData("ComplexString", "123456", "Enter 3 to 10 letters and digits, using both.")]
         [InlineData("ComplexString", "a1", "Enter 3 to 10 letters and digits, using both.")]
         [InlineData("Compare", "secret1", null)]
-        [InlineData("Compare", "secret2", "")]
+        [InlineData("Compare", "secret2", "The confirmation password is not correct.")]
         [InlineData("CharType", "カタカナ", null)]
         [InlineData("CharType", "ひらがな", "Enter full-width katakana only.")]
         [InlineData("FinanceValue", "5", null)]

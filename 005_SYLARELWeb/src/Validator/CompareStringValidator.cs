@@ -22,7 +22,7 @@ namespace SYLAREL.Web.Validator
         /// <returns>错误消息</returns>
         public override string SetErrorMessage()
         {
-            return WebResouceStringManager.GetValue(WebResourceMessageKey.V0013);
+            return WebResouceStringManager.GetValue(WebResourceMessageKey.V0008);
         }
     }
 }
