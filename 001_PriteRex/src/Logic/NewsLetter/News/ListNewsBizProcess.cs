@@ -22,6 +22,5 @@ namespace PriteRex.Logic.NewsLetter.News
             get { return _SelectCount; }
             set { _SelectCount = value; }
         }
-
     }
 }
