@@ -31,21 +31,22 @@ namespace PriteRex
             Type[] typeList = asm.GetTypes();
             foreach (Type typeToCheck in typeList)
             {
-                //Tips : 因為 assembly 內其他引用到的 type , 沒有 extend 其他的 type , 所以這邊可以很簡單的判定
+                // A type may implement other interfaces beside the plugin's, in any order, so each one is checked.
                 if (typeToCheck.GetInterfaces().Length == 0)
                 {
                     continue;
                 }
 
-                Type typeUtility = typeToCheck.GetInterfaces()[0];
-
-                if (string.Equals(typeUtility.FullName, PLUGIN_INTERFACE_NAME))
+                foreach (Type typeUtility in typeToCheck.GetInterfaces())
                 {
-                    CaContext.Current.PluginList.Add(typeToCheck);
-                }
-                else if (string.Equals(typeUtility.FullName, SIDE_PLUGIN_INTERFACE_NAME))
-                {
-                    CaContext.Current.SidePluginList.Add(typeToCheck);
+                    if (string.Equals(typeUtility.FullName, PLUGIN_INTERFACE_NAME))
+                    {
+                        CaContext.Current.PluginList.Add(typeToCheck);
+                    }
+                    else if (string.Equals(typeUtility.FullName, SIDE_PLUGIN_INTERFACE_NAME))
+                    {
+                        CaContext.Current.SidePluginList.Add(typeToCheck);
+                    }
                 }
             }
         }
