@@ -113,6 +113,27 @@ namespace Tests.Forum
         }
 
         [Theory]
+        [InlineData("alice", "alice", "Changed")]
+        [InlineData("alice", "bob", "Mine")]
+        [InlineData("alice", null, "Mine")]
+        [InlineData("", null, "Mine")]
+        public void OnlyTheSignedInAuthorUpdatesAPost(string author, string visitor, string title)
+        {
+            int forum = NewForum("Edits");
+            Post(forum, 0, "Mine", "Text", author, "Gil");
+            int thread = Convert.ToInt32(List(forum, 1, 10).DataList.Single().ID);
+
+            TestRequest request = new TestRequest("/PushlishThread.aspx", null, null, "Action=Update&ForumId=" + forum + "&ThreadId=" + thread + "&ParentId=" + thread + "&PageId=16");
+            ClientInfoContext.Current.UserPrincipal.IsLogined = visitor != null;
+            ClientInfoContext.Current.UserPrincipal.UserName = visitor ?? "";
+            Exception error = Record.Exception(() => Members.PageDriver.Of<WebApplication.Contents.PushlishThread>(request)
+                .Click("initQueryString").Click("Page_Load").Text("TextBoxTitle", "Changed").Text("TextBoxContent", "Text").Click("ButtonUpdate_Click"));
+
+            Assert.Equal(title == "Changed" ? (ErrorType?)null : ErrorType.Forbidden, (error as SylarelException)?.ErrorType);
+            Assert.Equal(title, ((SingleThreadBizResult)new SingleThreadBizLogic().Execute(new SingleThreadBizProcess { ID = thread })).PostTitle);
+        }
+
+        [Theory]
         [InlineData("16", true)]
         [InlineData("4", false)]
         public void TheFeedListsTheForumsLatestThreadsOnlyForAPageCarryingTheForum(string pageId, bool served)

@@ -160,6 +160,12 @@ namespace WebApplication.Contents
                     new PriteRex.Logic.PostThread.SingleThreadBizLogic();
                 PriteRex.Logic.PostThread.SingleThreadBizResult singleThreadBizResult =
                     (PriteRex.Logic.PostThread.SingleThreadBizResult)singleThreadBizLogic.Execute(singleThreadBizProcess);
+                if (!ClientInfoContext.Current.UserPrincipal.IsLogined
+                    || !string.Equals(singleThreadBizResult.UserName, ClientInfoContext.Current.UserPrincipal.UserName))
+                    throw new SylarelException(MessageManager.GetValue("AdminE0002"))
+                    {
+                        ErrorType = ErrorType.Forbidden
+                    };
                 if (!IsPostBack)
                 {
                     TextBoxContent.Text = singleThreadBizResult.PostContent;
