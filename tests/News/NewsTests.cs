@@ -146,5 +146,16 @@ namespace Tests.News
             else
                 Assert.Equal(ErrorType.Page, ((SylarelException)(error is HttpUnhandledException ? error.InnerException : error)).ErrorType);
         }
+
+        [Theory]
+        [InlineData("4", "Summer fair.")]
+        [InlineData("2", null)]
+        public void TheNewsPageShowsAnArticleOnlyUnderItsOwnTag(string newsId, string content)
+        {
+            Members.PageDriver page = Members.PageDriver.Of<WebApplication.Contents.News>(new TestRequest("/News.aspx", null, null, "NewsID=" + newsId + "&NewsTagID=1&PageId=4"));
+            Exception error = Record.Exception(() => page.Click("initQueryString").Click("GetOneDetails"));
+            Assert.Equal(content == null ? ErrorType.Forbidden : (ErrorType?)null, (error as SylarelException)?.ErrorType);
+            Assert.Equal(content ?? "", page.Get<SYLAREL.Web.Controls.Label>("LabelContent").Text);
+        }
     }
 }

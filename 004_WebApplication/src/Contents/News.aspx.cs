@@ -98,6 +98,9 @@ namespace WebApplication.Contents
             oneNewsBizProcess.NewsID = QueryString_NewsId;
             GetOneNewsBizLogic oneNewsBizLogic = new GetOneNewsBizLogic();
             GetOneNewsBizResult bizOneNewsBizResult = (GetOneNewsBizResult)oneNewsBizLogic.Execute(oneNewsBizProcess);
+            // Only an article of the tag that AuthValidate let through is shown.
+            if (!string.Equals(bizOneNewsBizResult.NewsTagId, QueryString_NewsTagID))
+                throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.Forbidden };
             // Stored content is kept encoded and is decoded before going into the label.
             this.LabelContent.Text = StringUtility.StringDecode(bizOneNewsBizResult.NewsContent);
             this.DisplayLabelTitle.Text = bizOneNewsBizResult.NewsTitle;
