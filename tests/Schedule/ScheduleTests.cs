@@ -218,6 +218,19 @@ namespace Tests.Schedule
             Assert.DoesNotContain("<Del>", Grid("sam", ""));
         }
 
+        [Fact]
+        public void TheDetailShowsTheTitleAndTheNamesAsTyped()
+        {
+            new PriteRex.Logic.UserInfo.UpdateUserInfoBizLogic().Execute(new PriteRex.Logic.UserInfo.UpdateUserInfoBizProcess { UserName = "sam", FriendlyName = "<b>Sam</b> & co", UserGroup = 1 });
+            new PriteRex.Logic.UserInfo.UpdateUserInfoBizLogic().Execute(new PriteRex.Logic.UserInfo.UpdateUserInfoBizProcess { UserName = "tina", FriendlyName = "Tina <i>T</i>", UserGroup = 1 });
+            Add("sam", "UserName=sam", "1 < 2 & go", "2030/06/04", "", "10:00", "11:00", null, "sam", "tina");
+            Run<ScheduleDetail>("tina", "Page_Load", "ID=" + Id("1 &lt; 2 &amp; go"));
+
+            Assert.Equal("1 &lt; 2 &amp; go", LastPage.Get<SYLAREL.Web.Controls.Label>("LabelTitle").Text);
+            Assert.Equal("&lt;b&gt;Sam&lt;/b&gt; &amp; co", LastPage.Get<SYLAREL.Web.Controls.Label>("LabelAuthor").Text);
+            Assert.Equal("&lt;b&gt;Sam&lt;/b&gt; &amp; co<br />Tina &lt;i&gt;T&lt;/i&gt;<br />", LastPage.Get<SYLAREL.Web.Controls.Label>("LabelJoinMember").Text);
+        }
+
         private class IntranetOnlyPage : PriteRex.Pages.InternalPage
         {
         }

@@ -131,9 +131,9 @@ namespace WebApplication.Internal.Schedule
             ScheduleDetailBizResult result = (ScheduleDetailBizResult)scheduleDetailBizLogic.Execute(processParam);
 
             // 取得該ID具體內容
-            LabelTitle.Text = result.Title;
-            LabelDescription.Text = result.Description;
-            LabelAuthor.Text = (string.IsNullOrEmpty(result.FriendlyName) ? result.AuthorID : result.FriendlyName);
+            LabelTitle.Text = HttpUtility.HtmlEncode(result.Title);
+            LabelDescription.Text = HttpUtility.HtmlEncode(result.Description);
+            LabelAuthor.Text = HttpUtility.HtmlEncode(string.IsNullOrEmpty(result.FriendlyName) ? result.AuthorID : result.FriendlyName);
             if (result.LastUpdateTime.CompareTo(DateTime.MinValue) == 1)
             {
                 LabelHistory.Text = result.LastUpdateTime.ToString("yyyy/MM/dd HH:mm:ss");
@@ -203,14 +203,17 @@ namespace WebApplication.Internal.Schedule
             ListScheduleJoinMemberBizResult menu_info = (ListScheduleJoinMemberBizResult)joinScheduleBizLogic.Execute(sfBizProcess);
 
             bool joined = false;
+            // The label decodes what it is given, so the names are put together first and set once.
+            string joinMembers = string.Empty;
             foreach (ListScheduleJoinMemberBizResultElement infoElement in menu_info.DataList)
             {
-                LabelJoinMember.Text += (string.IsNullOrEmpty(infoElement.FriendlyName) ? infoElement.UserName : infoElement.FriendlyName) + "<br />";
+                joinMembers += HttpUtility.HtmlEncode(string.IsNullOrEmpty(infoElement.FriendlyName) ? infoElement.UserName : infoElement.FriendlyName) + "<br />";
                 if (string.Equals(infoElement.UserName, ClientInfoContext.Current.UserPrincipal.UserName))
                 {
                     joined = true;
                 }
             }
+            LabelJoinMember.Text = joinMembers;
             // 已經在參加人裡面 就不可以在按"加入"
             // 而且沒有被取消
             if (joined && !string.Equals(result.Status, DataStatus.Delete.ToString()))
