@@ -147,6 +147,22 @@ namespace Tests.News
                 Assert.Equal(ErrorType.Page, ((SylarelException)(error is HttpUnhandledException ? error.InnerException : error)).ErrorType);
         }
 
+        [Fact]
+        public void TheTagPageShowsTheTagsNameAsTyped()
+        {
+            new UpdateTagBizLogic().Execute(new UpdateTagBizProcess { TagID = "1", TagName = "Events & <i>more</i>" });
+            try
+            {
+                Members.PageDriver page = Members.PageDriver.Of<WebApplication.Contents.NewsTag>(new TestRequest("/NewsTag.aspx", null, null, "NewsTagID=1&PageId=4"));
+                page.Click("initQueryString").Click("InitTagsNews");
+                Assert.Equal("Events &amp; &lt;i&gt;more&lt;/i&gt;", page.Get<SYLAREL.Web.Controls.Label>("DisplayLabelTitle").Text);
+            }
+            finally
+            {
+                new UpdateTagBizLogic().Execute(new UpdateTagBizProcess { TagID = "1", TagName = "Events" });
+            }
+        }
+
         [Theory]
         [InlineData("4", "Summer fair.")]
         [InlineData("2", null)]

@@ -122,7 +122,7 @@ using System.Web.UI.HtmlControls;
 
             LabelContent.Text = tableString;
 
-            DisplayLabelTitle.Text = bizResult.TagName;
+            DisplayLabelTitle.Text = HttpUtility.HtmlEncode(bizResult.TagName);
         }
 
         public override bool AuthValidate(List<string> hostPagePluginList)

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Admin/AdminHead.Master" Inherits="WebApplication.Admin.NewsLetter.NewsLetterManager" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <p><sylarel:Label ID="LabelTagList" runat="server" /></p>
+    <p><sylarel:Label ID="LabelTagList" runat="server" IsEncodeHtml="false" /></p>
     <sylarel:Button ID="ButtonAppend" runat="server" OnClick="ButtonAppend_Click" />
     <sylarel:SylarelGridView ID="SylarelGridView1" runat="server" AutoGenerateColumns="false" CssClass="AdminTable" OnRowDeleting="SylarelGridView1_RowDeleting">
         <Columns>
