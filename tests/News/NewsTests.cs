@@ -173,5 +173,22 @@ namespace Tests.News
             Assert.Equal(content == null ? ErrorType.Forbidden : (ErrorType?)null, (error as SylarelException)?.ErrorType);
             Assert.Equal(content ?? "", page.Get<SYLAREL.Web.Controls.Label>("LabelContent").Text);
         }
+
+        [Fact]
+        public void TheNewsPageShowsTheTitleAsTyped()
+        {
+            new InsertNewsBizLogic().Execute(new InsertNewsBizProcess { NewsTitle = "Q & A <b>day</b>", NewsContent = "x", NewsTag = "1", RegDatetime = "2026-08-01 10:00:00" });
+            string id = LatestNews("1").NewsID;
+            try
+            {
+                Members.PageDriver page = Members.PageDriver.Of<WebApplication.Contents.News>(new TestRequest("/News.aspx", null, null, "NewsID=" + id + "&NewsTagID=1&PageId=4"));
+                page.Click("initQueryString").Click("GetOneDetails");
+                Assert.Equal("Q &amp; A &lt;b&gt;day&lt;/b&gt;", page.Get<SYLAREL.Web.Controls.Label>("DisplayLabelTitle").Text);
+            }
+            finally
+            {
+                new DeleteNewsBizLogic().Execute(new DeleteNewsBizProcess { NewsID = id });
+            }
+        }
     }
 }

@@ -103,7 +103,7 @@ namespace WebApplication.Contents
                 throw new SylarelException(MessageManager.GetValue("AdminE0002")) { ErrorType = ErrorType.Forbidden };
             // Stored content is kept encoded and is decoded before going into the label.
             this.LabelContent.Text = StringUtility.StringDecode(bizOneNewsBizResult.NewsContent);
-            this.DisplayLabelTitle.Text = bizOneNewsBizResult.NewsTitle;
+            this.DisplayLabelTitle.Text = HttpUtility.HtmlEncode(bizOneNewsBizResult.NewsTitle);
             this.LabelDatetime.Text = bizOneNewsBizResult.RegDatetime;
         }
 
