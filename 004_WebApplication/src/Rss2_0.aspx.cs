@@ -254,7 +254,7 @@ namespace WebApplication
             strResult = strResult + @"xmlns:slash=""http://purl.org/rss/1.0/modules/slash/"" version=""2.0"">" + System.Environment.NewLine;
 
             strResult = strResult + @"<channel>" + System.Environment.NewLine;
-            strResult = strResult + @"<title>" + forumResult.ForumName + @"</title> " + System.Environment.NewLine;
+            strResult = strResult + @"<title>" + HttpUtility.HtmlEncode(forumResult.ForumName) + @"</title> " + System.Environment.NewLine;
             strResult = strResult + @"<link>" + strArgument + @"Page.aspx?PageId=" + QueryString_PageId + @"</link>" + System.Environment.NewLine;
             strResult = strResult + @"<description>コンテンツ</description>" + System.Environment.NewLine;
             strResult = strResult + @"<language>" + HttpUtility.HtmlEncode(QueryString_Culture) + @"</language>" + System.Environment.NewLine;

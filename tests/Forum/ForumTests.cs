@@ -158,6 +158,25 @@ namespace Tests.Forum
             Assert.Equal("ForumThread.aspx?ThreadId=5&ForumId=1&PageId=16", thread.Element("link").Value);
         }
 
+        [Fact]
+        public void TheFeedCarriesTheForumsNameAsTyped()
+        {
+            new UpdateForumInfoBizLogic().Execute(new UpdateForumInfoBizProcess { ID = 1, ForumName = "Q & A <new>" });
+            try
+            {
+                TestRequest request = new TestRequest("/Rss2.0.aspx", null, null, "PageID=16&Culture=en-US&Target=Forum&ID=1");
+                request.Context.Handler = new WebApplication.Rss2_0();
+                request.Context.Handler.ProcessRequest(request.Context);
+                request.Context.Response.Flush();
+                XDocument feed = XDocument.Parse(Encoding.UTF8.GetString(request.Body.ToArray()));
+                Assert.Equal("Q & A <new>", feed.Root.Element("channel").Element("title").Value);
+            }
+            finally
+            {
+                new UpdateForumInfoBizLogic().Execute(new UpdateForumInfoBizProcess { ID = 1, ForumName = "General" });
+            }
+        }
+
         private static void StateBagOf(System.Web.UI.Control page, out object displayType)
         {
             System.Web.UI.StateBag state = (System.Web.UI.StateBag)typeof(System.Web.UI.Control).GetProperty("ViewState", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
