@@ -67,6 +67,22 @@ namespace Tests.Members
         }
 
         [Fact]
+        public void APasswordTheStoreDidNotChangeIsReportedAsNotChanged()
+        {
+            Register("jack", "Jack");
+            new Sql("create trigger keep_password before update on userinfo begin select raise(ignore); end").UDIExecuteLogic(null);
+            try
+            {
+                Assert.EndsWith("Result=false&MessageId=UserLoginS0056", ChangePassword("jack", "erin1234", "newpass7"));
+            }
+            finally
+            {
+                new Sql("drop trigger keep_password").UDIExecuteLogic(null);
+            }
+            Assert.True(SignIn("jack", "erin1234").Result);
+        }
+
+        [Fact]
         public void TheSecretAnswerMakesAResetCodeThatSetsANewPasswordOnceAndOnlyWhileFresh()
         {
             Register("hank", "Hank");

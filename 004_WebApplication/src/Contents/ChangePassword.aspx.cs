@@ -63,7 +63,7 @@ namespace WebApplication.Contents
                 }
                 else
                 {
-                    Response.Redirect("UserOperateResult.aspx?Result=true&MessageId=UserLoginS0056");
+                    Response.Redirect("UserOperateResult.aspx?Result=false&MessageId=UserLoginS0056");
                 }
             }
             else
