@@ -45,6 +45,24 @@ namespace Tests.Members
         }
 
         [Theory]
+        [InlineData("userinfo")]
+        [InlineData("usershoppinginfo")]
+        public void ARegistrationTheStoreTakesOnlyInPartIsUndoneAndShownAsAFailure(string table)
+        {
+            new Sql("create trigger keep_out before insert on " + table + " begin select raise(ignore); end").UDIExecuteLogic(null);
+            try
+            {
+                Assert.Equal("/UserOperateResult.aspx?Result=false&MessageId=PageD0034", Register("kim", "Kim"));
+            }
+            finally
+            {
+                new Sql("drop trigger keep_out").UDIExecuteLogic(null);
+            }
+            Assert.False(new UserExistCheckBizLogic().Execute(new UserExistCheckBizProcess { UserID = "kim" }).Result);
+            Assert.False(new GetUserDetailsBizLogic().Execute(new GetUserDetailsBizProcess { UserID = "kim" }).Result);
+        }
+
+        [Theory]
         [InlineData("alice", "Alice2", "already taken")]
         [InlineData("frank", "SiteAdmin", "\\\"SiteAdmin\\\" cannot be used")]
         [InlineData("administrator", "Frank", "cannot be used")]

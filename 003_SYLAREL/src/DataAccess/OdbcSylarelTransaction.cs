@@ -77,7 +77,7 @@ namespace SYLAREL.DataAccess
 		/// </summary>
 		private void closeAtUnload()
 		{
-			// Pages never roll back: an exception or a return before Commit leaves the transaction
+			// Pages seldom roll back: an exception or a return before Commit leaves the transaction
 			// open, and SQLite takes one writer at a time. A page unloads after an exception too;
 			// closing the connection then rolls back what was not committed (after Commit it is
 			// already closed).

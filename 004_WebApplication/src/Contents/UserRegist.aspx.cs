@@ -118,7 +118,7 @@ namespace WebApplication.Contents
 
                 InsertUserBizLogic logic = new InsertUserBizLogic();
                 logic.JoinTransaction(trans);
-                logic.Execute(_insert);
+                BizResult bizResult = logic.Execute(_insert);
                 //ユーザー情報登録処理
                 UpdateUserDetailsBizProcess _updateUserDetails = new UpdateUserDetailsBizProcess();
                 _updateUserDetails.Address = this.DropDownListTodofu.SelectedValue + this.TextBoxKunsiku.Text + this.TextBoxJyusyo.Text;
@@ -161,13 +161,19 @@ namespace WebApplication.Contents
 
                 UpdateUserDetailsBizLogic _updateUserDetailsBizLogic = new UpdateUserDetailsBizLogic();
                 _updateUserDetailsBizLogic.JoinTransaction(trans);
-                BizResult bizResult = _updateUserDetailsBizLogic.Execute(_updateUserDetails);
-                trans.Commit();
+                if (bizResult.Result)
+                    bizResult = _updateUserDetailsBizLogic.Execute(_updateUserDetails);
                 //如果用户注册成功
                 if (bizResult.Result)
                 {
+                    trans.Commit();
                     // ユーザー登録成功
                     Response.Redirect(TransitionDefinition_OperationResult + "?Result=true&MessageId=UserLoginS0050");
+                }
+                else
+                {
+                    trans.GetTransaction().Rollback();
+                    Response.Redirect(TransitionDefinition_OperationResult + "?Result=false&MessageId=PageD0034");
                 }
             }
         }
