@@ -5,6 +5,9 @@ using PriteRex.Logic.GroupInfo;
 using PriteRex.Logic.UserInfo;
 using SYLAREL.DataAccess;
 using SYLAREL.Security;
+using Tests.Dal;
+using Tests.Members;
+using Tests.Web;
 using Xunit;
 using static Tests.Admin.SignInTests;
 
@@ -48,6 +51,31 @@ namespace Tests.Admin
             Assert.False(SignIn("quinn", "quinn123").Result);
             Assert.Equal(count - 1, List(1).TotalUserCount);
             Assert.True(Exists("quinn"));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TheAddPageReportsAUserAddedOnlyWhenTheStoreTookIt(bool refused)
+        {
+            if (refused)
+                new Sql("create trigger keep_out before insert on userinfo begin select raise(ignore); end").UDIExecuteLogic(null);
+            TestRequest request = new TestRequest("/Admin/UserManager/UserAppend.aspx");
+            try
+            {
+                PageDriver.Of<WebApplication.Admin.UserManager.UserAppend>(request).Text("CustomTextBoxUsername", "quincy")
+                    .Text("CustomTextBoxPassword", "quincy12").Text("CustomTextBoxPasswordConfirm", "quincy12").Text("TextBoxFriendlyName", "Quincy")
+                    .Choose("DropDownListUserGroup", "2").Click("CustomButtonUpdate_Click");
+            }
+            finally
+            {
+                if (refused)
+                    new Sql("drop trigger keep_out").UDIExecuteLogic(null);
+            }
+            request.Context.Response.Flush();
+            Assert.Equal(!refused, System.Text.Encoding.UTF8.GetString(request.Body.ToArray()).Contains("alert('Done.')"));
+            Assert.Equal(!refused, Exists("quincy"));
+            new Sql("delete from userinfo where username = 'quincy'").UDIExecuteLogic(null);
         }
 
         [Fact]

@@ -74,7 +74,8 @@ namespace WebApplication.Admin.UserManager
             putIn.UserGroup = Convert.ToInt32(DropDownListUserGroup.SelectedValue);
         
             InsertUserBizLogic putInLogic = new InsertUserBizLogic();
-            putInLogic.Execute(putIn);
+            if (!putInLogic.Execute(putIn).Result)
+                return;
 
 
             // ÌáÊ¾ÒÑ×¢²á
