@@ -1,4 +1,6 @@
+using System.Data;
 using SYLAREL.Web;
+using SYLAREL.Web.Controls;
 using SYLAREL.Web.Util;
 using Xunit;
 
@@ -17,6 +19,28 @@ namespace Tests.Web
         {
             new TestRequest("/Default.aspx");
             UrlUtility.UrlSecurityCheck(url);
+        }
+
+        [Fact]
+        public void ALinkedDropDownsRowWithAQuoteStaysInsideItsScriptString()
+        {
+            string html = TestRequest.RunPage(form =>
+            {
+                DataTable sizes = new DataTable();
+                sizes.Columns.Add("Id");
+                sizes.Columns.Add("Name");
+                sizes.Columns.Add("Kind");
+                sizes.Rows.Add("1", "14\" screen", "TV");
+                DropDownList kinds = new DropDownList { ID = "Kinds", DataSource = sizes, DataValueField = "Id", DataTextField = "Name" };
+                DropDownList items = new DropDownList { ID = "Items", DataSource = sizes, DataValueField = "Id", DataTextField = "Name" };
+                form.Controls.Add(kinds);
+                form.Controls.Add(items);
+                ReamMoveDropDownList linked = new ReamMoveDropDownList();
+                linked.RegisterObjectPrepare(kinds, "Kind", items, "Kind", false);
+                linked.RegisterObjectComplete();
+            }).Html;
+
+            Assert.Contains("ArrayItems[countItems++] = new Array(\"1\",\"14\\\" screen\",\"TV\");", html);
         }
 
         [Fact]

@@ -63,9 +63,9 @@ namespace SYLAREL.Web.Controls
                 objectrow = objects.Rows[i];
                 stringInitArray += string.Format(stringarrayname + "[" + stringcount
                     + "++] = new Array(\"{0}\",\"{1}\",\"{2}\");\n",
-                    objectrow[valueField].ToString(),
-                    objectrow[textField].ToString(),
-                    objectrow[relationField].ToString());
+                    HttpUtility.JavaScriptStringEncode(objectrow[valueField].ToString()),
+                    HttpUtility.JavaScriptStringEncode(objectrow[textField].ToString()),
+                    HttpUtility.JavaScriptStringEncode(objectrow[relationField].ToString()));
             }
             return stringInitArray;
         }
