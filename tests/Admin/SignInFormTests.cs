@@ -1,3 +1,4 @@
+using System.Web.SessionState;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web.Validator;
 using Tests.Web;
@@ -20,6 +21,8 @@ namespace Tests.Admin
         public void TheButtonSignsInOnlyWithBothFieldsAndTheImagesCode(string user, string password, string code, bool clicked)
         {
             bool click = false;
+            IHttpSessionState session = TestRequest.NewSession();
+            session[VerifyCodeTextBox.VerifyCodeCookieName] = "K7PQ";
             TestRequest.RunPage(form =>
             {
                 form.Controls.Add(new TextBox { ID = "TextBoxUsername" });
@@ -31,7 +34,7 @@ namespace Tests.Admin
                 button.Click += (sender, e) => click = true;
                 form.Controls.Add(button);
             }, "TextBoxUsername=" + user + "&TextBoxPassword=" + password + "&VerifyCodeTextBox1%24TextBoxVerifyCode_VerifyCodeTextBox1=" + code
-                + "&ButtonLogin=Sign+in&__EVENTTARGET=", VerifyCodeTextBox.VerifyCodeCookieName + "=K7PQ");
+                + "&ButtonLogin=Sign+in&__EVENTTARGET=", null, session);
             Assert.Equal(clicked, click);
         }
     }

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
+using System.Web.SessionState;
 using SYLAREL.Web.Controls;
 using Xunit;
 
@@ -14,18 +15,18 @@ namespace Tests.Web
         [Fact]
         public void TheServedImageShowsACodeTheTextBoxAcceptsAndAnotherIsRefused()
         {
-            TestRequest imageRequest = new TestRequest("/VirDir/VerifyImage.ashx");
             string ashx;
             using (Stream stream = new VerifyCodeVirtualPathProvider().GetFile("~/VirDir/VerifyImage.ashx").Open())
                 ashx = new StreamReader(stream).ReadToEnd();
             string handlerClass = Regex.Match(ashx, "<%@\\s*WebHandler .*Class=\"([^\"]+)\"").Groups[1].Value;
             IHttpHandler handler = (IHttpHandler)Activator.CreateInstance(typeof(VerifyCodeTextBox).Assembly.GetType(handlerClass, true));
-            handler.ProcessRequest(imageRequest.Context);
-            imageRequest.Context.Response.Flush();
+            IHttpSessionState session = TestRequest.NewSession();
+            TestRequest imageRequest = ServeImage(handler, session);
 
             Assert.Equal("image/png", imageRequest.Headers["Content-Type"]);
-            string code = Regex.Match(imageRequest.Headers["Set-Cookie"], "^CheckCode=([A-Z0-9]{4});").Groups[1].Value;
-            Assert.NotEqual("", code);
+            Assert.Null(imageRequest.Headers["Set-Cookie"]);
+            string code = (string)session[VerifyCodeTextBox.VerifyCodeCookieName];
+            Assert.Matches("^[A-Z0-9]{4}$", code);
             imageRequest.Body.Position = 0;
             using (Bitmap image = new Bitmap(imageRequest.Body))
             {
@@ -36,17 +37,39 @@ namespace Tests.Web
                 Assert.True(dark > 50, "no code drawn");
             }
 
-            Assert.True(PostCode(code.ToLower(), code));
-            Assert.False(PostCode(code == "AAAA" ? "BBBB" : "AAAA", code));
+            Assert.True(PostCode(code.ToLower(), session));
+            ServeImage(handler, session);
+            code = (string)session[VerifyCodeTextBox.VerifyCodeCookieName];
+            Assert.False(PostCode(code == "AAAA" ? "BBBB" : "AAAA", session));
         }
 
-        private static bool PostCode(string typed, string cookieCode)
+        [Fact]
+        public void AnImagesCodeAnswersOneCheckOnly()
+        {
+            IHttpSessionState session = TestRequest.NewSession();
+            ServeImage(new VerifyImageHandler(), session);
+            string code = (string)session[VerifyCodeTextBox.VerifyCodeCookieName];
+
+            Assert.True(PostCode(code, session));
+            Assert.False(PostCode(code, session));
+        }
+
+        /// <summary>Serves ~/VirDir/VerifyImage.ashx with its handler to the visitor of the session.</summary>
+        private static TestRequest ServeImage(IHttpHandler handler, IHttpSessionState session)
+        {
+            TestRequest imageRequest = new TestRequest("/VirDir/VerifyImage.ashx").WithSession(session);
+            handler.ProcessRequest(imageRequest.Context);
+            imageRequest.Context.Response.Flush();
+            return imageRequest;
+        }
+
+        private static bool PostCode(string typed, IHttpSessionState session)
         {
             TestRequest.FormPage page = TestRequest.RunPage(form =>
             {
                 form.Controls.Add(new VerifyCodeTextBox { ID = "Code" });
                 form.Controls.Add(new ValidatorButton { ID = "Send", Text = "Send" });
-            }, "Code%24TextBoxVerifyCode_Code=" + typed + "&Send=Send&__EVENTTARGET=", VerifyCodeTextBox.VerifyCodeCookieName + "=" + cookieCode);
+            }, "Code%24TextBoxVerifyCode_Code=" + typed + "&Send=Send&__EVENTTARGET=", null, session);
             Assert.True(page.IsPostBack);
             return page.PostedValid;
         }

@@ -40,19 +40,26 @@ namespace Tests.Web
             HttpContext.Current = Context;
         }
 
-        /// <summary>Gives the request a session, as the site's session state module does.</summary>
-        public TestRequest WithSession()
+        /// <summary>Gives the request a session, as the site's session state module does: a new one, or a visitor's own.</summary>
+        public TestRequest WithSession(IHttpSessionState session = null)
         {
-            SessionStateUtility.AddHttpSessionStateToContext(Context, new HttpSessionStateContainer("s1",
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            SessionStateUtility.AddHttpSessionStateToContext(Context, session ?? NewSession());
             return this;
         }
 
+        /// <summary>A new visitor's session, which each of the visitor's requests is given.</summary>
+        public static IHttpSessionState NewSession()
+        {
+            return new HttpSessionStateContainer("s1",
+                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+        }
+
         /// <summary>Runs a page whose form holds the controls build adds, as a browser's request would.</summary>
-        public static FormPage RunPage(Action<Control> build, string form = null, string cookie = null)
+        public static FormPage RunPage(Action<Control> build, string form = null, string cookie = null, IHttpSessionState session = null)
         {
             FormPage page = new FormPage { Build = build };
             TestRequest request = new TestRequest("/Default.aspx", form, cookie);
+            if (session != null) request.WithSession(session);
             request.Context.Handler = page;
             ((IHttpHandler)page).ProcessRequest(request.Context);
             request.Context.Response.Flush();

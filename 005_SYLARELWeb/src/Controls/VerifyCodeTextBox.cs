@@ -51,7 +51,7 @@ namespace SYLAREL.Web.Controls
         {
             if (!this.Page.IsPostBack)
             {
-                this.Page.Response.Cookies.Add(new HttpCookie(VerifyCodeCookieName, ""));
+                this.Page.Session.Remove(VerifyCodeCookieName);
             }
 
             base.OnLoad(e);
@@ -154,13 +154,16 @@ namespace SYLAREL.Web.Controls
         private void verifyCodeValidator__ServerValidate(object source, ServerValidateEventArgs args)
         {
             if (!this.Enabled || !this.Visible) return;
-            if (Page.Request.Cookies[VerifyCodeCookieName] == null)
+            if (Page.Session[VerifyCodeCookieName] == null)
             {
                 verifyCodeValidator_.Text = "Cookie利用できない！”";
                 args.IsValid = false;
                 return;
             }
-            if (string.Compare(Page.Request.Cookies[VerifyCodeCookieName].Value, textBoxVerifyCode_.Text.ToString().Trim(), true) != 0)
+            // One image answers one check: the answer is dropped whether it matched or not.
+            string answer = Convert.ToString(Page.Session[VerifyCodeCookieName]);
+            Page.Session.Remove(VerifyCodeCookieName);
+            if (string.Compare(answer, textBoxVerifyCode_.Text.ToString().Trim(), true) != 0)
             {
                 textBoxVerifyCode_.Text = string.Empty;
                 args.IsValid = false;

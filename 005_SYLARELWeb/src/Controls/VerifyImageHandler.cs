@@ -3,14 +3,15 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Web;
+using System.Web.SessionState;
 
 namespace SYLAREL.Web.Controls
 {
     /// <summary>
     /// 確認コードの画像（~/VirDir/VerifyImage.ashx）
-    /// 確認コードを作り、VerifyCodeTextBoxが検証するCookieに入れてから、その画像を返す
+    /// 確認コードを作り、VerifyCodeTextBoxが検証するセッションに入れてから、その画像を返す
     /// </summary>
-    public class VerifyImageHandler : IHttpHandler
+    public class VerifyImageHandler : IHttpHandler, IRequiresSessionState
     {
         #region Declarations
         private const string CodeChars = "ABCDEFGHJKLMNPQRSTUVWXYZ23456789";
@@ -31,7 +32,7 @@ namespace SYLAREL.Web.Controls
         {
             string code = CreateCode();
 
-            context.Response.Cookies.Add(new HttpCookie(VerifyCodeTextBox.VerifyCodeCookieName, code));
+            context.Session[VerifyCodeTextBox.VerifyCodeCookieName] = code;
             context.Response.Cache.SetCacheability(HttpCacheability.NoCache);
             context.Response.ContentType = "image/png";
 
