@@ -44,6 +44,15 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void AnItemOfTheTwoListBoxesIsShownAsTextInItsOption()
+        {
+            string html = TestRequest.RunPage(form =>
+                form.Controls.Add(new MoveTwoListBox { ID = "Members", Items = { { "Tom & <b>Jerry</b>", "tom\"s" } } })).Html;
+
+            Assert.Contains("<option value=\"tom&quot;s\">Tom &amp; &lt;b&gt;Jerry&lt;/b&gt;</option>", html);
+        }
+
+        [Fact]
         public void PostedTextIsSanitizedSoNoMarkupSurvives()
         {
             Assert.Equal("&lt;script&gt;alert('x')&lt;/script&gt;<br>See&nbsp;you",

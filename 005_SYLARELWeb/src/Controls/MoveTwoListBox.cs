@@ -114,9 +114,9 @@ namespace SYLAREL.Web.Controls
                     foreach (var key in this.Items.Keys)
                     {
                         txt.Append("    <option value=\"");
-                        txt.Append(this.Items[key]);
+                        txt.Append(HttpUtility.HtmlAttributeEncode(this.Items[key]));
                         txt.Append("\">");
-                        txt.Append(key);
+                        txt.Append(HttpUtility.HtmlEncode(key));
                         txt.Append("</option>\r\n");
                     }
                 }
