@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.Web
 {
-    /// <summary>The request check Global.asax runs on every URL, and the sanitizing of posted text.</summary>
+    /// <summary>The request check Global.asax runs on every URL, the links and text the controls write, and the sanitizing of posted text.</summary>
     public class UrlAndHtmlTests
     {
         [Theory]
@@ -19,6 +19,15 @@ namespace Tests.Web
         {
             new TestRequest("/Default.aspx");
             UrlUtility.UrlSecurityCheck(url);
+        }
+
+        [Fact]
+        public void ThePagerLinksTheNextBlockWhenItHoldsOnlyTheLastPage()
+        {
+            string html = TestRequest.RunPage(form =>
+                form.Controls.Add(new PageDivider { ID = "Pager", ItemCount = 6, OnePageMaxItemCount = 1 })).Html;
+
+            Assert.Contains("[5]</a> <a href=\"http://127.0.0.1/Default.aspx?Page=6\"> ＞＞ </a>", html);
         }
 
         [Fact]

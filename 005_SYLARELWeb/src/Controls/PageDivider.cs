@@ -209,7 +209,7 @@ namespace SYLAREL.Web.Controls
                     else
                         break;
                 }
-                if (startPage + DispalyPageCount < pageCount_)
+                if (startPage + DispalyPageCount <= pageCount_)
                 {
                     tmp += "<a href=\"" + HttpUtility.HtmlAttributeEncode(UrlUtility.SetQuerystring("Page", (startPage + DispalyPageCount).ToString())) + "\"> ＞＞ </a>";
                 }
