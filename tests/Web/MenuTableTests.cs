@@ -59,6 +59,21 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void EachCellTakesTheTablesTextAlignment()
+        {
+            MenuTable table = new MenuTable();
+            table.InitTable();
+            table.TurnBackNumber = 2;
+            table.TextHorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
+            table.AddContex("Name");
+            table.AddControl(new Label { Text = "Books" });
+            table.Flush();
+
+            Assert.All(table.Rows[0].Cells.Cast<System.Web.UI.WebControls.TableCell>(),
+                cell => Assert.Equal(System.Web.UI.WebControls.HorizontalAlign.Center, cell.HorizontalAlign));
+        }
+
+        [Fact]
         public void MoreItemsThanRowsIsRefused()
         {
             // The culture list sets no RowCount, so it holds the default ten rows of two cells.

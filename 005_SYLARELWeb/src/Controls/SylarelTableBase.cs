@@ -219,11 +219,11 @@ namespace SYLAREL.Web.Controls
 
                 cell.CssClass = styleClass;
 
-                if (TextHorizontalAlign == HorizontalAlign.Center &&
-                    HorizontalAlign == HorizontalAlign.Justify &&
-                    HorizontalAlign == HorizontalAlign.Left &&
-                    HorizontalAlign == HorizontalAlign.NotSet &&
-                    HorizontalAlign == HorizontalAlign.Right)
+                if (TextHorizontalAlign == HorizontalAlign.Center ||
+                    TextHorizontalAlign == HorizontalAlign.Justify ||
+                    TextHorizontalAlign == HorizontalAlign.Left ||
+                    TextHorizontalAlign == HorizontalAlign.NotSet ||
+                    TextHorizontalAlign == HorizontalAlign.Right)
                 {
                     cell.HorizontalAlign = TextHorizontalAlign;
                 }
@@ -307,11 +307,11 @@ namespace SYLAREL.Web.Controls
 
                 cell.CssClass = styleClass;
 
-                if (TextHorizontalAlign == HorizontalAlign.Center &&
-                    HorizontalAlign == HorizontalAlign.Justify &&
-                    HorizontalAlign == HorizontalAlign.Left &&
-                    HorizontalAlign == HorizontalAlign.NotSet &&
-                    HorizontalAlign == HorizontalAlign.Right)
+                if (TextHorizontalAlign == HorizontalAlign.Center ||
+                    TextHorizontalAlign == HorizontalAlign.Justify ||
+                    TextHorizontalAlign == HorizontalAlign.Left ||
+                    TextHorizontalAlign == HorizontalAlign.NotSet ||
+                    TextHorizontalAlign == HorizontalAlign.Right)
                 {
                     cell.HorizontalAlign = TextHorizontalAlign;
                 }
