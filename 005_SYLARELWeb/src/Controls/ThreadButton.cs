@@ -122,7 +122,7 @@ namespace SYLAREL.Web.Controls
             str = str + "   var t = setInterval(function(){";
             // Registered on every render, so the page keeps reloading itself every UpdateTimer
             // seconds to show the thread status.
-            str = ((str + "   location.href(location.href);") + "   }, ") + this.UpdateTimer + " * 1000);";
+            str = ((str + "   location.href = location.href;") + "   }, ") + this.UpdateTimer + " * 1000);";
             str = str + "})();";
             this.Page.ClientScript.RegisterStartupScript(this.GetType(), "autoupdate", str, true);
             if (!this.DesignMode && (this.Thread != null))
