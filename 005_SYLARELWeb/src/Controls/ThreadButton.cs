@@ -148,12 +148,13 @@ namespace SYLAREL.Web.Controls
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            // Without a ThreadWork handler there is no work to start or stop.
+            if (this.threadWork_ == null) return;
             // Starts new work when no thread exists, it is not alive, or it has stopped; otherwise
             // a click on a running job aborts it.
             if (!((this.Thread != null) && this.Thread.IsAlive) || (this.Thread.ThreadState == ThreadState.Stopped))
             {
-                // Requires at least one ThreadWork handler; the handlers run on the new thread,
-                // outside the request.
+                // The ThreadWork handlers run on the new thread, outside the request.
                 ThreadStart start = new ThreadStart(this.threadWork_.Invoke);
                 this.thread_ = new Thread(start) {
                     Name = "threadButton"

@@ -16,14 +16,14 @@ namespace SYLAREL.Web.Controls
         public event WaitCallback ThreadWork;
 
         /// <summary>
-        /// Click handlers run first, inside the request. ThreadWork is then queued to the thread
-        /// pool with a null state argument, so it runs after this call returns and may outlive the
-        /// request.
+        /// Click handlers run first, inside the request. ThreadWork, when a handler is attached, is
+        /// then queued to the thread pool with a null state argument, so it runs after this call
+        /// returns and may outlive the request.
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            ThreadPool.QueueUserWorkItem(ThreadWork);
+            if (ThreadWork != null) ThreadPool.QueueUserWorkItem(ThreadWork);
         }
     }
 }
