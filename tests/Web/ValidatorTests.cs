@@ -66,6 +66,21 @@ namespace Tests.Web
                 Assert.Equal(message, validator.Text);
         }
 
+        [Fact]
+        public void ARefusedValidatorTextBoxLeavesItsContainerWhole()
+        {
+            string html = TestRequest.RunPage(form =>
+            {
+                System.Web.UI.WebControls.Panel panel = new System.Web.UI.WebControls.Panel { ID = "Count" };
+                ValidatorTextBox box = new ValidatorTextBox { ID = "Box", IsRequired = true };
+                box.StartValidate();
+                panel.Controls.Add(box);
+                form.Controls.Add(panel);
+            }).Html;
+
+            Assert.Matches("<div id=\"Count\">\\s*<input [^>]*id=\"Box\"[^<]*<br[^<]*(</br>)?<span [^>]*>This field is required.</span>\\s*</div>", html);
+        }
+
         private static BaseValidator Create(string rule)
         {
             switch (rule)

@@ -126,6 +126,7 @@ namespace SYLAREL.Web.Controls
             if (!isValidataSeccessed_)
             {
                 writer.RenderBeginTag(HtmlTextWriterTag.Br);
+                writer.RenderEndTag();
 
                 Label label = new Label();
 
