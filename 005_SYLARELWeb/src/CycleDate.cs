@@ -71,9 +71,8 @@ namespace SYLAREL.Web
             {
                 if (cd.Week >= 1)
                 {
-                    // The week number is passed as a format argument to D0005, while Week 0 uses
-                    // the same key without an argument.
-                    result.Append(WebResouceStringManager.GetValue(WebResourceMessageKey.D0005, new CultureInfo(WebSession.UICulture), cd.Week.ToString()));
+                    // The week number is the argument of D0006 ("Week {0}"); Week 0 uses D0005.
+                    result.Append(WebResouceStringManager.GetValue(WebResourceMessageKey.D0006, new CultureInfo(WebSession.UICulture), cd.Week.ToString()));
                 }
             }
 

@@ -231,6 +231,14 @@ namespace Tests.Schedule
             Assert.Equal("&lt;b&gt;Sam&lt;/b&gt; &amp; co<br />Tina &lt;i&gt;T&lt;/i&gt;<br />", LastPage.Get<SYLAREL.Web.Controls.Label>("LabelJoinMember").Text);
         }
 
+        [Fact]
+        public void ARepeatIsDescribedWithItsWeek()
+        {
+            new TestRequest("/Internal/Schedule/ScheduleDetail.aspx").WithSession();
+            Assert.Equal("Week 2 Tuesday", SYLAREL.Web.CycleDate.ToFriendlyString(CycleDatetime.Parse("-1/-1/2/2")));
+            Assert.Equal("Every week Tuesday", SYLAREL.Web.CycleDate.ToFriendlyString(CycleDatetime.Parse("-1/-1/0/2")));
+        }
+
         private class IntranetOnlyPage : PriteRex.Pages.InternalPage
         {
         }
