@@ -62,6 +62,18 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void TheMoveListBoxWritesTheListsAndFieldItsButtonsUse()
+        {
+            string html = TestRequest.RunPage(form => form.Controls.Add(new MoveListBox { ID = "Districts" })).Html;
+
+            Assert.Matches("<input type='hidden' id='HidDistrictId' [^>]*/>", html);
+            Assert.Matches("<select id='listNewEmp' [^>]*>\\s*</select>", html);
+            Assert.Matches("<select id='listright' [^>]*>(\\s*<option>\\d</option>)+\\s*</select>", html);
+            Assert.Contains("onclick = \"add('listNewEmp','listright','HidDistrictId')\"", html);
+            Assert.Contains("onclick = \"move('listright')\"", html);
+        }
+
+        [Fact]
         public void PostedTextIsSanitizedSoNoMarkupSurvives()
         {
             Assert.Equal("&lt;script&gt;alert('x')&lt;/script&gt;<br>See&nbsp;you",
