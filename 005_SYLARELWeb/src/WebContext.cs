@@ -17,15 +17,21 @@ namespace SYLAREL.Web
         /// </summary>
         public static WebContext Current
         {
-            // The backing field is static, so one instance, including its cached Culture, is
-            // shared by every request in the application domain until it is replaced.
+            // The instance is kept in the request's Items, so its cached Culture belongs to that
+            // request alone.
             get
             {
-                return current_;
+                WebContext current = HttpContext.Current.Items[typeof(WebContext)] as WebContext;
+                if (current == null)
+                {
+                    current = new WebContext();
+                    HttpContext.Current.Items[typeof(WebContext)] = current;
+                }
+                return current;
             }
             set
             {
-                current_ = value;
+                HttpContext.Current.Items[typeof(WebContext)] = value;
             }
         }
         /// <summary>
@@ -216,8 +222,7 @@ namespace SYLAREL.Web
         {
             get
             {
-                // The value is computed once and then cached. Later calls return it even when the
-                // URL differs.
+                // The value is computed once for the request and then cached.
                 if (string.IsNullOrEmpty(cultureName_))
                 {
                     string url = HttpContext.Current.Request.Url.ToString();
@@ -242,8 +247,5 @@ namespace SYLAREL.Web
                 cultureName_ = value;
             }
         }
-
-
-        private static WebContext current_ = new WebContext();
     }
 }

@@ -22,6 +22,15 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void EachRequestHasTheCultureOfItsOwnUrl()
+        {
+            new TestRequest("/fr-FR/Default.aspx");
+            Assert.Equal("fr-FR", WebContext.Current.Culture);
+            new TestRequest("/en-US/Default.aspx");
+            Assert.Equal("en-US", WebContext.Current.Culture);
+        }
+
+        [Fact]
         public void ThePagerLinksTheNextBlockWhenItHoldsOnlyTheLastPage()
         {
             string html = TestRequest.RunPage(form =>
