@@ -196,9 +196,9 @@ namespace SYLAREL.Web
             get
             {
                 string url = HttpContext.Current.Request.CurrentExecutionFilePath;
-                // The result keeps the application path, e.g. "/app/a.aspx" becomes
-                // "~/app/a.aspx".
-                return "~" + url;
+                // The application path gives way to "~", e.g. "/app/a.aspx" in the application
+                // /app becomes "~/a.aspx".
+                return System.Web.VirtualPathUtility.ToAppRelative(url);
             }
         }
         /// <summary>
@@ -210,9 +210,9 @@ namespace SYLAREL.Web
             {
 
                 string urlPath = string.Empty;
-                // Example: "/app/sub/a.aspx" gives "~/app/sub/".
+                // Example: "/app/sub/a.aspx" in the application /app gives "~/sub/".
                 urlPath = System.Web.VirtualPathUtility.GetDirectory(HttpContext.Current.Request.Path.ToString());
-                return "~" + urlPath;
+                return System.Web.VirtualPathUtility.ToAppRelative(urlPath);
             }
         }
 
