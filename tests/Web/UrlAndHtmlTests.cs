@@ -40,6 +40,19 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void AnImageOnAnotherSiteIsShownFromItsAddress()
+        {
+            string html = TestRequest.RunPage(form =>
+            {
+                form.Controls.Add(new ImageView { ID = "Photo", ImageUrl = "http://example.com/tea.png" });
+                form.Controls.Add(new ImageCanClick { ID = "Button", ImageUrl = "http://example.com/tea.png" });
+            }).Html;
+
+            Assert.Matches("<img id=\"Photo\" src=\"http://example.com/tea.png\"", html);
+            Assert.Matches("<input type=\"image\" name=\"Button\" id=\"Button\" src=\"http://example.com/tea.png\"", html);
+        }
+
+        [Fact]
         public void ALinkedDropDownsRowWithAQuoteStaysInsideItsScriptString()
         {
             string html = TestRequest.RunPage(form =>

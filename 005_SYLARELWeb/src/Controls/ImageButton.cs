@@ -70,7 +70,13 @@ namespace SYLAREL.Web.Controls
             set
             {
                 // The existence check runs when the URL is set, not when it is rendered. A file
-                // added later is not picked up until the URL is set again.
+                // added later is not picked up until the URL is set again. An absolute web
+                // address is no file of this site and is kept as it is.
+                if (value != null && value.Contains("://"))
+                {
+                    base.ImageUrl = value;
+                    return;
+                }
                 string filePath = HttpContext.Current.Server.MapPath(value);
                 //ファイルが存在しない場合
                 if (File.Exists(filePath))

@@ -71,10 +71,11 @@ namespace SYLAREL.Web.Controls
         {
             // Reading this has a side effect. When the file exists, its mapped physical path is
             // stored in physicsPath_, which Render then uses. An empty URL yields the NoPhoto
-            // image, and a URL whose file is missing yields NoFound.
+            // image, and a URL whose file is missing yields NoFound. An absolute web address is
+            // no file of this site and is returned as it is.
             get
             {
-                if (this.DesignMode) return base.ImageUrl;
+                if (this.DesignMode || base.ImageUrl.Contains("://")) return base.ImageUrl;
                 string filePath = HttpContext.Current.Server.MapPath(base.ImageUrl);
                 if (string.IsNullOrEmpty(base.ImageUrl))
                 {
