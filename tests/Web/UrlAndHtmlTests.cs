@@ -1,4 +1,11 @@
+using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.UI;
 using SYLAREL.Web;
 using SYLAREL.Web.Controls;
 using SYLAREL.Web.Util;
@@ -50,6 +57,32 @@ namespace Tests.Web
 
             Assert.Matches("<img id=\"Photo\" src=\"http://example.com/tea.png\"", html);
             Assert.Matches("<input type=\"image\" name=\"Button\" id=\"Button\" src=\"http://example.com/tea.png\"", html);
+        }
+
+        [Fact]
+        public void AnImageSizedByItsFileKeepsItsWidthOnAPostback()
+        {
+            string file = Path.GetTempFileName();
+            using (Bitmap cup = new Bitmap(100, 50))
+                cup.Save(file, ImageFormat.Png);
+            Action<Control> build = form =>
+            {
+                ImageCanClick button = new ImageCanClick { ID = "Button" };
+                ImageView photo = new ImageView { ID = "Photo" };
+                // set as a page sets it when it is first shown
+                button.Load += (sender, e) => { if (!button.Page.IsPostBack) button.PhysicsPath = file; };
+                photo.Load += (sender, e) => { if (!photo.Page.IsPostBack) photo.PhysicsPath = file; };
+                form.Controls.Add(button);
+                form.Controls.Add(photo);
+            };
+
+            string html = TestRequest.RunPage(build).Html;
+            string viewState = Regex.Match(html, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value;
+            html = TestRequest.RunPage(build, "__VIEWSTATE=" + HttpUtility.UrlEncode(viewState) + "&__EVENTTARGET=").Html;
+            File.Delete(file);
+
+            Assert.Matches("<input type=\"image\" [^>]*id=\"Button\"[^>]*style=\"width:100px;\"", html);
+            Assert.Matches("<img id=\"Photo\"[^>]*style=\"width:100px;\"", html);
         }
 
         [Fact]

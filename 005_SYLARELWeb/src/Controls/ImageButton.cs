@@ -118,9 +118,9 @@ namespace SYLAREL.Web.Controls
             {
                 // Returning here skips base.Render, so nothing is rendered in design mode.
                 if (DesignMode) return;
-                if (!Path.GetFileName(physicsPath_).Equals("") && File.Exists(physicsPath_))
+                if (!Path.GetFileName(PhysicsPath).Equals("") && File.Exists(PhysicsPath))
                 {
-                    Bitmap b = new Bitmap(physicsPath_);
+                    Bitmap b = new Bitmap(PhysicsPath);
                     int tempWidth = b.Width;
                     if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                     else this.Width = tempWidth;
@@ -138,7 +138,7 @@ namespace SYLAREL.Web.Controls
             catch (ArgumentException ae)
             {
                 //写真ファイルを読み込むとき異常
-                throw new SylarelException(WebResouceStringManager.GetValue(WebResourceMessageKey.C0021, physicsPath_), ae);
+                throw new SylarelException(WebResouceStringManager.GetValue(WebResourceMessageKey.C0021, PhysicsPath), ae);
             }
             base.Render(writer);
         }

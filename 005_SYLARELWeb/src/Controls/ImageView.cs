@@ -122,7 +122,7 @@ namespace SYLAREL.Web.Controls
         /// <summary>
         /// Sizing happens only when Width or Height is unset. The width is capped at defaultWidth_:
         /// a 640 px wide image renders at 239, and a 200 px image at 200. The order of preference
-        /// is physicsPath_, then defaultImagePhysicsPath_, then ImageUrl.
+        /// is PhysicsPath, then defaultImagePhysicsPath_, then ImageUrl.
         /// </summary>
         protected override void Render(HtmlTextWriter writer)
         {
@@ -132,11 +132,9 @@ namespace SYLAREL.Web.Controls
             {
                 if (this.Width.IsEmpty || this.Height.IsEmpty)
                 {
-                    // The field is read here, not PhysicsPath, so a value restored only from view
-                    // state is not used.
-                    if (!Path.GetFileName(physicsPath_).Equals("") && File.Exists(physicsPath_))
+                    if (!Path.GetFileName(PhysicsPath).Equals("") && File.Exists(PhysicsPath))
                     {
-                        Bitmap b = new Bitmap(physicsPath_);
+                        Bitmap b = new Bitmap(PhysicsPath);
                         int tempWidth = b.Width;
                         if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                         else this.Width = tempWidth;
@@ -176,7 +174,7 @@ namespace SYLAREL.Web.Controls
             catch (ArgumentException ae)
             {
                 //写真ファイルを読み込むとき異常
-                throw new SylarelException(WebResouceStringManager.GetValue(WebResourceMessageKey.C0021,physicsPath_), ae);
+                throw new SylarelException(WebResouceStringManager.GetValue(WebResourceMessageKey.C0021,PhysicsPath), ae);
             }
             base.Render(writer);
         }
