@@ -120,16 +120,16 @@ namespace SYLAREL.Web.Controls
                 if (DesignMode) return;
                 if (!Path.GetFileName(PhysicsPath).Equals("") && File.Exists(PhysicsPath))
                 {
-                    Bitmap b = new Bitmap(PhysicsPath);
-                    int tempWidth = b.Width;
+                    int tempWidth;
+                    using (Bitmap b = new Bitmap(PhysicsPath)) tempWidth = b.Width;
                     if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                     else this.Width = tempWidth;
                     canView_ = true;
                 }
                 else if (!Path.GetFileName(defaultImagePhysicsPath_).Equals("") && File.Exists(defaultImagePhysicsPath_))
                 {
-                    Bitmap b = new Bitmap(defaultImagePhysicsPath_);
-                    int tempWidth = b.Width;
+                    int tempWidth;
+                    using (Bitmap b = new Bitmap(defaultImagePhysicsPath_)) tempWidth = b.Width;
                     if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                     else this.Width = tempWidth;
                     canView_ = false;

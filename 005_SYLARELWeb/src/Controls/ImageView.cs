@@ -134,16 +134,16 @@ namespace SYLAREL.Web.Controls
                 {
                     if (!Path.GetFileName(PhysicsPath).Equals("") && File.Exists(PhysicsPath))
                     {
-                        Bitmap b = new Bitmap(PhysicsPath);
-                        int tempWidth = b.Width;
+                        int tempWidth;
+                        using (Bitmap b = new Bitmap(PhysicsPath)) tempWidth = b.Width;
                         if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                         else this.Width = tempWidth;
                         canView_ = true;
                     }
                     else if (!Path.GetFileName(defaultImagePhysicsPath_).Equals("") && File.Exists(defaultImagePhysicsPath_))
                     {
-                        Bitmap b = new Bitmap(defaultImagePhysicsPath_);
-                        int tempWidth = b.Width;
+                        int tempWidth;
+                        using (Bitmap b = new Bitmap(defaultImagePhysicsPath_)) tempWidth = b.Width;
                         if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                         else this.Width = tempWidth;
                         canView_ = false;
@@ -155,8 +155,8 @@ namespace SYLAREL.Web.Controls
                         // URL gets the full default width and CanView stays false.
                         if (ImageUrl.StartsWith("~") || ImageUrl.StartsWith("/"))
                         {
-                            Bitmap b = new Bitmap(HttpContext.Current.Server.MapPath(ImageUrl));
-                            int tempWidth = b.Width;
+                            int tempWidth;
+                            using (Bitmap b = new Bitmap(HttpContext.Current.Server.MapPath(ImageUrl))) tempWidth = b.Width;
                             if (tempWidth > defaultWidth_) this.Width = defaultWidth_;
                             else this.Width = tempWidth;
                             canView_ = true;
