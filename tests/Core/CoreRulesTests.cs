@@ -6,6 +6,7 @@ using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
 using SYLAREL.IO;
 using SYLAREL.UI;
+using Tests.Web;
 using Xunit;
 
 namespace Tests.Core
@@ -119,6 +120,25 @@ namespace Tests.Core
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse(CycleDatetime.InitStringValue));
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse("-1/-1/2/-1"));
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse(""));
+        }
+
+        /// <summary>A request that came through proxies, which name the addresses it passed in X-Forwarded-For.</summary>
+        private class ForwardedRequest : TestRequest
+        {
+            private readonly string forwardedFor_;
+
+            public ForwardedRequest(string forwardedFor) : base("/Default.aspx") { forwardedFor_ = forwardedFor; }
+
+            public override string[][] GetUnknownRequestHeaders() { return new[] { new[] { "X-Forwarded-For", forwardedFor_ } }; }
+        }
+
+        [Theory]
+        [InlineData("10.0.0.1, 203.0.113.7", "203.0.113.7")]
+        [InlineData("10.0.0.1, 192.168.0.5", "127.0.0.1")]
+        public void TheClientAddressIsTheFirstPublicForwardedOneElseTheRemoteAddress(string forwardedFor, string address)
+        {
+            new ForwardedRequest(forwardedFor);
+            Assert.Equal(address, new ClientInfo().IPAddress);
         }
 
         [Fact]

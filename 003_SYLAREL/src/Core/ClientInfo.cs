@@ -135,6 +135,7 @@ namespace SYLAREL.Core
                             return tempIPs[i];
                         }
                     }
+                    user_IP = null;
                 }
                 else
                 {
