@@ -115,6 +115,14 @@ namespace Tests.Core
             Assert.False(sunday.Compare(new DateTime(2026, 12, 14)));
             // Tuesday of the second week
             Assert.True(CycleDatetime.Compare(new DateTime(2026, 12, 8), CycleDatetime.Parse("-1/-1/2/2")));
+            // the weekday holds with or without a week, for the instance as for the static Compare
+            foreach (string cycle in new[] { "-1/-1/2/2", "12/-1/-1/2" })
+            {
+                CycleDatetime tuesdays = CycleDatetime.Parse(cycle);
+                Assert.True(tuesdays.Compare(new DateTime(2026, 12, 8)));
+                Assert.False(tuesdays.Compare(new DateTime(2026, 12, 9)));
+                Assert.False(CycleDatetime.Compare(new DateTime(2026, 12, 9), tuesdays));
+            }
 
             Assert.Equal(2, CycleDatetime.ParseListFormat("1/1/-1/-1;5/5/-1/-1").Count);
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse(CycleDatetime.InitStringValue));

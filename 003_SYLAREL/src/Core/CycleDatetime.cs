@@ -158,7 +158,7 @@ namespace SYLAREL.Core
 				}
 			}
 
-			// Week and WeekDay are both checked independently here, unlike the instance Compare.
+			// Week and WeekDay are both checked independently, as in the instance Compare.
 			if ( sylarelDatetime.Week > 0 )
 			{
 				if ( sylarelDatetime.Week != DatetimeUtil.GetWeekNumber( datetime ) )
@@ -216,16 +216,12 @@ namespace SYLAREL.Core
 					return false;
 				}
 			}
-			else
+
+			if ( this.WeekDay > 0 )
 			{
-				// WeekDay is only checked when Week is exactly 0; with a positive Week it is
-				// ignored, and with a negative Week it is also ignored.
-				if ( this.Week == 0 && this.WeekDay > 0 )
+				if ( this.WeekDay != DatetimeUtil.WeekDayAsia( Convert.ToInt32( datetime.DayOfWeek ) ) )
 				{
-					if ( this.WeekDay != DatetimeUtil.WeekDayAsia( Convert.ToInt32( datetime.DayOfWeek ) ) )
-					{
-						return false;
-					}
+					return false;
 				}
 			}
 
