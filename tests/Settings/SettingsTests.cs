@@ -106,5 +106,13 @@ namespace Tests.Settings
             Assert.True(site.HasFooterFor("ja-JP"));
             Assert.Equal(site.Message("AdminD0042", "en-US"), site.Message("AdminD0042", "ja-JP"));
         }
+
+        [Fact]
+        public void AMessageWithoutTheAskedCultureGivesTheMessageFilesTextWhileTheCultureSettingIsEmpty()
+        {
+            string config = Path.Combine(files.Folder, "web.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("<add key=\"Culture\" value=\"en-US\" />", "<add key=\"Culture\" value=\"\" />"));
+            Assert.Equal("Pages", files.Start().Message("AdminD0004", "ja-JP"));
+        }
     }
 }

@@ -237,9 +237,10 @@ namespace SYLAREL.Core
 			// カルチャ指定のあるメッセージを発見した場合、カルチャ指定したメッセージを返す
 			if ( ! messageList_[ id ].ContainsKey( culture.Name ) )
 			{
-				// Falls back to the text for the Culture setting; if that culture is also absent,
-				// the lookup fails.
-				resultMessage = messageList_[ id ][ CoreSettings.Culture ];
+				// Falls back to the text for the Culture setting, or, while that setting is empty, for
+				// the culture of the message file read last; if that culture is also absent, the
+				// lookup fails.
+				resultMessage = messageList_[ id ][ String.IsNullOrEmpty( CoreSettings.Culture ) ? tempCulture_.Name : CoreSettings.Culture ];
 
 				// パラメータ置換が必要な場合
 				if ( param.Length > 0 )
