@@ -67,6 +67,16 @@ namespace Tests.Settings
         }
 
         [Fact]
+        public void AnEncryptedSettingTheConfigLacksIsAdded()
+        {
+            string config = Path.Combine(files.Folder, "web.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("<add key=\"MailSmtpPs\" value=\"\" />", ""));
+            Saved(() => files.Start().Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost"));
+
+            Assert.Equal("mailpw", files.Start().CryptoSetting("MailSmtpPs"));
+        }
+
+        [Fact]
         public void TheUserRulesAreSavedAndTheSiteFollowsThem()
         {
             Saved(() => files.Start().UserRules(30, 3, 1, "4", true, "boss;root"));

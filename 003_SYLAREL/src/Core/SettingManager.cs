@@ -210,7 +210,10 @@ namespace SYLAREL.Core
         public void SetCryptoSettingValue(string key, string value)
         {
             config_.AppSettings.Settings.LockItem = false;
-            config_.AppSettings.Settings[key].LockItem = false;
+            if (config_.AppSettings.Settings[key] != null)
+            {
+                config_.AppSettings.Settings[key].LockItem = false;
+            }
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
             ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
