@@ -198,7 +198,14 @@ namespace SYLAREL.Core
             }
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, value);
-            ConfigurationManager.AppSettings[key] = value;
+            try
+            {
+                ConfigurationManager.AppSettings[key] = value;
+            }
+            catch (ConfigurationErrorsException)
+            {
+                // .NET Framework keeps the running settings read-only; the value Save writes is read at the next start.
+            }
             changed_[key] = value;
         }
 
@@ -216,7 +223,14 @@ namespace SYLAREL.Core
             }
             config_.AppSettings.Settings.Remove(key);
             config_.AppSettings.Settings.Add(key, Security.DesCryptogram.Encrypt(value));
-            ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+            try
+            {
+                ConfigurationManager.AppSettings[key] = Security.DesCryptogram.Encrypt(value);
+            }
+            catch (ConfigurationErrorsException)
+            {
+                // .NET Framework keeps the running settings read-only; the value Save writes is read at the next start.
+            }
             changed_[key] = config_.AppSettings.Settings[key].Value;
         }
         #endregion
