@@ -4,6 +4,7 @@ using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
+using SYLAREL.Data;
 using SYLAREL.IO;
 using SYLAREL.UI;
 using Tests.Web;
@@ -128,6 +129,29 @@ namespace Tests.Core
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse(CycleDatetime.InitStringValue));
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse("-1/-1/2/-1"));
             Assert.Throws<SylarelException>(() => CycleDatetime.Parse(""));
+        }
+
+        [Fact]
+        public void DataCacheTellsAnAdditionFromAnUpdate()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            List<string> told = new List<string>();
+            DataCache.DataCacheHandle added = (k, value) => { if (k == key) told.Add("added " + value); };
+            DataCache.DataCacheHandle updated = (k, value) => { if (k == key) told.Add("updated " + value); };
+            DataCache.OnDataAppendCache += added;
+            DataCache.OnDataUpdateCache += updated;
+            try
+            {
+                DataCache.CacheData(key, "first");
+                DataCache.CacheData(key, "second");
+                Assert.Equal(new[] { "added first", "updated second" }, told);
+                Assert.Equal("second", DataCache.GetCacheData(key));
+            }
+            finally
+            {
+                DataCache.OnDataAppendCache -= added;
+                DataCache.OnDataUpdateCache -= updated;
+            }
         }
 
         /// <summary>A request that came through proxies, which name the addresses it passed in X-Forwarded-For.</summary>

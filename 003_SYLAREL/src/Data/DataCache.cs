@@ -102,9 +102,9 @@ namespace SYLAREL.Data
 
                 // Handlers run after the lock is released, so other callers are not blocked while
                 // they execute.
-                if (OnDataAppendCache != null)
+                if (OnDataUpdateCache != null)
                 {
-                    OnDataAppendCache(key, value);
+                    OnDataUpdateCache(key, value);
                 }
 
                 // While trace logging is on, value must not be null because ToString is called on
@@ -128,9 +128,9 @@ namespace SYLAREL.Data
                     cacheLinkedList_.AddLast(key);
                 }
 
-                if (OnDataUpdateCache != null)
+                if (OnDataAppendCache != null)
                 {
-                    OnDataUpdateCache(key, value);
+                    OnDataAppendCache(key, value);
                 }
 
                 if (CoreSettings.IsLogTrace)
