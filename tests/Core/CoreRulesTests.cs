@@ -154,6 +154,21 @@ namespace Tests.Core
             }
         }
 
+        [Fact]
+        public void DataCacheKeepsItsCountOfKeysDroppingTheOldestAlsoAfterAClear()
+        {
+            // DataCacheCount is 100 in the tests' settings
+            for (int round = 0; round < 2; round++)
+            {
+                for (int i = 0; i <= 100; i++)
+                    DataCache.CacheData("count" + i, i);
+                Assert.Null(DataCache.GetCacheData("count0"));
+                Assert.Equal(1, DataCache.GetCacheData("count1"));
+                Assert.Equal(100, DataCache.GetCacheData("count100"));
+                DataCache.Clear();
+            }
+        }
+
         /// <summary>A request that came through proxies, which name the addresses it passed in X-Forwarded-For.</summary>
         private class ForwardedRequest : TestRequest
         {

@@ -81,13 +81,6 @@ namespace SYLAREL.Data
             {
                 lock (lockObject_)
                 {
-                    // A limit of zero or less means no limit. Otherwise the key at the head of the
-                    // order list, which is the earliest added, is dropped from the dictionary.
-                    if (cacheCount_ > 0 && cacheDataList_.Count > cacheCount_)
-                    {
-                        cacheDataList_.Remove(cacheLinkedList_.First.Value);
-                    }
-
                     dataInfo = new DataInfo();
                     // Minutes are stored as ticks of 100 ns. For example, 5 minutes gives
                     // 3,000,000,000 ticks. A lifetime of 0 means the entry never expires.
@@ -126,6 +119,14 @@ namespace SYLAREL.Data
                     cacheDataList_.Add(key, dataInfo);
                     // New keys go to the tail, which keeps the head of the list as the oldest key.
                     cacheLinkedList_.AddLast(key);
+
+                    // A limit of zero or less means no limit. Otherwise the key at the head of the
+                    // order list, which is the earliest added, is dropped.
+                    if (cacheCount_ > 0 && cacheDataList_.Count > cacheCount_)
+                    {
+                        cacheDataList_.Remove(cacheLinkedList_.First.Value);
+                        cacheLinkedList_.RemoveFirst();
+                    }
                 }
 
                 if (OnDataAppendCache != null)
@@ -165,6 +166,7 @@ namespace SYLAREL.Data
                         // An expired entry is removed here. A null return therefore means either
                         // missing or expired, and a cached null value looks the same as a miss.
                         cacheDataList_.Remove(key);
+                        cacheLinkedList_.Remove(key);
 
                         return null;
                     }
@@ -182,6 +184,7 @@ namespace SYLAREL.Data
             lock (lockObject_)
             {
                 cacheDataList_ = new Dictionary<string, DataInfo>();
+                cacheLinkedList_ = new LinkedList<string>();
             }
 
             if (OnDataClear != null)
