@@ -116,9 +116,14 @@ namespace SYLAREL.Data
                     dataInfo.CachedTime = DateTime.Now.Ticks;
                     dataInfo.Value = value;
 
-                    cacheDataList_.Add(key, dataInfo);
-                    // New keys go to the tail, which keeps the head of the list as the oldest key.
-                    cacheLinkedList_.AddLast(key);
+                    // Another caller may have added the key since it was looked up; then only its
+                    // value is replaced.
+                    if (!cacheDataList_.ContainsKey(key))
+                    {
+                        // New keys go to the tail, which keeps the head of the list as the oldest key.
+                        cacheLinkedList_.AddLast(key);
+                    }
+                    cacheDataList_[key] = dataInfo;
 
                     // A limit of zero or less means no limit. Otherwise the key at the head of the
                     // order list, which is the earliest added, is dropped.
@@ -149,13 +154,13 @@ namespace SYLAREL.Data
         public static object GetCacheData(string key)
         {
             DataInfo dataInfo;
-            if (!cacheDataList_.ContainsKey(key))
-            {
-                return null;
-            }
-
             lock (lockObject_)
             {
+                if (!cacheDataList_.ContainsKey(key))
+                {
+                    return null;
+                }
+
                 dataInfo = cacheDataList_[key];
                 // Expiry is checked only when an entry is read. Nothing removes stale entries in
                 // the background.
