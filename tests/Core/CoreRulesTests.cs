@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
 using SYLAREL.Data;
+using SYLAREL.Graph;
 using SYLAREL.IO;
 using SYLAREL.UI;
 using Tests.Web;
@@ -186,6 +189,31 @@ namespace Tests.Core
         {
             new ForwardedRequest(forwardedFor);
             Assert.Equal(address, new ClientInfo().IPAddress);
+        }
+
+        [Fact]
+        public void ToImageGivesTheImageAtTheAskedSizeReadyToSave()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bmp");
+            try
+            {
+                using (Bitmap source = new Bitmap(40, 20))
+                {
+                    using (Graphics graph = Graphics.FromImage(source))
+                        graph.Clear(Color.Red);
+                    source.Save(file, ImageFormat.Bmp);
+                }
+                using (Image image = ImageIO.ToImage(file, 20, 10))
+                {
+                    Assert.Equal(new Size(20, 10), image.Size);
+                    Assert.Equal(Color.Red.ToArgb(), ((Bitmap)image).GetPixel(10, 5).ToArgb());
+                    image.Save(new MemoryStream(), ImageFormat.Png);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]

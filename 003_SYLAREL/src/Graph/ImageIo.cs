@@ -110,14 +110,17 @@ namespace SYLAREL.Graph
             FileStream fileStream = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
             try
             {
-                Bitmap bitmap = new Bitmap(fileStream);
-                using (Graphics graph = Graphics.FromImage(bitmap))
+                using (Bitmap source = new Bitmap(fileStream))
                 {
-                    graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    graph.DrawImage(bitmap, 0, 0, width, height);
-                }
+                    Bitmap bitmap = new Bitmap(width, height);
+                    using (Graphics graph = Graphics.FromImage(bitmap))
+                    {
+                        graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        graph.DrawImage(source, 0, 0, width, height);
+                    }
 
-                return bitmap;
+                    return bitmap;
+                }
             }
             catch (OutOfMemoryException outOfMemory)
             {
