@@ -153,17 +153,19 @@ namespace SYLAREL.Graph
         {
             try
             {
-                Image source = Image.FromFile(sourceFile);
-                int width = (source.Width * height) / source.Height;
-
-                Bitmap destination = new Bitmap(width, height);
-                using (Graphics graph = Graphics.FromImage(destination))
+                using (Image source = Image.FromFile(sourceFile))
                 {
-                    graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    graph.DrawImage(source, 0, 0, width, height);
-                }
+                    int width = (source.Width * height) / source.Height;
 
-                return destination;
+                    Bitmap destination = new Bitmap(width, height);
+                    using (Graphics graph = Graphics.FromImage(destination))
+                    {
+                        graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        graph.DrawImage(source, 0, 0, width, height);
+                    }
+
+                    return destination;
+                }
             }
             catch (OutOfMemoryException outOfMemory)
             {
