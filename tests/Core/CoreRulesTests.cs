@@ -216,6 +216,17 @@ namespace Tests.Core
             }
         }
 
+        [Theory]
+        [InlineData("scan.tif", true)]
+        [InlineData("SCAN.TIFF", true)]
+        [InlineData("favicon.ico", true)]
+        [InlineData("photo.jpg", true)]
+        [InlineData("notes.txt", false)]
+        public void IsImageTakesTheExtensionsOfTheListedFormats(string file, bool image)
+        {
+            Assert.Equal(image, ImageIO.IsImage(file));
+        }
+
         [Fact]
         public void ZipLibCompressesFilesThatReadBackUnchanged()
         {

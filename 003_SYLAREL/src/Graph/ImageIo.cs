@@ -189,7 +189,9 @@ namespace SYLAREL.Graph
             imageExtension.Add(".JPEG");
             imageExtension.Add(".JPG");
             imageExtension.Add(".TIFF");
+            imageExtension.Add(".TIF");
             imageExtension.Add(".ICON");
+            imageExtension.Add(".ICO");
 
             return imageExtension.Contains(fileExtension.ToUpper());
         }
