@@ -19,12 +19,23 @@ namespace SYLAREL.DataAccess
 		private static String connectionString_ = "";
 
 		/// <summary>
+		/// 設定された接続文字列（設定されていれば設定値から組み立てない）
+		/// </summary>
+		private static String givenConnectionString_ = null;
+
+		/// <summary>
 		/// 接続文字列取得
 		/// </summary>
 		public static String ConnectionString
 		{
 			get
 			{
+				// A string given through the setter is used instead of one built from the settings.
+				if ( givenConnectionString_ != null )
+				{
+					return givenConnectionString_;
+				}
+
 				const String PROVIDER = "Provider=Microsoft.Jet.OLEDB.4.0;";
 				const String PATH = "Data Source=";
 				const String PASWORD = "Jet OLEDB:Database Password=";
@@ -66,6 +77,14 @@ namespace SYLAREL.DataAccess
 					throw new SylarelException( CoreResourceMessageKey.E0001 );
 				}
 				return connectionString_;
+			}
+			set
+			{
+				if ( String.IsNullOrEmpty( value ) )
+				{
+					throw new SylarelException( CoreResourceMessageKey.E0001 );
+				}
+				givenConnectionString_ = value;
 			}
 		}
 

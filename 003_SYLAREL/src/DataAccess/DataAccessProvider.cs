@@ -41,7 +41,11 @@ namespace SYLAREL.DataAccess
             }
             set
             {
-                if (CoreSettings.DbType == DbType.SQLServer)
+                if (CoreSettings.DbType == DbType.Access)
+                {
+                    AccessConnectString.ConnectionString = value;
+                }
+                else if (CoreSettings.DbType == DbType.SQLServer)
                 {
                     SqlServerConnectString.ConnectionString = value;
                 }
