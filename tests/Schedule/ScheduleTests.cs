@@ -40,18 +40,20 @@ namespace Tests.Schedule
         }
 
         /// <summary>Runs a page's handler as user, with the query and the posted fields; the page's output.</summary>
-        private string Run<T>(string user, string handler, string query, string form = null) where T : Page, new()
+        private string Run<T>(string user, string handler, string query, string form = null, bool postBack = false) where T : Page, new()
         {
             request_ = new TestRequest("/Internal/Schedule/" + typeof(T).Name + ".aspx", form, null, query);
             ClientInfoContext.Current.UserPrincipal.UserName = user;
             ClientInfoContext.Current.UserPrincipal.FriendlyName = user;
             PageDriver page = PageDriver.Of<T>(request_);
+            // a postback of the page the user has open (Mono's field)
+            typeof(Page).GetField("isPostBack", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Page(page), postBack);
             for (Type type = typeof(T); type != typeof(Page); type = type.BaseType)
                 foreach (FieldInfo field in type.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                     if (typeof(Control).IsAssignableFrom(field.FieldType))
                     {
                         page.Get<Control>(field.Name).ID = field.Name;
-                        page.Get<Control>(field.Name).Page = (Page)typeof(PageDriver).GetField("page_", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                        page.Get<Control>(field.Name).Page = Page(page);
                     }
             if (handler != "Page_Load") page.Click("Page_Load");
             // what the text boxes would load from the posted form
@@ -65,6 +67,11 @@ namespace Tests.Schedule
         }
 
         private PageDriver LastPage;
+
+        private static Page Page(PageDriver page)
+        {
+            return (Page)typeof(PageDriver).GetField("page_", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+        }
 
         /// <summary>Adds an entry with Edit's button: mode 0 once, 1 repeating, 2 over several days.</summary>
         private string Add(string user, string query, string title, string start, string end, string from, string to, string cycle = null, params string[] members)
@@ -136,6 +143,16 @@ namespace Tests.Schedule
             Assert.Equal(everyDay, Days(grid, "sam", "Daily standup"));
             Assert.Contains("<tr><td class=\"Continuous\" colspan=\"3\">", grid);
             Assert.DoesNotContain("Dentist", grid);
+        }
+
+        [Fact]
+        public void ThePostBackOfTheGroupListKeepsTheStartDateChosenOverTheDateOfTheLink()
+        {
+            Run<Edit>("sam", "Page_Load", "Year=2030&Month=6&Day=3&UserName=sam");
+            Assert.True(Page(LastPage).ClientScript.IsStartupScriptRegistered(typeof(SYLAREL.Web.Controls.PopupCalendar), "PopupCalendarPopupCalendarStartDate"));
+            // a postback, such as the group list's, sends no script that puts the link's date back in the box
+            Run<Edit>("sam", "Page_Load", "Year=2030&Month=6&Day=3&UserName=sam", "PopupCalendarInputPopupCalendarStartDate=2030/06/05&ListboxJoinMember=sam", postBack: true);
+            Assert.False(Page(LastPage).ClientScript.IsStartupScriptRegistered(typeof(SYLAREL.Web.Controls.PopupCalendar), "PopupCalendarPopupCalendarStartDate"));
         }
 
         [Fact]

@@ -115,7 +115,9 @@ namespace WebApplication.Internal.Schedule
                 li.Selected = true;
 
             //日付が指定された場合はそれを開始日時と終了日時に設定する
-            if (!string.IsNullOrEmpty(QueryString_Day) && !string.IsNullOrEmpty(QueryString_Month) && !string.IsNullOrEmpty(QueryString_Year))
+            // Only on the first request, so a postback such as a group change keeps the dates the
+            // user chose.
+            if (!IsPostBack && !string.IsNullOrEmpty(QueryString_Day) && !string.IsNullOrEmpty(QueryString_Month) && !string.IsNullOrEmpty(QueryString_Year))
             {
                 // Convert.ToInt32 passed the integer checks, but an out-of-range day such as 31 in
                 // a 30-day month still throws from the DateTime constructor.
