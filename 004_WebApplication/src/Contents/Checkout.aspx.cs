@@ -196,7 +196,12 @@ namespace WebApplication.Contents
 
                 logic2.JoinTransaction(transaction);
 
-                logic2.Execute(process2);
+                // Another order may have taken the stock since the check above.
+                if (!logic2.Execute(process2).Result)
+                {
+                    WebMessageBox.Show("商品：" + result.Name + "の在庫数が足りません");
+                    return;
+                }
 
                 InsertOrdersDetailsBizProcessElement element = new InsertOrdersDetailsBizProcessElement();
                 element.ProductID = str;
@@ -224,10 +229,12 @@ namespace WebApplication.Contents
 
             BizResult result2 = logic.Execute(process);
 
-            transaction.Commit();
-
+            // Committed only with the order: else the connection closes uncommitted when the page
+            // unloads, which puts back the stock taken above.
             if (result2.Result)
             {
+                transaction.Commit();
+
                 CookieManager.CookieDiscard(ShoppingCartCookieName);
                 CookieManager.CookieDiscard(OrderInfoCookieName);
 
@@ -235,6 +242,10 @@ namespace WebApplication.Contents
                 mailUtil.SendMail("【注文】" + ClientInfoContext.Current.UserPrincipal.UserName + "さんの注文", mailContent.ToString());
 
                 Response.Redirect("UserOperateResult.aspx?Result=true&MessageId=PageD0058");
+            }
+            else
+            {
+                Response.Redirect("UserOperateResult.aspx?Result=false&MessageId=PageD0034");
             }
         }
     }
