@@ -194,7 +194,13 @@ namespace WebApplication.Admin.Questionnaire
             bizL2.JoinTransaction(trans);
             SYLAREL.BusinessLogic.BizResult bizR2 = bizL2.Execute(bizP2);
 
-            // The results of both steps are not checked before the commit.
+            // Committed only when both steps succeed; else the connection closes uncommitted when
+            // the page unloads, and neither delete is kept.
+            if (!bizR.Result || !bizR2.Result)
+            {
+                SYLAREL.Web.Controls.WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("PageD0034"));
+                return;
+            }
             trans.Commit();
 
             //refresh
