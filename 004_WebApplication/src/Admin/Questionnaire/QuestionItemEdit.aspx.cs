@@ -150,6 +150,13 @@ namespace WebApplication.Admin.Questionnaire
                 InsertQuestionItemBizLogic bizLogic = new InsertQuestionItemBizLogic();
                 bizLogic.JoinTransaction(tran);
                 BizResult result = bizLogic.Execute(bizPro);
+                // A failed item commits none of them: the connection closes uncommitted when the
+                // page unloads.
+                if (!result.Result)
+                {
+                    WebMessageBox.Show(MessageManager.GetValue("PageD0034"));
+                    return;
+                }
             }
             tran.Commit();
             Response.Redirect("~/Admin/Questionnaire/QuestionItemEdit.aspx");
