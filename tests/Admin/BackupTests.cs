@@ -3,12 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Web;
+using System.Web.SessionState;
 using System.Web.UI.WebControls;
 using ICSharpCode.SharpZipLib.Zip;
 using PriteRex.Logic.BackupFileManager;
 using PriteRex.Logic.LogManager;
+using SYLAREL.BusinessLogic;
 using Tests.Web;
 using WebApplication.Admin.SystemManager;
+using WebApplication.WebParts;
 using Xunit;
 
 namespace Tests.Admin
@@ -77,6 +81,45 @@ namespace Tests.Admin
             typeof(LogFileManager).GetMethod("SylarelGridView1_OperationButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(new LogFileManager(), new object[] { row, EventArgs.Empty });
             Assert.Equal(new[] { "b.log" }, Directory.GetFiles(log).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void AnotherPageOfAFileListShowsTheFilesItsUserWasShownThere()
+        {
+            HttpSessionStateContainer alice = Session("alice"), bob = Session("bob");
+            List<BizResultElement> backups = Files("a.zip"), logs = Files("b.log");
+            Grid("/Admin/SystemManager/BackupFileManager.aspx", alice).DataSource = backups;
+            Grid("/Admin/SystemManager/LogFileManager.aspx", bob).DataSource = logs;
+            Grid("/Admin/SystemManager/LogFileManager.aspx", alice).DataSource = logs;
+
+            // alice's next page of the backup list, a postback with a grid of its own
+            FileGridView grid = Grid("/Admin/SystemManager/BackupFileManager.aspx", alice);
+            typeof(FileGridView).GetMethod("GridView1_PageIndexChanging", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { null, new GridViewPageEventArgs(1) });
+            Assert.Same(backups, ((GridView)typeof(FileGridView).GetField("GridView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).DataSource);
+        }
+
+        private static HttpSessionStateContainer Session(string id)
+        {
+            return new HttpSessionStateContainer(id, new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true,
+                HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+        }
+
+        /// <summary>The grid of a request to path in session, with the controls its markup makes.</summary>
+        private static FileGridView Grid(string path, HttpSessionStateContainer session)
+        {
+            TestRequest request = new TestRequest(path);
+            SessionStateUtility.AddHttpSessionStateToContext(request.Context, session);
+            FileGridView grid = new FileGridView { ID = "SylarelGridView1", Page = new System.Web.UI.Page { AppRelativeVirtualPath = "~" + path } };
+            foreach (FieldInfo field in typeof(FileGridView).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                if (typeof(System.Web.UI.Control).IsAssignableFrom(field.FieldType))
+                    field.SetValue(grid, Activator.CreateInstance(field.FieldType));
+            return grid;
+        }
+
+        private static List<BizResultElement> Files(string name)
+        {
+            return new List<BizResultElement> { new GetBackupfileListBizResultElement { FileName = name, FileSize = 1, UpdateDatetime = DateTime.Now } };
         }
 
         private static IEnumerable<string> Entries(string file)

@@ -117,7 +117,13 @@ namespace WebApplication.WebParts
         /// <summary>
         /// 数据源
         /// </summary>
-        private static Object dataSourceObject_ = null;
+        private Object dataSourceObject_
+        {
+            // Kept in the user's session for this page's grid, so paging on a postback binds the
+            // list this user was shown, not another user's or another page's.
+            get { return Session[Page.AppRelativeVirtualPath + UniqueID]; }
+            set { Session[Page.AppRelativeVirtualPath + UniqueID] = value; }
+        }
         public object DataSource
         {
             get
