@@ -99,6 +99,12 @@ namespace Tests.Admin
             Assert.Same(backups, ((GridView)typeof(FileGridView).GetField("GridView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).DataSource);
         }
 
+        [Fact]
+        public void AFileListWithNoRowSelectedHasNoSelectedRow()
+        {
+            Assert.Null(Grid("/Admin/SystemManager/LogFileManager.aspx", Session("alice")).SelectedRow);
+        }
+
         private static HttpSessionStateContainer Session(string id)
         {
             return new HttpSessionStateContainer(id, new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true,

@@ -176,9 +176,10 @@ namespace WebApplication.WebParts
         {
             get
             {
-                // SelectedIndex is -1 when no row is selected, and the indexer then throws.
+                // SelectedIndex is -1 when no row is selected; there is no row then, as GridView's
+                // own SelectedRow gives.
                 Int32 selectrow = GridView1.SelectedIndex;
-                return GridView1.Rows[selectrow];
+                return selectrow < 0 ? null : GridView1.Rows[selectrow];
             }
         }
         /// <summary>
