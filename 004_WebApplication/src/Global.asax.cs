@@ -28,6 +28,8 @@ namespace WebApplication
         private const string PLUGIN_INTERFACE_NAME = @"PriteRex.Plugin.IContentInlinePlugin";
         /// <summary>プラグイン</summary>
         private const string PLUGIN_MANAGEMENT_INTERFACE_NAME = @"PriteRex.Plugin.IPluginManagerPage";
+        /// <summary>~/Plugin のプラグインを読み込んだかどうか</summary>
+        private static bool isPluginLoaded_ = false;
 
 
         protected void Application_Start(object sender, EventArgs e)
@@ -63,11 +65,16 @@ namespace WebApplication
         protected void Session_Start(object sender, EventArgs e)
         {
             // Culture is set before the plugin scan so it runs even when there is no Plugin
-            // folder.
+            // folder or the plugins are loaded already.
             SupportCulture.Init();
 
             // Without a Plugin folder there is nothing to load and the session starts normally.
             if (!Directory.Exists(HttpContext.Current.Request.MapPath(@"~/Plugin"))) return;
+
+            // The first session loads them for the application: each load adds the assemblies
+            // anew, and none is ever unloaded.
+            if (isPluginLoaded_) return;
+            isPluginLoaded_ = true;
 
 
             //===========================================================

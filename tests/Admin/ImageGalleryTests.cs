@@ -88,6 +88,22 @@ namespace Tests.Admin
             }
         }
 
+        [Fact]
+        public void OnlyTheFirstSessionLoadsThePluginsAssemblies()
+        {
+            List<Type> loaded = LoadPlugins();
+            try
+            {
+                int copies = AppDomain.CurrentDomain.GetAssemblies().Count(a => a.GetName().Name == "WebApplication.Admin.ImageGallery");
+                StartSession();
+                Assert.Equal(copies, AppDomain.CurrentDomain.GetAssemblies().Count(a => a.GetName().Name == "WebApplication.Admin.ImageGallery"));
+            }
+            finally
+            {
+                Unload(loaded);
+            }
+        }
+
         /// <summary>A built-in plugin of the same name as the gallery's.</summary>
         private class ImageGallery : ContentPluginBase, IContentInlinePlugin
         {
@@ -95,15 +111,21 @@ namespace Tests.Admin
             public List<Control> ConvertControls(params string[] param) { return null; }
         }
 
-        /// <summary>Puts 002's assembly in ~/Plugin, as the build does, and starts a session; returns the types it added.</summary>
+        /// <summary>Puts 002's assembly in ~/Plugin, as the build does, and starts the first session of an application; returns the types it added.</summary>
         private List<Type> LoadPlugins()
         {
             string plugins = Directory.CreateDirectory(Path.Combine(bin, "Plugin")).FullName;
             File.Copy(Path.Combine(bin, "../../../../004_WebApplication/src/Plugin/WebApplication.Admin.ImageGallery.dll"), Path.Combine(plugins, "Gallery.dll"), true);
             List<Type> before = CaContext.Current.PluginList.Concat(CaContext.Current.PluginManagementList).ToList();
+            typeof(WebApplication.Global).GetField("isPluginLoaded_", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            StartSession();
+            return CaContext.Current.PluginList.Concat(CaContext.Current.PluginManagementList).Except(before).ToList();
+        }
+
+        private static void StartSession()
+        {
             typeof(WebApplication.Global).GetMethod("Session_Start", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(new WebApplication.Global(), new object[] { null, EventArgs.Empty });
-            return CaContext.Current.PluginList.Concat(CaContext.Current.PluginManagementList).Except(before).ToList();
         }
 
         private static void Unload(List<Type> types)
