@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
+using SYLAREL.Web.Controls;
+using Tests.Web;
+using WebApplication.Admin.Settings;
 using Xunit;
 
 namespace Tests.Settings
@@ -123,6 +127,29 @@ namespace Tests.Settings
             string config = Path.Combine(files.Folder, "web.config");
             File.WriteAllText(config, File.ReadAllText(config).Replace("<add key=\"Culture\" value=\"en-US\" />", "<add key=\"Culture\" value=\"\" />"));
             Assert.Equal("Pages", files.Start().Message("AdminD0004", "ja-JP"));
+        }
+
+        [Fact]
+        public void ALanguagesDeleteButtonDeletesThatLanguagesFolder()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(bin, "ja-JP/Common"));
+            Directory.CreateDirectory(Path.Combine(bin, "fr-FR"));
+            new TestRequest("/Admin/Settings/CultureManagement.aspx");
+            ValidatorButton delete = new ValidatorButton();
+            delete.UserDatas["culturecode"] = "ja-JP";
+            try
+            {
+                typeof(CultureManagement).GetMethod("deleteButton_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(new CultureManagement(), new object[] { delete, EventArgs.Empty });
+                Assert.False(Directory.Exists(Path.Combine(bin, "ja-JP")));
+                Assert.True(Directory.Exists(Path.Combine(bin, "fr-FR")));
+            }
+            finally
+            {
+                foreach (string culture in new[] { "ja-JP", "fr-FR" })
+                    if (Directory.Exists(Path.Combine(bin, culture))) Directory.Delete(Path.Combine(bin, culture), true);
+            }
         }
     }
 }

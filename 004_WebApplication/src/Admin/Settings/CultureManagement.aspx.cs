@@ -51,7 +51,8 @@ namespace WebApplication.Admin.Settings
         }
         protected void deleteButton_Click(object sender, EventArgs e)
         {
-            DirectoryIO.DeleteFolder("", true);
+            // The culture's folder, where the site serves its pages (~/ja-JP for ja-JP).
+            DirectoryIO.DeleteFolder(Server.MapPath("~/" + ((ValidatorButton)sender).UserDatas["culturecode"]), true);
         }
         protected void CustomButtonAppend_Click(object sender, EventArgs e)
         {
