@@ -10,6 +10,7 @@ using PriteRex.Menu;
 using PriteRex.Plugin;
 using SYLAREL.BusinessLogic;
 using SYLAREL.Core;
+using Tests.Members;
 using Tests.Web;
 using Xunit;
 
@@ -64,6 +65,29 @@ namespace Tests.Site
         {
             new TestRequest(path);
             Assert.Equal(culture, SupportCulture.GetCultureFromUrl());
+        }
+
+        [Fact]
+        public void TheTopAddressWithoutACultureSendsTheLanguageScriptAndACulturesGoesToItsTopPage()
+        {
+            TestRequest request = new TestRequest("/Default.aspx");
+            PageDriver page = PageDriver.Of<WebApplication.Contents.Default>(request).Click("Page_Init").Click("Page_Load");
+            Assert.Null(request.Context.Response.RedirectLocation);
+            // a Japanese browser goes to ja-JP's folder, any other to the default culture's
+            string script = StartupScript((Page)typeof(PageDriver).GetField("page_", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
+            Assert.Contains("case 'ja':\n                        document.location.href = 'ja-JP/Default.aspx';", script.Replace("\r\n", "\n"));
+            Assert.Contains("default:\n                        document.location.href = 'en-US/Default.aspx';", script.Replace("\r\n", "\n"));
+
+            request = new TestRequest("/en-US/Default.aspx");
+            PageDriver.Of<WebApplication.Contents.Default>(request).Click("Page_Init").Click("Page_Load");
+            Assert.Equal("/en-US/Page.aspx?PageID=1", request.Context.Response.RedirectLocation);
+        }
+
+        /// <summary>The script the page registered to run as it loads (Mono's field).</summary>
+        private static string StartupScript(Page page)
+        {
+            object entry = typeof(ClientScriptManager).GetField("startupScriptBlocks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page.ClientScript);
+            return entry == null ? null : (string)entry.GetType().GetField("Script").GetValue(entry);
         }
 
         [Fact]

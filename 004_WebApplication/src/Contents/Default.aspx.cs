@@ -43,7 +43,7 @@ namespace WebApplication.Contents
                 }
                 scriptText += @"
                     default:
-                        document.location.href = '/';
+                        document.location.href = '" + CaSettings.PageDefaultCulture + @"/Default.aspx';
                         break;
                 }
             </script>";
@@ -54,6 +54,10 @@ namespace WebApplication.Contents
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            // Without a culture in the address the page is sent with the script of Page_Init,
+            // which takes the browser to its language's folder, else to the default culture's.
+            if (string.IsNullOrEmpty(SupportCulture.GetCultureFromUrl())) return;
+
             // Get TOP Page ID
             GetTopPageBizProcess process = new GetTopPageBizProcess();
             string culture = SupportCulture.GetCultureFromUrl();
