@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Web.UI;
 using PriteRex;
@@ -9,6 +10,7 @@ using PriteRex.Logic.ReservationData;
 using PriteRex.Logic.ReservationItem;
 using PriteRex.Plugin;
 using SYLAREL.Core;
+using Tests.Members;
 using Tests.Web;
 using Xunit;
 
@@ -113,6 +115,30 @@ namespace Tests.Reservation
             List<ListDataBizResultElement> ranges = ((ListDataBizResult)new ListDataBizLogic().Execute(new ListDataBizProcess { ItemId = a, IsFromNow = true })).DataList;
             Assert.Equal(new[] { slot, slot.AddHours(1) }, ranges.Select(r => r.ReservationBegin).OrderBy(d => d));
             Assert.All(ranges, r => Assert.Equal(DateTime.MaxValue.Date, r.ReservationEnd.Date));
+        }
+
+        [Fact]
+        public void ATimeSpanFullOnTheChosenDayIsRefusedOnTheBookingPage()
+        {
+            string id = AddItem("Booth", "0");
+            DateTime day = DateTime.Today.AddDays(3);
+            Book(id, day.AddHours(10), day.AddHours(11));
+
+            TestRequest request = new TestRequest("/Reservation.aspx", query: "Rid=" + id);
+            PageDriver page = PageDriver.Of<WebApplication.Contents.Reservation>(request).Click("initQueryString");
+            // what InitPage kept of the item in the page's view state: a time span, one booking at a time
+            StateBag viewState = (StateBag)typeof(Control).GetProperty("ViewState", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(typeof(PageDriver).GetField("page_", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
+            viewState["ItemUnit"] = 0;
+            viewState["SimultaneousNumber"] = 1;
+            page.Choose("DropDownListDate", day.ToString("yyyy/MM/dd")).Choose("DropDownListBeginTime", "10:30").Choose("DropDownListEndTime", "11:00")
+                .Text("TextBoxUserName", "Bob").Text("TextBoxMailAddress", "bob@example.com").Text("TextBoxPhone", "0312345678");
+            // the page that runs the request: the alert goes to it
+            Page handler = new Page();
+            request.Context.Handler = handler;
+            page.Click("ButtonUpdate_Click");
+            Assert.True(handler.ClientScript.IsStartupScriptRegistered(typeof(SYLAREL.Web.Controls.WebMessageBox), "alert('That time is fully booked.');"));
+            Assert.Single(((ListDataBizResult)new ListDataBizLogic().Execute(new ListDataBizProcess { ItemId = id, IsFromNow = true })).DataList);
         }
 
         [Theory]
