@@ -104,9 +104,12 @@ namespace SYLAREL.Web.Controls
             if (!string.IsNullOrEmpty(Annotation))
             {
                 //文字列
-                this.Text = Annotation;
+                if (string.IsNullOrEmpty(this.Text) || this.Text == Annotation)
+                {
+                    this.Text = Annotation;
 
-                this.ForeColor = Color.Gray;
+                    this.ForeColor = Color.Gray;
+                }
 
                 this.Attributes.Add("OnFocus", "javascript:if(this.value=='" + Annotation + "') {this.value='';this.style.color = '';}");
 
