@@ -54,12 +54,11 @@ namespace Tests.Web
                 new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
         }
 
-        /// <summary>Runs a page whose form holds the controls build adds, as a browser's request would.</summary>
+        /// <summary>Runs a page whose form holds the controls build adds, as a browser's request with its session would.</summary>
         public static FormPage RunPage(Action<Control> build, string form = null, string cookie = null, IHttpSessionState session = null)
         {
             FormPage page = new FormPage { Build = build };
-            TestRequest request = new TestRequest("/Default.aspx", form, cookie);
-            if (session != null) request.WithSession(session);
+            TestRequest request = new TestRequest("/Default.aspx", form, cookie).WithSession(session);
             request.Context.Handler = page;
             ((IHttpHandler)page).ProcessRequest(request.Context);
             request.Context.Response.Flush();

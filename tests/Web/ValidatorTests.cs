@@ -81,6 +81,20 @@ namespace Tests.Web
             Assert.Matches("<div id=\"Count\">\\s*<input [^>]*id=\"Box\"[^<]*<br[^<]*(</br>)?<span [^>]*>This field is required.</span>\\s*</div>", html);
         }
 
+        [Fact]
+        public void AFormWithATimeCycleShowsNoErrorBeforeItIsSent()
+        {
+            TestRequest.FormPage page = TestRequest.RunPage(form =>
+            {
+                form.Controls.Add(new TimeCycle { ID = "TimeCycle1" });
+                form.Controls.Add(new TextBox { ID = "Box" });
+                form.Controls.Add(new RequiredFieldValidator { ControlToValidate = "Box" });
+            });
+
+            Assert.Contains("MonthSelectTimeCycle1", page.Html);
+            Assert.DoesNotContain("This field is required.", page.Html);
+        }
+
         private static BaseValidator Create(string rule)
         {
             switch (rule)

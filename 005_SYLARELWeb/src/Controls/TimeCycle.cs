@@ -84,8 +84,6 @@ namespace SYLAREL.Web.Controls
                 output.Write("<select size=\"1\"></select><select size=\"1\"></select><select size=\"1\"></select><select size=\"1\"></select>");
                 return;
             }
-            // Validation runs here on every render; the design-time branch returns before it.
-            Page.Validate();
             StringBuilder sb = new StringBuilder();
             sb.Append("<select id=\"MonthSelect" + this.ID + "\" name=\"MonthSelect" + this.ID + "\"" + " size=\"1\"" + " style=\"width:100\"" + ">");
             // The blank entry is selected by default and posts -2, which does not count as -1 in
