@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
+using System.Web.Hosting;
 using System.Web.SessionState;
 using SYLAREL.Web.Controls;
 using Xunit;
@@ -52,6 +53,21 @@ namespace Tests.Web
 
             Assert.True(PostCode(code, session));
             Assert.False(PostCode(code, session));
+        }
+
+        [Fact]
+        public void EachOpeningOfTheHandlerFileReadsItWhole()
+        {
+            new TestRequest("/VirDir/VerifyImage.ashx");
+            VirtualFile file = new VerifyCodeVirtualPathProvider().GetFile("~/VirDir/VerifyImage.ashx");
+            string first, second;
+            using (Stream stream = file.Open())
+                first = new StreamReader(stream).ReadToEnd();
+            using (Stream stream = file.Open())
+                second = new StreamReader(stream).ReadToEnd();
+
+            Assert.Contains("WebHandler", first);
+            Assert.Equal(first, second);
         }
 
         /// <summary>Serves ~/VirDir/VerifyImage.ashx with its handler to the visitor of the session.</summary>

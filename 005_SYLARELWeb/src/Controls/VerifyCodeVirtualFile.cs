@@ -25,9 +25,13 @@ namespace SYLAREL.Web.Controls
             {
                 if (HttpContext.Current.Cache[virPath] == null)
                 {
-                    HttpContext.Current.Cache.Insert(virPath, ReadResource(virPath));
+                    MemoryStream content = new MemoryStream();
+                    using (Stream resource = ReadResource(virPath))
+                        resource.CopyTo(content);
+                    HttpContext.Current.Cache.Insert(virPath, content.ToArray());
                 }
-                return (Stream)HttpContext.Current.Cache[virPath];
+                // Each caller gets its own stream over the cached bytes, since callers close it.
+                return new MemoryStream((byte[])HttpContext.Current.Cache[virPath]);
             }
             else
             {
