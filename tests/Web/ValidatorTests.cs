@@ -28,6 +28,8 @@ namespace Tests.Web
         [InlineData("RangeTimeFormat", "09:30/60", null)]
         [InlineData("RangeTimeFormat", "0930", "Enter a time and length as HH:MM/minutes.")]
         [InlineData("Email", "taro@example.co.jp", null)]
+        [InlineData("Email", "taro.yamada@example.co.jp", null)]
+        [InlineData("Email", "taro+news@example.com", null)]
         [InlineData("Email", "taro@example", "Enter a valid e-mail address.")]
         [InlineData("ZipcodeJapan", "1234567", null)]
         [InlineData("ZipcodeJapan", "123-4567", "Enter a zip code of 7 digits.")]

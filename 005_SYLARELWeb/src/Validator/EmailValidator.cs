@@ -25,7 +25,7 @@ namespace SYLAREL.Web.Validator
         /// <param name="e">e</param> 
         protected override void OnLoad(EventArgs e)
         {
-            ValidationExpression = @"[\w\d_-]+@[\w\d_-]+\.[\w\d._-]+";
+            ValidationExpression = @"[\w\d._+-]+@[\w\d_-]+\.[\w\d._-]+";
             base.OnLoad(e);
         }
         #endregion
