@@ -1,3 +1,7 @@
+using System.Data;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.UI;
 using SYLAREL.Web.Controls;
 using Xunit;
 
@@ -14,6 +18,50 @@ namespace Tests.Web
 
             Assert.Contains("value=\"Taro\"", page.Html);
             Assert.DoesNotContain("color:Gray", page.Html);
+        }
+
+        private class Grid : SylarelGridViewBase
+        {
+        }
+
+        [Fact]
+        public void AGridKeepsOneSelectColumnOverPostBacks()
+        {
+            string html = TestRequest.RunPage(GridPage).Html;
+            html = PostBack(PostBack(html, ""), "");
+
+            Assert.Single(Regex.Matches(html, ">Select</th>"));
+            Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\"").Count);
+        }
+
+        /// <summary>A grid of two names, bound in the page's Load on the first request, as the pages bind their lists.</summary>
+        private static void GridPage(Control form)
+        {
+            DataTable names = new DataTable();
+            names.Columns.Add("Name");
+            names.Rows.Add("Taro");
+            names.Rows.Add("Hanako");
+            Grid grid = new Grid { ID = "Grid1" };
+            form.Controls.Add(grid);
+            form.Page.Load += (sender, e) =>
+            {
+                if (!form.Page.IsPostBack)
+                {
+                    grid.DataSource = names;
+                    grid.DataBind();
+                }
+            };
+        }
+
+        /// <summary>Posts the grid's page back as a browser would, with the boxes that are checked, clicking the button of that text (none for "").</summary>
+        private static string PostBack(string html, string button)
+        {
+            string form = "__VIEWSTATE=" + HttpUtility.UrlEncode(Regex.Match(html, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value) + "&__EVENTTARGET=";
+            foreach (Match box in Regex.Matches(html, "type=\"checkbox\" name=\"([^\"]*)\" checked=\"checked\""))
+                form += "&" + HttpUtility.UrlEncode(box.Groups[1].Value) + "=on";
+            if (button != "")
+                form += "&" + HttpUtility.UrlEncode(Regex.Match(html, "name=\"([^\"]*)\" value=\"" + button + "\"").Groups[1].Value) + "=" + HttpUtility.UrlEncode(button);
+            return TestRequest.RunPage(GridPage, form).Html;
         }
     }
 }

@@ -10,6 +10,16 @@ namespace SYLAREL.Web.Controls
             : base()
         { }
 
+        /// <summary>
+        /// The Select column is added on every request before view state is tracked, so a
+        /// postback does not restore a second one beside it.
+        /// </summary>
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            InitInterface();
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
@@ -17,7 +27,6 @@ namespace SYLAREL.Web.Controls
             //属性设置
             //==================================
             this.EnableSortingAndPagingCallbacks = false;
-            InitInterface();
         }
 
         /// <summary>
