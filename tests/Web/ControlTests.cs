@@ -34,6 +34,17 @@ namespace Tests.Web
             Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\"").Count);
         }
 
+        [Fact]
+        public void AGridsSelectAllAndCancelAllButtonsCheckAndClearEveryRow()
+        {
+            string html = PostBack(TestRequest.RunPage(GridPage).Html, "Select All");
+            Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\" name=\"[^\"]*\" checked=\"checked\"").Count);
+
+            html = PostBack(html, "Cancel All");
+            Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\"").Count);
+            Assert.DoesNotContain("checked=\"checked\"", html);
+        }
+
         /// <summary>A grid of two names, bound in the page's Load on the first request, as the pages bind their lists.</summary>
         private static void GridPage(Control form)
         {

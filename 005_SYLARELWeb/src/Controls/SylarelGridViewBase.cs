@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 
@@ -6,9 +7,20 @@ namespace SYLAREL.Web.Controls
 {
     public abstract partial class SylarelGridViewBase : GridView
     {
+        private ValidatorButton selectButton_ = new ValidatorButton();
+        private ValidatorButton cancelButton_ = new ValidatorButton();
+
         public SylarelGridViewBase()
             : base()
-        { }
+        {
+            selectButton_.ID = "SelectAll";
+            selectButton_.Text = "Select All";
+            selectButton_.Click += new EventHandler(selectAllButton_Click);
+
+            cancelButton_.ID = "CancelAll";
+            cancelButton_.Text = "Cancel All";
+            cancelButton_.Click += new EventHandler(cancelAllButton_Click);
+        }
 
         /// <summary>
         /// The Select column is added on every request before view state is tracked, so a
@@ -45,17 +57,24 @@ namespace SYLAREL.Web.Controls
         protected virtual void InsertCommandControl(HtmlTextWriter writer)
         {
         }
+
+        /// <summary>
+        /// The Select All and Cancel All buttons join the rows each time they are made, so a
+        /// postback finds them and raises their Click.
+        /// </summary>
+        protected override int CreateChildControls(IEnumerable dataSource, bool dataBinding)
+        {
+            int count = base.CreateChildControls(dataSource, dataBinding);
+            this.Controls.Add(selectButton_);
+            this.Controls.Add(cancelButton_);
+            return count;
+        }
+
         protected override void Render(HtmlTextWriter writer)
         {
-            ValidatorButton selectButton = new ValidatorButton();
-            selectButton.Text = "Select All";
-            selectButton.RenderControl(writer);
-            selectButton.Click += new EventHandler(selectAllButton_Click);
+            selectButton_.RenderControl(writer);
 
-            ValidatorButton cancelButton = new ValidatorButton();
-            cancelButton.Text = "Cancel All";
-            cancelButton.RenderControl(writer);
-            cancelButton.Click += new EventHandler(cancelAllButton_Click);
+            cancelButton_.RenderControl(writer);
 
             InsertCommandControl(writer);
             base.Render(writer);
