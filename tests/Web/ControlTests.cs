@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -20,6 +21,25 @@ namespace Tests.Web
             Assert.DoesNotContain("color:Gray", page.Html);
         }
 
+        [Fact]
+        public void ALinkButtonKeepsItsConfirmationOnAPostBack()
+        {
+            Action<Control> build = form =>
+            {
+                LinkButton delete = new LinkButton { ID = "Delete", Text = "Delete" };
+                form.Controls.Add(delete);
+                // set on the first request only, as the pages set it in their Load
+                form.Page.Load += (sender, e) =>
+                {
+                    if (!form.Page.IsPostBack)
+                        delete.ConfirmMessage = "Delete it?";
+                };
+            };
+
+            string html = PostBack(build, TestRequest.RunPage(build).Html, "");
+            Assert.Contains("onclick=\"return confirm(&#39;Delete it?&#39;);\"", html);
+        }
+
         private class Grid : SylarelGridViewBase
         {
         }
@@ -28,7 +48,7 @@ namespace Tests.Web
         public void AGridKeepsOneSelectColumnOverPostBacks()
         {
             string html = TestRequest.RunPage(GridPage).Html;
-            html = PostBack(PostBack(html, ""), "");
+            html = PostBack(GridPage, PostBack(GridPage, html, ""), "");
 
             Assert.Single(Regex.Matches(html, ">Select</th>"));
             Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\"").Count);
@@ -37,10 +57,10 @@ namespace Tests.Web
         [Fact]
         public void AGridsSelectAllAndCancelAllButtonsCheckAndClearEveryRow()
         {
-            string html = PostBack(TestRequest.RunPage(GridPage).Html, "Select All");
+            string html = PostBack(GridPage, TestRequest.RunPage(GridPage).Html, "Select All");
             Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\" name=\"[^\"]*\" checked=\"checked\"").Count);
 
-            html = PostBack(html, "Cancel All");
+            html = PostBack(GridPage, html, "Cancel All");
             Assert.Equal(2, Regex.Matches(html, "type=\"checkbox\"").Count);
             Assert.DoesNotContain("checked=\"checked\"", html);
         }
@@ -64,15 +84,15 @@ namespace Tests.Web
             };
         }
 
-        /// <summary>Posts the grid's page back as a browser would, with the boxes that are checked, clicking the button of that text (none for "").</summary>
-        private static string PostBack(string html, string button)
+        /// <summary>Posts a page back as a browser would, with the boxes that are checked, clicking the button of that text (none for "").</summary>
+        private static string PostBack(Action<Control> build, string html, string button)
         {
             string form = "__VIEWSTATE=" + HttpUtility.UrlEncode(Regex.Match(html, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value) + "&__EVENTTARGET=";
             foreach (Match box in Regex.Matches(html, "type=\"checkbox\" name=\"([^\"]*)\" checked=\"checked\""))
                 form += "&" + HttpUtility.UrlEncode(box.Groups[1].Value) + "=on";
             if (button != "")
                 form += "&" + HttpUtility.UrlEncode(Regex.Match(html, "name=\"([^\"]*)\" value=\"" + button + "\"").Groups[1].Value) + "=" + HttpUtility.UrlEncode(button);
-            return TestRequest.RunPage(GridPage, form).Html;
+            return TestRequest.RunPage(build, form).Html;
         }
     }
 }

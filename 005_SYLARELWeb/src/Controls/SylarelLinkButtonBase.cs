@@ -42,9 +42,9 @@ namespace SYLAREL.Web.Controls
         protected override void Render(HtmlTextWriter writer)
         {
             // 確認メッセージがあれば、Javascriptイベントを設置する
-            if (!string.IsNullOrEmpty(confirmMessage_))
+            if (!string.IsNullOrEmpty(ConfirmMessage))
             {
-                this.Attributes.Add("onclick", "return confirm('" + confirmMessage_ + "');");
+                this.Attributes.Add("onclick", "return confirm('" + ConfirmMessage + "');");
             }
             base.Render(writer);
         }
