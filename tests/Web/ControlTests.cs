@@ -40,6 +40,15 @@ namespace Tests.Web
             Assert.Contains("onclick=\"return confirm(&#39;Delete it?&#39;);\"", html);
         }
 
+        [Fact]
+        public void AnImageLinkWithoutAWidthShowsItsImageAtItsOwnSize()
+        {
+            string html = TestRequest.RunPage(form =>
+                form.Controls.Add(new ImageHyperLink { NavigateUrl = "News.aspx", ImageUrl = "news.gif", Text = "News" })).Html;
+
+            Assert.Contains("<a href=\"News.aspx\"><img src=\"news.gif\"/>News</a>", html);
+        }
+
         private class Grid : SylarelGridViewBase
         {
         }
