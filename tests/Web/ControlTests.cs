@@ -49,6 +49,19 @@ namespace Tests.Web
             Assert.Contains("<a href=\"News.aspx\"><img src=\"news.gif\"/>News</a>", html);
         }
 
+        [Fact]
+        public void AnImageLinkResolvesApplicationRelativeUrls()
+        {
+            string html = TestRequest.RunPage(form =>
+            {
+                // what a page built from Default.aspx has
+                form.Page.AppRelativeVirtualPath = "~/Default.aspx";
+                form.Controls.Add(new ImageHyperLink { NavigateUrl = "~/Contents/News.aspx", ImageUrl = "~/Images/news.gif", Text = "News" });
+            }).Html;
+
+            Assert.Contains("<a href=\"Contents/News.aspx\"><img src=\"Images/news.gif\"/>News</a>", html);
+        }
+
         private class Grid : SylarelGridViewBase
         {
         }
