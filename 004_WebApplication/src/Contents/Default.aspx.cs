@@ -54,16 +54,14 @@ namespace WebApplication.Contents
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Without a culture in the address the page is sent with the script of Page_Init,
-            // which takes the browser to its language's folder, else to the default culture's.
-            if (string.IsNullOrEmpty(SupportCulture.GetCultureFromUrl())) return;
-
             // Get TOP Page ID
             GetTopPageBizProcess process = new GetTopPageBizProcess();
             string culture = SupportCulture.GetCultureFromUrl();
             if (string.IsNullOrEmpty(culture))
             {
-                process.Culture = CaSettings.PageDefaultCulture;
+                // Without a culture in the address the page is sent with the script of Page_Init,
+                // which takes the browser to its language's folder, else to the default culture's.
+                return;
             }
             else
             {
