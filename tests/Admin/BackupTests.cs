@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Web;
 using System.Web.SessionState;
 using System.Web.UI.WebControls;
 using ICSharpCode.SharpZipLib.Zip;
@@ -86,7 +85,7 @@ namespace Tests.Admin
         [Fact]
         public void AnotherPageOfAFileListShowsTheFilesItsUserWasShownThere()
         {
-            HttpSessionStateContainer alice = Session("alice"), bob = Session("bob");
+            IHttpSessionState alice = TestRequest.NewSession(), bob = TestRequest.NewSession();
             List<BizResultElement> backups = Files("a.zip"), logs = Files("b.log");
             Grid("/Admin/SystemManager/BackupFileManager.aspx", alice).DataSource = backups;
             Grid("/Admin/SystemManager/LogFileManager.aspx", bob).DataSource = logs;
@@ -102,20 +101,13 @@ namespace Tests.Admin
         [Fact]
         public void AFileListWithNoRowSelectedHasNoSelectedRow()
         {
-            Assert.Null(Grid("/Admin/SystemManager/LogFileManager.aspx", Session("alice")).SelectedRow);
-        }
-
-        private static HttpSessionStateContainer Session(string id)
-        {
-            return new HttpSessionStateContainer(id, new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true,
-                HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+            Assert.Null(Grid("/Admin/SystemManager/LogFileManager.aspx", TestRequest.NewSession()).SelectedRow);
         }
 
         /// <summary>The grid of a request to path in session, with the controls its markup makes.</summary>
-        private static FileGridView Grid(string path, HttpSessionStateContainer session)
+        private static FileGridView Grid(string path, IHttpSessionState session)
         {
-            TestRequest request = new TestRequest(path);
-            SessionStateUtility.AddHttpSessionStateToContext(request.Context, session);
+            new TestRequest(path).WithSession(session);
             FileGridView grid = new FileGridView { ID = "SylarelGridView1", Page = new System.Web.UI.Page { AppRelativeVirtualPath = "~" + path } };
             foreach (FieldInfo field in typeof(FileGridView).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                 if (typeof(System.Web.UI.Control).IsAssignableFrom(field.FieldType))
