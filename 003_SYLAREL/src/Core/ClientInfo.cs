@@ -112,9 +112,7 @@ namespace SYLAREL.Core
 
         public string getWebClientIPAddress()
         {
-            string user_IP = string.Empty;
-
-            user_IP = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+            string user_IP = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
             if (user_IP != null
                 && user_IP != string.Empty)
             {

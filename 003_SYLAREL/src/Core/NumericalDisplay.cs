@@ -7,8 +7,7 @@ namespace SYLAREL.Core
         public static double PointDigits(double value, int digits)
         {
             double p = Math.Pow(10, digits);
-            double dValue = Math.Round(value * p) / p;
-            return dValue;
+            return Math.Round(value * p) / p;
         }
     }
 }

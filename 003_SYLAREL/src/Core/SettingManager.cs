@@ -125,8 +125,7 @@ namespace SYLAREL.Core
                 return retValue;
             if (value.IndexOf(';') > 0)
             {
-                string[] parts = new string[] { "" };
-                parts = value.Split(new char[] { ';' });
+                string[] parts = value.Split(new char[] { ';' });
                 foreach (string part in parts)
                 {
                     if (string.IsNullOrEmpty(part))

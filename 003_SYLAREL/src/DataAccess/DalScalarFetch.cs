@@ -25,9 +25,8 @@ namespace SYLAREL.DataAccess
 				this.scalarCommand_	= value;
 
 				if(this.scalarCommand_.Equals("")){
-					string[] args = { "DalScalarFetch" };
 					throw new SylarelException(
-						CoreResourceMessageKey.E0019,args);
+						CoreResourceMessageKey.E0019, "DalScalarFetch");
 				}
 			}
 		}
@@ -78,8 +77,7 @@ namespace SYLAREL.DataAccess
 						Object objParam =
 							info.GetValue(param, null);
 						if(objParam != null){
-							string s = StringUtility.StringEncode((string)objParam);
-							info.SetValue(param, s, null);
+							info.SetValue(param, StringUtility.StringEncode((string)objParam), null);
 						}
 					}
 				}
@@ -93,15 +91,11 @@ namespace SYLAREL.DataAccess
 			if(this.scalarCommand_.Equals("")){
 				// The subclass must set a non-empty command in SetScalarCommand, otherwise E0019
 				// is thrown before anything runs.
-				string[] args = { "DalScalarFetch" };
 				throw new SylarelException(
-					CoreResourceMessageKey.E0019,args);
+					CoreResourceMessageKey.E0019, "DalScalarFetch");
 			}
-			Object objReturn = null;
 			// The result is returned as it comes back, so it may be null.
-			objReturn = this.dap.ExecuteScalar(this.scalarCommand_, this.Parameters);
-
-			return objReturn;
+			return this.dap.ExecuteScalar(this.scalarCommand_, this.Parameters);
 		}
 		// コミット対象のトランザクションに関連付ける必要がある場合はこいつを利用
 		public void JoinTransaction(SylarelTransaction transaction)

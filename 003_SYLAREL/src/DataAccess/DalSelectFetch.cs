@@ -122,14 +122,10 @@ namespace SYLAREL.DataAccess
 					CoreResourceMessageKey.E0013,
 					new string[]{ "DalSelectFetch"});
 			}
-			DalSelectResult retVal = null;
-
 			// 取得する
 			DalDataContainer dtc = this.dap.GetDataContainer(this.selectCommand_, this.Parameters);
 			// 結果処理 抽象メソッド
-			retVal = this.SelectResultProcessing(dtc);
-
-			return retVal;
+			return this.SelectResultProcessing(dtc);
 		}
 		/// <summary>
 		/// トランザクション管理配下に入ります。

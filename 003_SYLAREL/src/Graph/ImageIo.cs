@@ -78,15 +78,13 @@ namespace SYLAREL.Graph
                     }
                     else
                     {
-                        Bitmap recordBitmap = new Bitmap(reccordImage);
-                        return recordBitmap;
+                        return new Bitmap(reccordImage);
                     }
                 }
             }
             catch (OutOfMemoryException outOfMemory)
             {
-                CoreResourceMessageKey messageKey = CoreResourceMessageKey.CoreMessage_FileMissingFormat;
-                throw new SylarelException(messageKey, outOfMemory, imagePath);
+                throw new SylarelException(CoreResourceMessageKey.CoreMessage_FileMissingFormat, outOfMemory, imagePath);
             }
             finally
             {
@@ -124,8 +122,7 @@ namespace SYLAREL.Graph
             }
             catch (OutOfMemoryException outOfMemory)
             {
-                CoreResourceMessageKey messageKey = CoreResourceMessageKey.CoreMessage_FileMissingFormat;
-                throw new SylarelException(messageKey, outOfMemory, imagePath);
+                throw new SylarelException(CoreResourceMessageKey.CoreMessage_FileMissingFormat, outOfMemory, imagePath);
             }
             finally
             {
@@ -169,8 +166,7 @@ namespace SYLAREL.Graph
             }
             catch (OutOfMemoryException outOfMemory)
             {
-                CoreResourceMessageKey messageKey = CoreResourceMessageKey.CoreMessage_FileMissingFormat;
-                throw new SylarelException(messageKey, outOfMemory, sourceFile);
+                throw new SylarelException(CoreResourceMessageKey.CoreMessage_FileMissingFormat, outOfMemory, sourceFile);
             }
         }
 

@@ -68,7 +68,6 @@ namespace SYLAREL.IO
         public static void CopyFolder(string stSourcePath, string stDestPath, bool bOverwrite)
         {
             string stFileName, stDestFilePath;
-            bool b;
                  
             
             if (!Directory.Exists(stDestPath))
@@ -94,8 +93,7 @@ namespace SYLAREL.IO
                 {
                     stFileName = Path.GetFileName(mystSourceFilePath);
                     stDestFilePath = Path.Combine(stDestPath, stFileName);
-                    b = System.IO.File.Exists(stDestFilePath);
-                    if (!b)//只复制不存在的文件
+                    if (!System.IO.File.Exists(stDestFilePath))//只复制不存在的文件
                     {
                         File.Copy(mystSourceFilePath, stDestFilePath, bOverwrite);
                     }

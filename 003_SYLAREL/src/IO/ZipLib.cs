@@ -36,13 +36,11 @@ namespace SYLAREL.IO
             FileStream fileStrem = null;
             try
             {
-                string zipFilePath = saveFile;
-                fileStrem = new FileStream(zipFilePath, FileMode.Create, FileAccess.Write, FileShare.Write);
+                fileStrem = new FileStream(saveFile, FileMode.Create, FileAccess.Write, FileShare.Write);
             }
             catch (UnauthorizedAccessException unauthorizedAccessException)
             {
-                CoreResourceMessageKey messageKey = CoreResourceMessageKey.CoreMessage_NotAuthorizedFileCreate;
-                throw new SylarelException(messageKey, unauthorizedAccessException, saveFile);
+                throw new SylarelException(CoreResourceMessageKey.CoreMessage_NotAuthorizedFileCreate, unauthorizedAccessException, saveFile);
             }
 
             using (ZipOutputStream zipStream = new ZipOutputStream(fileStrem))
@@ -54,13 +52,12 @@ namespace SYLAREL.IO
                     Crc32 crc = new Crc32();
                     foreach (string filePath in filePaths)
                     {
-                        string file = filePath;
-                        string fileName = Path.GetFileName(file);
+                        string fileName = Path.GetFileName(filePath);
                         //Entryを作成
                         ZipEntry entry = new ZipEntry(fileName);
 
                         //Crcの算出
-                        FileStream tarFile = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
+                        FileStream tarFile = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                         byte[] buffer = new byte[tarFile.Length];
                         tarFile.Read(buffer, 0, buffer.Length);
                         tarFile.Close();
@@ -80,13 +77,11 @@ namespace SYLAREL.IO
                 }
                 catch (UnauthorizedAccessException unauthorizedAccessException)
                 {
-                    CoreResourceMessageKey messageKey = CoreResourceMessageKey.CoreMessage_NotAuthorizedFileAccess;
-                    throw new SylarelException(messageKey, unauthorizedAccessException, saveFile);
+                    throw new SylarelException(CoreResourceMessageKey.CoreMessage_NotAuthorizedFileAccess, unauthorizedAccessException, saveFile);
                 }
                 catch (SharpZipBaseException sharpZipBaseException)
                 {
-                    CoreResourceMessageKey messageKey = CoreResourceMessageKey.CoreMessage_FailedCreateFile;
-                    throw new SylarelException(messageKey, sharpZipBaseException, saveFile);
+                    throw new SylarelException(CoreResourceMessageKey.CoreMessage_FailedCreateFile, sharpZipBaseException, saveFile);
                 }
                 finally
                 {
