@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests.Core
 {
-    /// <summary>The rules of 003_SYLAREL that the pages rest on.</summary>
+    /// <summary>The rules of SYLAREL that the pages rest on.</summary>
     public class CoreRulesTests
     {
         [Fact]
