@@ -157,16 +157,16 @@ namespace SYLAREL.Core
         /// <summary>
         ///  判断地址是否为有效
         /// </summary>
-        /// <param name="str1"></param>
+        /// <param name="address"></param>
         /// <returns></returns>
-        public bool IsIPAddress(string str1)
+        public bool IsIPAddress(string address)
         {
-            if (str1 == null || str1 == string.Empty || str1.Length < 7 || str1.Length > 15) return false;
+            if (address == null || address == string.Empty || address.Length < 7 || address.Length > 15) return false;
 
             string regformat = @"^\d{1,3}[\.]\d{1,3}[\.]\d{1,3}[\.]\d{1,3}$";
 
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(regformat, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            return regex.IsMatch(str1);
+            return regex.IsMatch(address);
         }
     }
 }
