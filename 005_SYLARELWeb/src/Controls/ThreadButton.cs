@@ -59,17 +59,17 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object obj2 = base.ViewState[string.Format("{0}UpdateTimer", this.ID)];
-                if (obj2 == null)
+                object value = base.ViewState[string.Format(UpdateTimerViewName, this.ID)];
+                if (value == null)
                 {
                     return this.updateTimer_;
                 }
-                return Convert.ToInt32(obj2);
+                return Convert.ToInt32(value);
             }
             set
             {
                 this.updateTimer_ = value;
-                base.ViewState[string.Format("{0}UpdateTimer", this.ID)] = this.updateTimer_;
+                base.ViewState[string.Format(UpdateTimerViewName, this.ID)] = this.updateTimer_;
             }
         }
 
@@ -78,17 +78,17 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object obj2 = base.ViewState[string.Format("{0}OriginalText", this.ID)];
-                if (obj2 == null)
+                object value = base.ViewState[string.Format(OriginalTextViewName, this.ID)];
+                if (value == null)
                 {
                     return this.originalText_;
                 }
-                return Convert.ToString(obj2);
+                return Convert.ToString(value);
             }
             set
             {
                 this.originalText_ = value;
-                base.ViewState[string.Format("{0}OriginalText", this.ID)] = this.originalText_;
+                base.ViewState[string.Format(OriginalTextViewName, this.ID)] = this.originalText_;
             }
         }
 
@@ -100,11 +100,11 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                return (Thread) HttpContext.Current.Application["ca2caf0c1b034972abc6eb9b9bef1347"];
+                return (Thread) HttpContext.Current.Application[ThreadID];
             }
             set
             {
-                HttpContext.Current.Application["ca2caf0c1b034972abc6eb9b9bef1347"] = value;
+                HttpContext.Current.Application[ThreadID] = value;
             }
         }
 

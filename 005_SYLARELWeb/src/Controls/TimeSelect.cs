@@ -19,7 +19,7 @@ namespace SYLAREL.Web.Controls
         /// <summary>
         /// Hours run 0 to 24 inclusive; the setters silently ignore values outside that range.
         /// </summary>
-        private int displayTimeEnd_ = 0x18;
+        private int displayTimeEnd_ = 24;
         private const string EmbeddedJSResourceName = "SYLAREL.Web.Embedded.TimeSelect.js";
         private const string DisplayIntervalViewName = "{0}DisplayInterval";
         private const string DisplayTimeStartViewName = "{0}DisplayTimeStart";
@@ -35,17 +35,17 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object obj2 = this.ViewState[string.Format("{0}DisplayInterval", this.ID)];
-                if (obj2 == null)
+                object value = this.ViewState[string.Format(DisplayIntervalViewName, this.ID)];
+                if (value == null)
                 {
                     return this.displayInterval_;
                 }
-                return Convert.ToInt32(obj2);
+                return Convert.ToInt32(value);
             }
             set
             {
                 this.displayInterval_ = value;
-                this.ViewState[string.Format("{0}DisplayInterval", this.ID)] = this.displayInterval_;
+                this.ViewState[string.Format(DisplayIntervalViewName, this.ID)] = this.displayInterval_;
             }
         }
 
@@ -54,19 +54,19 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object obj2 = this.ViewState[string.Format("{0}DisplayTimeStart", this.ID)];
-                if (obj2 == null)
+                object value = this.ViewState[string.Format(DisplayTimeStartViewName, this.ID)];
+                if (value == null)
                 {
                     return this.displayTimeStart_;
                 }
-                return Convert.ToInt32(obj2);
+                return Convert.ToInt32(value);
             }
             set
             {
-                if ((value >= 0) && (value <= 0x18))
+                if ((value >= 0) && (value <= 24))
                 {
                     this.displayTimeStart_ = value;
-                    this.ViewState[string.Format("{0}DisplayTimeStart", this.ID)] = this.displayTimeStart_;
+                    this.ViewState[string.Format(DisplayTimeStartViewName, this.ID)] = this.displayTimeStart_;
                 }
             }
         }
@@ -76,19 +76,19 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object obj2 = this.ViewState[string.Format("{0}DisplayTimeEnd", this.ID)];
-                if (obj2 == null)
+                object value = this.ViewState[string.Format(DisplayTimeEndViewName, this.ID)];
+                if (value == null)
                 {
                     return this.displayTimeEnd_;
                 }
-                return Convert.ToInt32(obj2);
+                return Convert.ToInt32(value);
             }
             set
             {
-                if ((value >= 0) && (value <= 0x18))
+                if ((value >= 0) && (value <= 24))
                 {
                     this.displayTimeEnd_ = value;
-                    this.ViewState[string.Format("{0}DisplayTimeEnd", this.ID)] = this.displayTimeEnd_;
+                    this.ViewState[string.Format(DisplayTimeEndViewName, this.ID)] = this.displayTimeEnd_;
                 }
             }
         }
@@ -97,19 +97,19 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object obj2 = this.ViewState[string.Format("{0}SelectedTime", this.ID)];
-                if (obj2 == null)
+                object value = this.ViewState[string.Format(SelectedTimeViewName, this.ID)];
+                if (value == null)
                 {
                     // Without a stored value, reads the posted selects; a posted string shorter
                     // than 3 characters means nothing was chosen, so the current time is used.
                     return ((this.GetaTimeString().Length < 3) ? DateTime.Now : DateTime.Parse(this.GetaTimeString()));
                 }
-                return Convert.ToDateTime(obj2);
+                return Convert.ToDateTime(value);
             }
             set
             {
                 this.selectedTime_ = value;
-                this.ViewState[string.Format("{0}SelectedTime", this.ID)] = this.selectedTime_;
+                this.ViewState[string.Format(SelectedTimeViewName, this.ID)] = this.selectedTime_;
             }
         }
 
@@ -164,7 +164,7 @@ namespace SYLAREL.Web.Controls
             base.OnPreRender(e);
             // Registers the embedded script once per page type so InitTimeSelect and SetTime exist
             // before the inline calls run.
-            this.Page.ClientScript.RegisterClientScriptResource(base.GetType(), "SYLAREL.Web.Embedded.TimeSelect.js");
+            this.Page.ClientScript.RegisterClientScriptResource(this.GetType(), EmbeddedJSResourceName);
         }
 
         /// <summary>
