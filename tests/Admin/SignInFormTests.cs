@@ -22,7 +22,7 @@ namespace Tests.Admin
         {
             bool click = false;
             IHttpSessionState session = TestRequest.NewSession();
-            session[VerifyCodeTextBox.VerifyCodeCookieName] = "K7PQ";
+            session[VerifyCodeTextBox.VerifyCodeSessionKey] = "K7PQ";
             TestRequest.RunPage(form =>
             {
                 form.Controls.Add(new TextBox { ID = "TextBoxUsername" });

@@ -26,7 +26,7 @@ namespace Tests.Web
 
             Assert.Equal("image/png", imageRequest.Headers["Content-Type"]);
             Assert.Null(imageRequest.Headers["Set-Cookie"]);
-            string code = (string)session[VerifyCodeTextBox.VerifyCodeCookieName];
+            string code = (string)session[VerifyCodeTextBox.VerifyCodeSessionKey];
             Assert.Matches("^[A-Z0-9]{4}$", code);
             imageRequest.Body.Position = 0;
             using (Bitmap image = new Bitmap(imageRequest.Body))
@@ -40,7 +40,7 @@ namespace Tests.Web
 
             Assert.True(PostCode(code.ToLower(), session));
             ServeImage(handler, session);
-            code = (string)session[VerifyCodeTextBox.VerifyCodeCookieName];
+            code = (string)session[VerifyCodeTextBox.VerifyCodeSessionKey];
             Assert.False(PostCode(code == "AAAA" ? "BBBB" : "AAAA", session));
         }
 
@@ -49,7 +49,7 @@ namespace Tests.Web
         {
             IHttpSessionState session = TestRequest.NewSession();
             ServeImage(new VerifyImageHandler(), session);
-            string code = (string)session[VerifyCodeTextBox.VerifyCodeCookieName];
+            string code = (string)session[VerifyCodeTextBox.VerifyCodeSessionKey];
 
             Assert.True(PostCode(code, session));
             Assert.False(PostCode(code, session));

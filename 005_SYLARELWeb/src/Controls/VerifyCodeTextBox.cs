@@ -19,7 +19,7 @@ namespace SYLAREL.Web.Controls
         private TextBox textBoxVerifyCode_ = null;
         private SYLAREL.Web.Validator.RequiredFieldValidator requiredFieldValidator_ = null;
         private VerifyCodeValidator verifyCodeValidator_ = null;
-        public const string VerifyCodeCookieName = "CheckCode";
+        public const string VerifyCodeSessionKey = "CheckCode";
         private const string ValidationGroupViewName = "{0}ValidationGroup";
         private string validationGroup_ = string.Empty;
         /// <summary>
@@ -51,7 +51,7 @@ namespace SYLAREL.Web.Controls
         {
             if (!this.Page.IsPostBack)
             {
-                this.Page.Session.Remove(VerifyCodeCookieName);
+                this.Page.Session.Remove(VerifyCodeSessionKey);
             }
 
             base.OnLoad(e);
@@ -73,7 +73,7 @@ namespace SYLAREL.Web.Controls
             imageVerifyCode_ = new Image();
             imageVerifyCode_.ID = "ImageVerifyCode_" + this.ID;
             if (!this.DesignMode)
-                imageVerifyCode_.ImageUrl = "~/VirDir/VerifyImage.ashx";
+                imageVerifyCode_.ImageUrl = VerifyCodeVirtualPathProvider.VerifyImagePath;
             imageVerifyCode_.Attributes.Add("onclick", "this.src=this.src+'?'");
             imageVerifyCode_.AlternateText = WebResouceStringManager.GetValue(WebResourceMessageKey.D0014);
             this.Controls.Add(imageVerifyCode_);
@@ -130,10 +130,10 @@ namespace SYLAREL.Web.Controls
 
         protected virtual void OnSubmit(EventArgs e)
         {
-            EventHandler handler1 = (EventHandler)base.Events[VerifyCodeTextBox.EventSubmitKey];
-            if (handler1 != null)
+            EventHandler handler = (EventHandler)base.Events[VerifyCodeTextBox.EventSubmitKey];
+            if (handler != null)
             {
-                handler1(this, e);
+                handler(this, e);
             }
         }
 
@@ -154,16 +154,16 @@ namespace SYLAREL.Web.Controls
         private void verifyCodeValidator__ServerValidate(object source, ServerValidateEventArgs args)
         {
             if (!this.Enabled || !this.Visible) return;
-            if (Page.Session[VerifyCodeCookieName] == null)
+            if (Page.Session[VerifyCodeSessionKey] == null)
             {
                 verifyCodeValidator_.Text = "Cookie利用できない！”";
                 args.IsValid = false;
                 return;
             }
             // One image answers one check: the answer is dropped whether it matched or not.
-            string answer = Convert.ToString(Page.Session[VerifyCodeCookieName]);
-            Page.Session.Remove(VerifyCodeCookieName);
-            if (string.Compare(answer, textBoxVerifyCode_.Text.ToString().Trim(), true) != 0)
+            string answer = Convert.ToString(Page.Session[VerifyCodeSessionKey]);
+            Page.Session.Remove(VerifyCodeSessionKey);
+            if (string.Compare(answer, textBoxVerifyCode_.Text.Trim(), true) != 0)
             {
                 textBoxVerifyCode_.Text = string.Empty;
                 args.IsValid = false;

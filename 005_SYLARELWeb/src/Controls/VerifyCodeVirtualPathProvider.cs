@@ -10,9 +10,9 @@ namespace SYLAREL.Web.Controls
 {
     public class VerifyCodeVirtualPathProvider : VirtualPathProvider
     {
-        public const string MasterPageFileLocation = "~/VirDir/VerifyImage.ashx";
+        public const string VerifyImagePath = "~/VirDir/VerifyImage.ashx";
         public const string VirtualPathProviderResourceLocation = "SYLAREL.Web.Embedded";
-        public const string VirtualMasterPagePath = "~/VirDir/";
+        public const string VirtualDirectoryPath = "~/VirDir/";
 
         public VerifyCodeVirtualPathProvider()
             : base()
@@ -27,8 +27,8 @@ namespace SYLAREL.Web.Controls
         {
             if (IsPathVirtual(virtualPath))
             {
-                VerifyCodeVirtualFile hmf = (VerifyCodeVirtualFile)(GetFile(virtualPath));
-                return (hmf != null);
+                VerifyCodeVirtualFile file = (VerifyCodeVirtualFile)(GetFile(virtualPath));
+                return (file != null);
             }
             return Previous.FileExists(virtualPath);
         }
@@ -60,7 +60,7 @@ namespace SYLAREL.Web.Controls
         private static bool IsPathVirtual(string virtualPath)
         {
             string checkPath = VirtualPathUtility.ToAppRelative(virtualPath);
-            return checkPath.StartsWith(VirtualMasterPagePath, StringComparison.InvariantCultureIgnoreCase);
+            return checkPath.StartsWith(VirtualDirectoryPath, StringComparison.InvariantCultureIgnoreCase);
         }
     }
 

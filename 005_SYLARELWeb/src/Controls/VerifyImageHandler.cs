@@ -32,7 +32,7 @@ namespace SYLAREL.Web.Controls
         {
             string code = CreateCode();
 
-            context.Session[VerifyCodeTextBox.VerifyCodeCookieName] = code;
+            context.Session[VerifyCodeTextBox.VerifyCodeSessionKey] = code;
             context.Response.Cache.SetCacheability(HttpCacheability.NoCache);
             context.Response.ContentType = "image/png";
 
