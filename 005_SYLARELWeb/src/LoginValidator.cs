@@ -85,18 +85,18 @@ namespace SYLAREL.Web
         {
             lock (WebApplicationContext.LoginBlockList)
             {
-                ClientInfo fwill = null;
-                foreach (ClientInfo will in WebApplicationContext.LoginBlockList)
+                ClientInfo found = null;
+                foreach (ClientInfo info in WebApplicationContext.LoginBlockList)
                 {
-                    if (will.IPAddress == ClientInfoContext.Current.ClientInfo.IPAddress)
+                    if (info.IPAddress == ClientInfoContext.Current.ClientInfo.IPAddress)
                     {
-                        fwill = will;
+                        found = info;
                         break;
                     }
                 }
-                if (fwill != null)
+                if (found != null)
                 {
-                    WebApplicationContext.LoginBlockList.Remove(fwill);
+                    WebApplicationContext.LoginBlockList.Remove(found);
                 }
             }
         }

@@ -58,7 +58,7 @@ namespace SYLAREL.Web
         public static string SetQuerystring(string url, string key, string value)
         {
             var index = url.IndexOf("?");
-            var result = url.ToString();
+            var result = url;
             if (index > 0)
             {
                 result = result.Substring(0, index);
@@ -92,13 +92,13 @@ namespace SYLAREL.Web
         public static void UrlSecurityCheck(string url)
         {
             //Urlエンコードされていた場合のデコード
-            var localPath = new System.Uri(url).Query;
-            if (localPath.IndexOf("%") >= 0)
+            var query = new System.Uri(url).Query;
+            if (query.IndexOf("%") >= 0)
             {
-                localPath = HttpUtility.UrlDecode(localPath);
+                query = HttpUtility.UrlDecode(query);
             }
             
-            var queryString = GetQueryString(localPath);
+            var queryString = GetQueryString(query);
             foreach (string queryStringKey in queryString.Keys)
             {
                 if (UrlSanitizeList.Contains(queryStringKey) || UrlSanitizeList.Contains(queryString[queryStringKey]))

@@ -209,9 +209,8 @@ namespace SYLAREL.Web
             get
             {
 
-                string urlPath = string.Empty;
                 // Example: "/app/sub/a.aspx" in the application /app gives "~/sub/".
-                urlPath = System.Web.VirtualPathUtility.GetDirectory(HttpContext.Current.Request.Path.ToString());
+                string urlPath = System.Web.VirtualPathUtility.GetDirectory(HttpContext.Current.Request.Path);
                 return System.Web.VirtualPathUtility.ToAppRelative(urlPath);
             }
         }

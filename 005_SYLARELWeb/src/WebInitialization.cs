@@ -10,8 +10,7 @@ namespace SYLAREL.Web
     {
         public static void Init()
         { 
-            var c = new VerifyCodeVirtualPathProvider();
-            System.Web.Hosting.HostingEnvironment.RegisterVirtualPathProvider(c);
+            System.Web.Hosting.HostingEnvironment.RegisterVirtualPathProvider(new VerifyCodeVirtualPathProvider());
         }
     }
 }

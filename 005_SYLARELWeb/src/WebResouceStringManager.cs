@@ -16,7 +16,6 @@ namespace SYLAREL.Web
         /// </summary>
         static WebResouceStringManager()
         {
-            Assembly assembly = Assembly.GetExecutingAssembly();
             resourceManager_ = new ResourceManager(typeof(SYLAREL.Web.Resource.DisplayStringResource));
         }
 

@@ -37,8 +37,7 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object vs;
-                vs = this.ViewState[string.Format(MinYearViewName, ID)];
+                object vs = this.ViewState[string.Format(MinYearViewName, ID)];
                 // The view-state value wins over the field, so a value set earlier survives
                 // postbacks.
                 return vs == null ? minYear_ : Convert.ToInt32(vs);
@@ -55,8 +54,7 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                object vs;
-                vs = this.ViewState[string.Format(MaxYearViewName, ID)];
+                object vs = this.ViewState[string.Format(MaxYearViewName, ID)];
                 return vs == null ? maxYear_ : Convert.ToInt32(vs);
             }
             set
@@ -114,7 +112,6 @@ namespace SYLAREL.Web.Controls
         {
             get
             {
-                string v = string.Empty;
                 // Any part at 0 shows a message box as a side effect of reading the property and
                 // then returns an empty string.
                 if (Year == 0 || Month == 0|| Day == 0)

@@ -14,9 +14,7 @@ namespace SYLAREL.Web.Controls
     {
         protected override void Render(HtmlTextWriter writer)
         {
-            string h = string.Empty;
-            h = "<a href=\"" + ResolveClientUrl(NavigateUrl) + "\"><img " + (Width.IsEmpty ? "" : "width=\"" + Width.Value.ToString() + "\" ") + "src=\"" + ResolveClientUrl(ImageUrl) + "\"/>" + this.Text+"</a>";
-            writer.WriteLine(h);
+            writer.WriteLine("<a href=\"" + ResolveClientUrl(NavigateUrl) + "\"><img " + (Width.IsEmpty ? "" : "width=\"" + Width.Value.ToString() + "\" ") + "src=\"" + ResolveClientUrl(ImageUrl) + "\"/>" + this.Text+"</a>");
         }       
     }
 }

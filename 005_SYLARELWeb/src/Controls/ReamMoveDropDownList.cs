@@ -48,7 +48,7 @@ namespace SYLAREL.Web.Controls
             string relationField = driverRelation;   //关联列           
             DataTable objects = (DataTable)ddl.DataSource;
 
-            string FlagOfDropDownList = ddl.ID.ToString().Trim();
+            string FlagOfDropDownList = ddl.ID.Trim();
             string stringcount = "count" + FlagOfDropDownList;
             string stringarrayname = "Array" + FlagOfDropDownList;
 
@@ -76,7 +76,7 @@ namespace SYLAREL.Web.Controls
         /// <returns></returns>
         private string GetFunctionCilentScript()
         {
-            string strClientScript =
+            return
                   @"  
    function changedownlist(Driver,ArrayDriver,Drivener,ArrayDrivener)
    {
@@ -116,7 +116,6 @@ namespace SYLAREL.Web.Controls
      }
     }
    }";
-            return strClientScript;
         }
 
         /// <summary>
@@ -184,11 +183,11 @@ namespace SYLAREL.Web.Controls
         /// </summary>
         public void RegisterEvent(System.Web.UI.WebControls.DropDownList driver, System.Web.UI.WebControls.DropDownList drivener)
         {
-            string sClientIdDrvier = driver.ClientID.ToString().Trim();
-            string sClientIdDrivener = drivener.ClientID.ToString().Trim();
+            string sClientIdDrvier = driver.ClientID.Trim();
+            string sClientIdDrivener = drivener.ClientID.Trim();
 
-            string sIdDriver = driver.ID.ToString().Trim();
-            string sIdDrivener = drivener.ID.ToString().Trim();
+            string sIdDriver = driver.ID.Trim();
+            string sIdDrivener = drivener.ID.Trim();
 
             driver.Attributes["onchange"] +=
                 "javascript:changedownlist(" +
@@ -203,8 +202,8 @@ namespace SYLAREL.Web.Controls
         /// </summary>
         public void RegisterEvent(System.Web.UI.WebControls.DropDownList registerObject, System.Web.UI.WebControls.DropDownList driver, System.Web.UI.WebControls.DropDownList drivener)
         {
-            string sIdDriver = driver.ID.ToString().Trim();
-            string sIdDrivener = drivener.ID.ToString().Trim();
+            string sIdDriver = driver.ID.Trim();
+            string sIdDrivener = drivener.ID.Trim();
 
             registerObject.Attributes["onchange"] +=
                 "javascript:changedownlist(" +

@@ -42,9 +42,7 @@ namespace SYLAREL.Web.Controls
                 //選択されていない項目数が３項目なら、初期化時の値を使用する
                 if (StringUtility.CountSomeString(cycleString.ToString(), "-1") >= 3)
                 {
-                    object vs;
-                    vs = this.ViewState[string.Format(SelectedValueViewName, ID)];
-                    return vs as CycleDatetime;
+                    return this.ViewState[string.Format(SelectedValueViewName, ID)] as CycleDatetime;
                 }
                 else
                 {

@@ -12,30 +12,30 @@ namespace SYLAREL.Web.Util
         public static int ContentsCount(string contentIdentifier, int id)
         {
             string name = "Counter" + contentIdentifier + id.ToString();
-            int num = 0;
+            int count = 0;
             if (HttpContext.Current.Request.Cookies[name] == null)
             {
-                num = 1;
+                count = 1;
             }
             else
             {
                 // Compares only the Hours component of the elapsed time, so with an interval of 2
                 // a gap of 1 day 1 hour gives 1 and is not counted.
-                TimeSpan span = (TimeSpan) (DateTime.Now - Convert.ToDateTime(HttpContext.Current.Request.Cookies[name].Value));
+                TimeSpan span = DateTime.Now - Convert.ToDateTime(HttpContext.Current.Request.Cookies[name].Value);
                 if (span.Hours > WebSettings.AccessCounterIntervalHour)
                 {
-                    num = 1;
+                    count = 1;
                 }
                 else
                 {
-                    num = 0;
+                    count = 0;
                 }
             }
             // The cookie is refreshed on every call, so its stored time restarts the interval even
             // when nothing was counted.
             HttpContext.Current.Response.Cookies.Add(new HttpCookie(name, DateTime.Now.ToString()));
-            HttpContext.Current.Response.Cookies[name].Expires = DateTime.Now.AddHours((double) WebSettings.AccessCounterIntervalHour);
-            return num;
+            HttpContext.Current.Response.Cookies[name].Expires = DateTime.Now.AddHours(WebSettings.AccessCounterIntervalHour);
+            return count;
         }
     }
 }

@@ -8,15 +8,15 @@ namespace SYLAREL.Web.Util
     /// </summary>
     public class HtmlSanitize
     {
-        private static List<string[]> sanitateList_;
+        private static List<string[]> sanitizeList_;
 
         public static string Sanitize(string contents)
         {
             if (string.IsNullOrEmpty(contents)) return string.Empty;
 
-            foreach (var sanitizata in sanitateList_)
+            foreach (var pair in sanitizeList_)
             {
-                contents = contents.Replace(sanitizata[0], sanitizata[1]);
+                contents = contents.Replace(pair[0], pair[1]);
             }
 
             return contents;
@@ -31,9 +31,9 @@ namespace SYLAREL.Web.Util
         {
             if (string.IsNullOrEmpty(contents)) return string.Empty;
 
-            foreach (var sanitizata in sanitateList_)
+            foreach (var pair in sanitizeList_)
             {
-                contents = contents.Replace(sanitizata[1], sanitizata[0]);
+                contents = contents.Replace(pair[1], pair[0]);
             }
 
             return contents;
@@ -41,7 +41,7 @@ namespace SYLAREL.Web.Util
 
         static HtmlSanitize()
         {
-            sanitateList_ = new List<string[]> {
+            sanitizeList_ = new List<string[]> {
                 new[]{ " ", "&nbsp;"  },
                 new[]{ "<", "&lt;"    },
                 new[]{ ">", "&gt;"    },
