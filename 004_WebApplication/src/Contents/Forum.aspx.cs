@@ -28,7 +28,7 @@ namespace WebApplication.Contents
         private void Forum_Init()
         {
             ListForumBizProcess process = new ListForumBizProcess();
-            process.MancheterType = ManchesterType.Forum;
+            process.ListType = ForumListType.Forum;
             ListForumBizLogic logic = new ListForumBizLogic();
             ListForumBizResult result = (ListForumBizResult)logic.Execute(process);
 

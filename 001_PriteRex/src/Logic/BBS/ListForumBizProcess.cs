@@ -8,6 +8,6 @@ namespace PriteRex.Logic.BBS
     public class ListForumBizProcess : BizProcessParm
     {
         /// <summary>一覧の用途</summary>
-        public ManchesterType MancheterType { get; set; }
+        public ForumListType ListType { get; set; }
     }
 }
