@@ -37,13 +37,13 @@ namespace PriteRex
                     continue;
                 }
 
-                foreach (Type typeUtility in typeToCheck.GetInterfaces())
+                foreach (Type interfaceType in typeToCheck.GetInterfaces())
                 {
-                    if (string.Equals(typeUtility.FullName, PLUGIN_INTERFACE_NAME))
+                    if (string.Equals(interfaceType.FullName, PLUGIN_INTERFACE_NAME))
                     {
                         CaContext.Current.PluginList.Add(typeToCheck);
                     }
-                    else if (string.Equals(typeUtility.FullName, SIDE_PLUGIN_INTERFACE_NAME))
+                    else if (string.Equals(interfaceType.FullName, SIDE_PLUGIN_INTERFACE_NAME))
                     {
                         CaContext.Current.SidePluginList.Add(typeToCheck);
                     }
@@ -53,19 +53,19 @@ namespace PriteRex
 
         public static void InitUtilityContext()
         {
-            XMLKeyOfValueData temp = new XMLKeyOfValueData(HttpContext.Current.Server.MapPath("~/App_Data/ContentsSetting.xml"));
+            XMLKeyOfValueData contentsSetting = new XMLKeyOfValueData(HttpContext.Current.Server.MapPath("~/App_Data/ContentsSetting.xml"));
 
             //加入語言群組
             SupportCulture.Init();
             if (!SupportCulture.LanguageList.Contains(CaSettings.PageDefaultCulture))
                 SupportCulture.LanguageList.Add(CaSettings.PageDefaultCulture);
 
-            CaContext.Current.CompanyName = temp.GetValue("CompanyName");
+            CaContext.Current.CompanyName = contentsSetting.GetValue("CompanyName");
             foreach (string culture in SupportCulture.LanguageList)
             {
-                CaContext.Current.PageFooter[culture] = temp.GetValue("Footer_" + culture);
-                CaContext.Current.SideArea[culture] = temp.GetValue("Side_" + culture);
-                CaContext.Current.MemberTopPage[culture] = temp.GetValue("Member_" + culture);
+                CaContext.Current.PageFooter[culture] = contentsSetting.GetValue("Footer_" + culture);
+                CaContext.Current.SideArea[culture] = contentsSetting.GetValue("Side_" + culture);
+                CaContext.Current.MemberTopPage[culture] = contentsSetting.GetValue("Member_" + culture);
             }
         }
         #endregion

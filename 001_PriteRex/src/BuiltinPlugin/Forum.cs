@@ -116,11 +116,11 @@ namespace PriteRex.BuiltinPlugin
         protected virtual string threadList(ListPostThreadBizResult result, string pageIdParam)
         {
             // FrameのテンプレートHTMLを読み込む
-            string templatePath = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumFrame.html");
-            string frame = FileIO.ReadWholeFile(templatePath);
+            string frameTemplatePath = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumFrame.html");
+            string frame = FileIO.ReadWholeFile(frameTemplatePath);
 
-            string templatePath2 = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumLine.html");
-            string item = FileIO.ReadWholeFile(templatePath2);
+            string lineTemplatePath = HttpContext.Current.Server.MapPath(@"~/bin/BuiltinPlugin/Template/ForumLine.html");
+            string item = FileIO.ReadWholeFile(lineTemplatePath);
 
             var threadBuilder = new StringBuilder();
             foreach (ListPostThreadBizResultElement threadResult in result.DataList)

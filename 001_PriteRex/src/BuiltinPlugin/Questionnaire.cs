@@ -197,7 +197,7 @@ namespace PriteRex.BuiltinPlugin
                     List.ValidationGroup = this.FormSessionId;
                     List.ID = this.FormSessionId+"SelectQuestion" + Element.ID;
                     Panel SelecPanel = new Panel();
-                    Boolean flag = false;
+                    Boolean hasRadio = false;
                     foreach (ListQuestionItemBizResultElement ElementItem in ResultItem.DataList)
                     {
                         if (String.Equals(Element.QuestionType, "0"))
@@ -212,7 +212,7 @@ namespace PriteRex.BuiltinPlugin
                             // this name is the posted form key.
                             Radio.GroupName = this.FormSessionId + "SelectQuestion" + Element.ID;
                             Table.AddControl(Radio);
-                            flag = true;
+                            hasRadio = true;
                         }
                         else if (String.Equals(Element.QuestionType, "1"))
                         {
@@ -223,9 +223,9 @@ namespace PriteRex.BuiltinPlugin
                         }
                         index++;
                     }
-                    // flag is true only when radios were added. Otherwise the checkbox list is
+                    // hasRadio is true only when radios were added. Otherwise the checkbox list is
                     // shown, even when it has no items.
-                    if (flag)
+                    if (hasRadio)
                     {
                         Table.Flush();
                         FormTable.AddControl(Table, "QuestionnaireQuestion");
@@ -422,9 +422,9 @@ namespace PriteRex.BuiltinPlugin
                     ParamItem.QuestionID = Element.ID;
                     ListQuestionItemBizResult ResultItem = (ListQuestionItemBizResult)new ListQuestionItemBizLogic().Execute(ParamItem);
                     foreach (ListQuestionItemBizResultElement ElementItem in ResultItem.DataList)
-                        Items.Add(Convert.ToString(ElementItem.ID));
+                        Items.Add(ElementItem.ID);
                 }
-                Questions[Convert.ToString(Element.ID)] = Items;
+                Questions[Element.ID] = Items;
             }
             return Questions;
         }

@@ -38,20 +38,20 @@ username , friendlyname, groupinfo.id, groupinfo.groupname from userinfo left jo
         /// <returns>取得結果格納値</returns>
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
-            var preProcessingResult = new UserListDalResult();
+            var result = new UserListDalResult();
 
             // 取得結果の回数分ループ
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
-                var container = new UserListDalResultElement();
-                container.UserName = (row)[0].ToString();
-                container.FriendlyName = (row)[1].ToString();
-                container.UserGroupID = Convert.ToInt32(string.IsNullOrEmpty((row)[2].ToString()) ? "-1" : (row)[2].ToString());
-                container.UserGroupName = (row)[3].ToString();
-                preProcessingResult.Add(container);
+                var user = new UserListDalResultElement();
+                user.UserName = row[0].ToString();
+                user.FriendlyName = row[1].ToString();
+                user.UserGroupID = Convert.ToInt32(string.IsNullOrEmpty(row[2].ToString()) ? "-1" : row[2].ToString());
+                user.UserGroupName = row[3].ToString();
+                result.Add(user);
             }
 
-            return preProcessingResult;
+            return result;
         }
     }
 }

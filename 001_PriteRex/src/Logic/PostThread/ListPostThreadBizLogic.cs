@@ -20,11 +20,11 @@ namespace PriteRex.Logic.PostThread
             dp.OnePageMaxItemsCount = param.OnePageMaxItemsCount;
 
             DalSelectFetch fetch = new ListPostThreadDalFetch();
-            DalScalarFetch count = new CountPostThreadDalFetch();
+            DalScalarFetch countFetch = new CountPostThreadDalFetch();
             if (SylarelTransaction != null)
             {
                 fetch.JoinTransaction(SylarelTransaction);
-                count.JoinTransaction(SylarelTransaction);
+                countFetch.JoinTransaction(SylarelTransaction);
             }
 
             ListPostThreadBizResult result = new ListPostThreadBizResult();
@@ -41,7 +41,7 @@ namespace PriteRex.Logic.PostThread
                 element.ReplyCount = thread.ReplyCount;
                 result.DataList.Add(element);
             }
-            result.TotalThreadCount = Convert.ToInt32(count.ScalarExecuteLogic(dp));
+            result.TotalThreadCount = Convert.ToInt32(countFetch.ScalarExecuteLogic(dp));
             result.Result = true;
             return result;
         }

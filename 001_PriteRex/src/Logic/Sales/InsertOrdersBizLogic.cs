@@ -24,17 +24,17 @@ namespace PriteRex.Logic.Sales
             dp.Status = DataStatus.Normal.ToString();
 
             DalUdiFetch sales = new InsertOrdersSalesDalFetch();
-            DalScalarFetch salesId = new GetNewSalesIDDalFetch();
+            DalScalarFetch salesIdFetch = new GetNewSalesIDDalFetch();
             if (SylarelTransaction != null)
             {
                 sales.JoinTransaction(SylarelTransaction);
-                salesId.JoinTransaction(SylarelTransaction);
+                salesIdFetch.JoinTransaction(SylarelTransaction);
             }
             if (sales.UDIExecuteLogic(dp) == 0)
             {
                 return new BizResult() { Result = false };
             }
-            int id = Convert.ToInt32(salesId.ScalarExecuteLogic(dp));
+            int id = Convert.ToInt32(salesIdFetch.ScalarExecuteLogic(dp));
 
             foreach (InsertOrdersDetailsBizProcessElement element in bp)
             {
