@@ -19,7 +19,7 @@ namespace PriteRex.BuiltinPlugin
 
         public List<Control> ConvertControls(params string[] param)
         {
-            return new List<Control>() { (Control)(getContent(param)) };
+            return new List<Control>() { getContent(param) };
         }
 
         /// <summary>

@@ -13,15 +13,13 @@ namespace PriteRex.Dal.BBS
 
         protected override void SetSelectCommand(FetchProcessParam param)
         {
-            string outerSql = "select forumname from forum where id = " + ((SingleForunInfoDalProcess)param).ID + ";";
-
-            SelectCommand = outerSql;
+            SelectCommand = "select forumname from forum where id = " + ((SingleForunInfoDalProcess)param).ID + ";";
         }
 
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             SingleForunInfoDalResult dr = new SingleForunInfoDalResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 dr.ForumName = row[0].ToString();
                 break;

@@ -25,7 +25,7 @@ namespace PriteRex.Dal.GroupInfo
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 ListGroupInfoDalResultElement group = new ListGroupInfoDalResultElement();
                 group.GroupID = row[0].ToString();

@@ -59,7 +59,7 @@ namespace PriteRex.Dal.GroupInfo
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             ListGroupUsersDalResult result = new ListGroupUsersDalResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 ListGroupUsersDalResultElement user = new ListGroupUsersDalResultElement();
                 user.UserName = row[0].ToString();

@@ -58,7 +58,7 @@ union all
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             OneThreadDalResult dr = new OneThreadDalResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 OneThreadDalResultElement e = new OneThreadDalResultElement();
                 e.ID =Convert.ToInt32(row[0].ToString());

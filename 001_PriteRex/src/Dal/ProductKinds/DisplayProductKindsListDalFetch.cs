@@ -17,7 +17,7 @@ namespace PriteRex.Dal.ProductKinds
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 DisplayProductKindsListDalResultElement kind = new DisplayProductKindsListDalResultElement();
                 kind.ID = row[0].ToString();

@@ -26,7 +26,7 @@ namespace PriteRex.Dal.Products
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 DisplayProductListDalResultElement product = new DisplayProductListDalResultElement();
                 product.ID = row[0].ToString();

@@ -18,7 +18,7 @@ namespace PriteRex.Dal.Products
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 GetProductDetailsDalResultElement product = new GetProductDetailsDalResultElement();
                 product.ProductID = row[0].ToString();

@@ -18,7 +18,7 @@ namespace PriteRex.Dal.Sales
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 GetOneOrderDetailsDalResultElement line = new GetOneOrderDetailsDalResultElement();
                 line.ProductName = row[0].ToString();

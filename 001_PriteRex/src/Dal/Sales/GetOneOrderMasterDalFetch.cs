@@ -18,7 +18,7 @@ namespace PriteRex.Dal.Sales
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 GetOneOrderMasterDalResultElement order = new GetOneOrderMasterDalResultElement();
                 order.UserID = row[0].ToString();

@@ -37,7 +37,7 @@ namespace PriteRex.Dal.Sales
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 ListOrdersDalResultElement order = new ListOrdersDalResultElement();
                 order.SalesID = Convert.ToInt32(row[0].ToString());

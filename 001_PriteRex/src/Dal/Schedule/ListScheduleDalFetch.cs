@@ -36,7 +36,7 @@ namespace PriteRex.Dal.Schedule
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 result.Add(ListScheduleDalResultElement.Read(new ListScheduleDalResultElement(), row));
             }

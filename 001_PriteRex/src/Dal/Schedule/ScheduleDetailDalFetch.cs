@@ -28,7 +28,7 @@ namespace PriteRex.Dal.Schedule
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 ScheduleDetailDalResultElement detail = ListScheduleDalResultElement.Read(new ScheduleDetailDalResultElement(), row);
                 detail.Description = row[9].ToString();

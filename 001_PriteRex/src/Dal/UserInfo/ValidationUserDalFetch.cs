@@ -29,7 +29,7 @@ namespace PriteRex.Dal.UserInfo
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 ValidationUserDalResultElement user = new ValidationUserDalResultElement();
                 user.UserGroup = row[0].ToString();

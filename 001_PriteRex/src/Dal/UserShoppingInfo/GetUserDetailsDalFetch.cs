@@ -26,7 +26,7 @@ namespace PriteRex.Dal.UserShoppingInfo
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             DalSelectResult result = new DalSelectResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 GetUserDetailsDalResultElement user = new GetUserDetailsDalResultElement();
                 user.Simei = row[0].ToString();

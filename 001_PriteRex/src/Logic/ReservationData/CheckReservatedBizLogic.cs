@@ -17,8 +17,7 @@ namespace PriteRex.Logic.ReservationData
             {
                 fetch.JoinTransaction(SylarelTransaction);
             }
-            object count = fetch.ScalarExecuteLogic(new CheckReservatedDalProcess { ItemID = p.ItemID, ReservatedDateTime = Convert.ToDateTime(p.ReservatedDateTime) });
-            return new BizResult { Result = true, ResultData = count };
+            return new BizResult { Result = true, ResultData = fetch.ScalarExecuteLogic(new CheckReservatedDalProcess { ItemID = p.ItemID, ReservatedDateTime = Convert.ToDateTime(p.ReservatedDateTime) }) };
         }
     }
 }

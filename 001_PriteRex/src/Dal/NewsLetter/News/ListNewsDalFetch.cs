@@ -53,7 +53,7 @@ from newsletter inner join newstags on newstags.id = newsletter.newstagid ";
         protected override DalSelectResult SelectResultProcessing(DalDataContainer dataContainer)
         {
             ListNewsDalResult dr = new ListNewsDalResult();
-            foreach (Row row in ((TableData)dataContainer).Rows)
+            foreach (Row row in dataContainer.Rows)
             {
                 ListNewsDalResultElement e = new ListNewsDalResultElement();
                 e.NewsID = row[0].ToString();

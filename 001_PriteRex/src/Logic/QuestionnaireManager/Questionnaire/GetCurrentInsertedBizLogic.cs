@@ -24,9 +24,7 @@ namespace PriteRex.Logic.QuestionnaireManager.Questionnaire
                 dalFetch.JoinTransaction(SylarelTransaction);
             }
 
-            object value = dalFetch.ScalarExecuteLogic(null);
-
-            return new BizResult { Result = true, ResultData = value };
+            return new BizResult { Result = true, ResultData = dalFetch.ScalarExecuteLogic(null) };
         }
     }
 }

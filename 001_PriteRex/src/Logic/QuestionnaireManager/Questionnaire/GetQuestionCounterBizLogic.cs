@@ -27,9 +27,7 @@ namespace PriteRex.Logic.QuestionnaireManager.Questionnaire
                 dalFetch.JoinTransaction(SylarelTransaction);
             }
 
-            object value = dalFetch.ScalarExecuteLogic(processParam);
-
-            return new BizResult { Result = true, ResultData = value };
+            return new BizResult { Result = true, ResultData = dalFetch.ScalarExecuteLogic(processParam) };
         }
     }
 }
