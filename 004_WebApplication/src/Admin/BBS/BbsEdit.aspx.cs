@@ -51,9 +51,7 @@ namespace WebApplication.Admin.BBS
             if (QueryString_BBSId != 0 && !IsPostBack)
             {
                 SingleForunInfoBizProcess p = new SingleForunInfoBizProcess();
-                // QueryString_BBSId is already an int, so this conversion leaves the value
-                // unchanged.
-                p.ID = Convert.ToInt32( QueryString_BBSId);
+                p.ID = QueryString_BBSId;
 
                 SingleForunInfoBizLogic l = new SingleForunInfoBizLogic();
                 SingleForunInfoBizResult r = (SingleForunInfoBizResult)l.Execute(p);

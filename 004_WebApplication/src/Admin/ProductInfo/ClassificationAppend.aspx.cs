@@ -177,7 +177,7 @@ namespace WebApplication.Admin.ProductInfo
             }
 
             //ビジネスロジックを実行
-            var br = (BizResult)new InsertProductKindsBizLogic().Execute(bp);
+            var br = new InsertProductKindsBizLogic().Execute(bp);
             //操作に成功したかで処理を分岐します
             if (br.Result)
             {
@@ -209,7 +209,7 @@ namespace WebApplication.Admin.ProductInfo
 
               var bl = new UpdateProductKindsBizLogic();
             //ビジネスロジックを実行
-            var br = (BizResult)bl.Execute(bp);
+            var br = bl.Execute(bp);
             //操作に成功したかで処理を分岐します
             if (br.Result)
             {
@@ -222,7 +222,7 @@ namespace WebApplication.Admin.ProductInfo
             var bp = new DeleteLinkImageBizProcess();
             bp.ID = Request.QueryString["Cid"];
             var bl = new DeleteLinkImageBizLogic();
-            var br = (BizResult)bl.Execute(bp);
+            var br = bl.Execute(bp);
             if (br.Result)
             {
                 ImageView1.ImageUrl = "";

@@ -74,7 +74,7 @@ namespace WebApplication.Admin.Questionnaire
 
 
                 ValidatorTextBox tb = new ValidatorTextBox();
-                (tb).Width = 50;
+                tb.Width = 50;
                 tb.ValidateMode = ControlValidateMode.NaturialNumber;
                 tb.IMEMode = SylarelTextBoxBase.ImeMode.Disable;
                 tb.Text = element.ItemOrder;

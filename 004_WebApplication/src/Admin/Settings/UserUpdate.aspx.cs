@@ -65,7 +65,7 @@ namespace WebApplication.Admin.Settings
                 if (!IsPostBack)
                 {
                     var bp = new SingleUserInfoBizProcess();
-                    bp.UserName = Request.QueryString["uid"].ToString();
+                    bp.UserName = Request.QueryString["uid"];
                     var bl = new SingleUserInfoBizLogic();
                     //指定したユーザー情報
                     var br = (SingleUserInfoBizResult)bl.Execute(bp);
@@ -107,7 +107,7 @@ namespace WebApplication.Admin.Settings
             {
 
                 var bp = new UpdateUserInfoBizProcess();
-                bp.UserName = Request.QueryString["uid"].ToString();
+                bp.UserName = Request.QueryString["uid"];
                 if (!string.IsNullOrEmpty(CustomTextBoxPasswordChange.Text))
                 {
                     //注：PASSWORD HASH格納へ変更
@@ -118,7 +118,7 @@ namespace WebApplication.Admin.Settings
                 //FriendlyNameも設定
                 bp.FriendlyName = TextBoxFriendlyName.Text;
                 var bl = new UpdateUserInfoBizLogic();
-                var br = (BizResult)bl.Execute(bp);
+                var br = bl.Execute(bp);
                 if (br.Result)
                 {
                     WebMessageBox.Show(MessageManager.GetValue("AdminD0030"), TransitionDefinition_OperationResult);
