@@ -47,12 +47,12 @@ namespace WebApplication.Admin.BBS
                 MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073"));
                 MenuTable.AddContex(SYLAREL.Core.MessageManager.GetValue("AdminD0073"));
             }
-            int queue = 1;
-            foreach (ListForumBizResultElement i in result.DataList)
+            int rowIndex = 1;
+            foreach (ListForumBizResultElement forum in result.DataList)
             {
                 //Ãû³Æ
                 Label nameLabel = new Label();
-                nameLabel.Text = i.ForumName;
+                nameLabel.Text = forum.ForumName;
                 MenuTable.AddControl(nameLabel);
 
 
@@ -60,30 +60,30 @@ namespace WebApplication.Admin.BBS
 
 
                 contentLabel.Text =
-                    "++" + ForumPrefix + "(" + i.ID + ")++" +
+                    "++" + ForumPrefix + "(" + forum.ID + ")++" +
                     "<br />" +
-                    "++" + BlogPrefix + "(" + i.ID + ")++";
+                    "++" + BlogPrefix + "(" + forum.ID + ")++";
                 MenuTable.AddControl(contentLabel);
 
 
 
                 //µÝ¼õÒÆ¶¯°´Å¥
                 ValidatorButton upButton = new ValidatorButton();
-                upButton.UserDatas["TagID"] = i.ID.ToString();
-                upButton.UserDatas["RowIndex"] = queue.ToString();
+                upButton.UserDatas["TagID"] = forum.ID.ToString();
+                upButton.UserDatas["RowIndex"] = rowIndex.ToString();
                 upButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0008");
                 upButton.Click += new EventHandler(this.updateButton_Click);
                 MenuTable.AddControl(upButton);
 
 
                 ValidatorButton delButton = new ValidatorButton();
-                delButton.UserDatas["TagID"] = i.ID.ToString();
+                delButton.UserDatas["TagID"] = forum.ID.ToString();
                 delButton.ConfirmMessage = SYLAREL.Core.MessageManager.GetValue("AdminD0037");
                 delButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0031");
                 delButton.Click += new EventHandler(this.delButton_Click);
                 MenuTable.AddControl(delButton);
 
-                queue++;
+                rowIndex++;
             }
             MenuTable.Flush();
 

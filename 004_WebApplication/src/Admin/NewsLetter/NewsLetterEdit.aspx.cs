@@ -106,11 +106,11 @@ namespace WebApplication.Admin.NewsLetter
             PriteRex.Logic.NewsLetter.News.GetOneNewsBizProcess bizProcess = new PriteRex.Logic.NewsLetter.News.GetOneNewsBizProcess();
             bizProcess.NewsID = this.Request.QueryString["newsid"];
             PriteRex.Logic.NewsLetter.News.GetOneNewsBizLogic logicLayer = new PriteRex.Logic.NewsLetter.News.GetOneNewsBizLogic();
-            PriteRex.Logic.NewsLetter.News.GetOneNewsBizResult queryTag = logicLayer.Execute(bizProcess) as PriteRex.Logic.NewsLetter.News.GetOneNewsBizResult;
+            PriteRex.Logic.NewsLetter.News.GetOneNewsBizResult newsResult = logicLayer.Execute(bizProcess) as PriteRex.Logic.NewsLetter.News.GetOneNewsBizResult;
 
-            this.CustomDropDownListTagList.SelectedValue = queryTag.NewsTagId;
-            this.CustomTextBoxTitle.Text = queryTag.NewsTitle;
-            this.SylarelEditorBox1.Text = StringUtility.StringDecode(queryTag.NewsContent);
+            this.CustomDropDownListTagList.SelectedValue = newsResult.NewsTagId;
+            this.CustomTextBoxTitle.Text = newsResult.NewsTitle;
+            this.SylarelEditorBox1.Text = StringUtility.StringDecode(newsResult.NewsContent);
         }
 
         public void InitTagsList()

@@ -61,12 +61,12 @@ namespace WebApplication.Admin.NewsLetter
 
 
             // ¼ÓÔØ±êÇ©
-            foreach (ListTagsBizResultElement i in result.DataList)
+            foreach (ListTagsBizResultElement tag in result.DataList)
             {
                 this.LabelTagList.Text +=
-                    "<a href='NewsLetterManager.aspx?TagID=" + i.TagID
-                    + "&TagName=" + System.Web.HttpUtility.UrlEncode(i.TagName) + "'>"
-                    + i.TagName + "</a>" + "&nbsp;&nbsp;";
+                    "<a href='NewsLetterManager.aspx?TagID=" + tag.TagID
+                    + "&TagName=" + System.Web.HttpUtility.UrlEncode(tag.TagName) + "'>"
+                    + tag.TagName + "</a>" + "&nbsp;&nbsp;";
             }
         }
         private void InitNewsList()

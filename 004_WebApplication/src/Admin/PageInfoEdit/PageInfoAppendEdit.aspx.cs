@@ -65,9 +65,9 @@ namespace WebApplication.Admin.PageInfoEdit
             SylarelTransaction transaction = new SylarelTransaction();
 
             GetSinglePageBizProcess process = new GetSinglePageBizProcess { ID = editTargetPageID_ };
-            BizLogic testLogic = new GetSinglePageBizLogic();
-            testLogic.JoinTransaction(transaction);
-            GetSinglePageBizResult testResult = testLogic.Execute(process) as GetSinglePageBizResult;
+            BizLogic pageLogic = new GetSinglePageBizLogic();
+            pageLogic.JoinTransaction(transaction);
+            GetSinglePageBizResult pageResult = pageLogic.Execute(process) as GetSinglePageBizResult;
 
             // The edit target ID must be numeric here; a non-numeric EditTarget throws before any
             // field is filled.
@@ -92,16 +92,16 @@ namespace WebApplication.Admin.PageInfoEdit
                 }
             }
 
-            CustomTextBoxTitle.Text = StringUtility.StringDecode(testResult.DisplayText);
-            CustomTextBoxOrder.Text = testResult.PageOrder;
+            CustomTextBoxTitle.Text = StringUtility.StringDecode(pageResult.DisplayText);
+            CustomTextBoxOrder.Text = pageResult.PageOrder;
             // The parent ID must already be in the dropdown, so the page tree has to be filled
             // before InitPage runs.
-            CustomDropDownListPageList.SelectedValue = testResult.TopPageId;
-            CustomTextBoxKeyword.Text = StringUtility.StringDecode(testResult.MetaKeyword);
+            CustomDropDownListPageList.SelectedValue = pageResult.TopPageId;
+            CustomTextBoxKeyword.Text = StringUtility.StringDecode(pageResult.MetaKeyword);
             // The body is stored encoded and decoded only for the editor. The text saved on submit
             // is passed on as the editor returns it.
-            SylarelEditorBox1.Text = StringUtility.StringDecode(testResult.Contents);
-            if (!string.IsNullOrEmpty(testResult.LinkImage))
+            SylarelEditorBox1.Text = StringUtility.StringDecode(pageResult.Contents);
+            if (!string.IsNullOrEmpty(pageResult.LinkImage))
             {
                 CustomButtonDeleteLinkImage.Enabled = true;
             }
@@ -112,10 +112,10 @@ namespace WebApplication.Admin.PageInfoEdit
 
             // Only the stored value "1" means shown in menu. Any other value, including empty,
             // selects "No".
-            if (string.Equals(testResult.IsShowInMenu, "1")) RadioButtonShowInMenuYes.Checked = true;
+            if (string.Equals(pageResult.IsShowInMenu, "1")) RadioButtonShowInMenuYes.Checked = true;
             else RadioButtonShowInMenuNo.Checked = true;
-            ImageViewLink.ImageUrl = testResult.LinkImage;
-            linkImage_ = StringUtility.StringDecode(testResult.LinkImage);
+            ImageViewLink.ImageUrl = pageResult.LinkImage;
+            linkImage_ = StringUtility.StringDecode(pageResult.LinkImage);
         }
 
         protected void InitPageListInfo()

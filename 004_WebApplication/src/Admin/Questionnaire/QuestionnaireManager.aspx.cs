@@ -108,12 +108,12 @@ namespace WebApplication.Admin.Questionnaire
 
                 #region 查看
 
-                SYLAREL.Web.Controls.ValidatorButton sisButton = new SYLAREL.Web.Controls.ValidatorButton();
-                sisButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0114");
-                sisButton.UserDatas["QuestionnaireID"] = questionnaire.ID;
-                sisButton.ValidationGroup = "Admin";
-                sisButton.Click += new EventHandler(sisButton_Click);
-                MenuTableQuestionnaireList.AddControl(sisButton);
+                SYLAREL.Web.Controls.ValidatorButton viewButton = new SYLAREL.Web.Controls.ValidatorButton();
+                viewButton.Text = SYLAREL.Core.MessageManager.GetValue("AdminD0114");
+                viewButton.UserDatas["QuestionnaireID"] = questionnaire.ID;
+                viewButton.ValidationGroup = "Admin";
+                viewButton.Click += new EventHandler(viewButton_Click);
+                MenuTableQuestionnaireList.AddControl(viewButton);
                 #endregion
             }
             MenuTableQuestionnaireList.Flush();
@@ -124,7 +124,7 @@ namespace WebApplication.Admin.Questionnaire
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void sisButton_Click(object sender, EventArgs e)
+        private void viewButton_Click(object sender, EventArgs e)
         {
             PriteRex.CaSession.QuestionnaireID = ((SYLAREL.Web.Controls.ValidatorButton)sender).UserDatas["QuestionnaireID"];
             Response.Redirect("~/Admin/Questionnaire/ResponseList.aspx");

@@ -48,8 +48,8 @@ namespace WebApplication.Admin.Reservation
             bizP.IsReservationUseVerifyImage = this.RadioButtonYes.Checked;
 
             PriteRex.Logic.ReservationItem.ReservationSettingBizLogic bizL = new PriteRex.Logic.ReservationItem.ReservationSettingBizLogic();
-            SYLAREL.BusinessLogic.BizResult err = bizL.Execute(bizP);
-            if (err.Result)
+            SYLAREL.BusinessLogic.BizResult result = bizL.Execute(bizP);
+            if (result.Result)
             {
                 // After a successful save the message box moves on to Default.aspx.
                 SYLAREL.Web.Controls.WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"), TransitionDefinition_OperationResult);

@@ -65,8 +65,8 @@ namespace WebApplication.Admin.Settings
             bizP.MessageNotfytargetList = this.CustomTextBoxTarget.Text;
 
             PriteRex.Logic.Settings.EmailSettingBizLogic bizL = new PriteRex.Logic.Settings.EmailSettingBizLogic();
-            SYLAREL.BusinessLogic.BizResult err = bizL.Execute(bizP);
-            if (err.Result)
+            SYLAREL.BusinessLogic.BizResult result = bizL.Execute(bizP);
+            if (result.Result)
             {
                 SYLAREL.Web.Controls.WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("AdminD0030"));
             }

@@ -97,8 +97,8 @@ namespace WebApplication.Admin.Settings
         {
             // The admin language list is built from the message files found under the configured
             // MessageDirectory.
-            string dic = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SettingManager.GetSettingValue("MessageDirectory"));
-            string[] files = Directory.GetFiles(dic, "Admin.*.xml");
+            string messageDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SettingManager.GetSettingValue("MessageDirectory"));
+            string[] files = Directory.GetFiles(messageDirectory, "Admin.*.xml");
             foreach (string file in files)
             {
                 // Only file names ending in ".xx-XX.xml" are matched, with two lower-case letters,
@@ -108,10 +108,10 @@ namespace WebApplication.Admin.Settings
                 Match match = reg.Match(file);
                 if (match.Success)
                 {
-                    string tt = reg.Replace(file, "$3");
+                    string cultureCode = reg.Replace(file, "$3");
                     // new CultureInfo throws if the captured code is not a culture that .NET
                     // knows.
-                    DropDownListAdminCulture.AddItem(new CultureInfo(tt).NativeName, tt);
+                    DropDownListAdminCulture.AddItem(new CultureInfo(cultureCode).NativeName, cultureCode);
                 }
             }
             // The stored admin culture needs a matching message file, otherwise it is not in the

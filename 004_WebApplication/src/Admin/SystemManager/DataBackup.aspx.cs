@@ -85,9 +85,9 @@ namespace WebApplication.Admin.SystemManager
         //attach文件备份
         protected void CustomButtonAttach_Click(object sender, EventArgs e)
         {
-            string configBakName = "AttachBak";
+            string attachBakName = "AttachBak";
             string nowStr = System.DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss");
-            string zipFile = CaSettings.BackupPath + configBakName + nowStr + ".zip";
+            string zipFile = CaSettings.BackupPath + attachBakName + nowStr + ".zip";
 
             AttachFileBackupBizProcess bizProc = new AttachFileBackupBizProcess();
             bizProc.FileSavePath = Server.MapPath(zipFile);
@@ -104,9 +104,9 @@ namespace WebApplication.Admin.SystemManager
         //log文件备份
         protected void CustomButtonLog_Click(object sender, EventArgs e)
         {
-            string configBakName = "LogBak";
+            string logBakName = "LogBak";
             string nowStr = System.DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss");
-            string zipFile = CaSettings.BackupPath + configBakName + nowStr + ".zip";
+            string zipFile = CaSettings.BackupPath + logBakName + nowStr + ".zip";
 
             LogFileBackupBizProcess bizProc = new LogFileBackupBizProcess();
             bizProc.FileSavePath = Server.MapPath(zipFile);

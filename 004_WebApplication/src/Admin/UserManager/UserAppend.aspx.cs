@@ -23,9 +23,9 @@ namespace WebApplication.Admin.UserManager
             ListGroupInfoBizResult groupInfoBizResult =
                 (ListGroupInfoBizResult)groupInfoBizLogic.Execute(null);
 
-            foreach (ListGroupInfoBizResultElement i in groupInfoBizResult.DataList)
+            foreach (ListGroupInfoBizResultElement groupInfo in groupInfoBizResult.DataList)
             {
-                this.DropDownListUserGroup.AddItem(i.GroupName, i.GroupID.ToString());
+                this.DropDownListUserGroup.AddItem(groupInfo.GroupName, groupInfo.GroupID.ToString());
             }
 
             this.DropDownListUserGroup.SelectedValue = CaSettings.NewRegistUserGroup.ToString();
@@ -54,12 +54,12 @@ namespace WebApplication.Admin.UserManager
             }
 
             //¼ì²éÓû§Ãû
-            UserExistCheckBizProcess include = new UserExistCheckBizProcess();
-            include.UserID = this.CustomTextBoxUsername.Text;
-            UserExistCheckBizLogic includeLogic = new UserExistCheckBizLogic();
-            BizResult includeResult = includeLogic.Execute(include);
+            UserExistCheckBizProcess existCheck = new UserExistCheckBizProcess();
+            existCheck.UserID = this.CustomTextBoxUsername.Text;
+            UserExistCheckBizLogic existCheckLogic = new UserExistCheckBizLogic();
+            BizResult existCheckResult = existCheckLogic.Execute(existCheck);
 
-            if(includeResult.Result)
+            if(existCheckResult.Result)
             {
                 WebMessageBox.Show(SYLAREL.Core.MessageManager.GetValue("UserLoginS0015"));
                 return;
@@ -67,14 +67,14 @@ namespace WebApplication.Admin.UserManager
 
 
             // ×¢²áÓÃ»§ÐÅÏ¢
-            InsertUserBizProcess putIn = new InsertUserBizProcess();
-            putIn.Password = Md5Cryptogram.Md5Hash(this.CustomTextBoxPassword.Text);
-            putIn.UserName = this.CustomTextBoxUsername.Text;
-            putIn.FriendlyName = this.TextBoxFriendlyName.Text;
-            putIn.UserGroup = Convert.ToInt32(DropDownListUserGroup.SelectedValue);
+            InsertUserBizProcess insertUser = new InsertUserBizProcess();
+            insertUser.Password = Md5Cryptogram.Md5Hash(this.CustomTextBoxPassword.Text);
+            insertUser.UserName = this.CustomTextBoxUsername.Text;
+            insertUser.FriendlyName = this.TextBoxFriendlyName.Text;
+            insertUser.UserGroup = Convert.ToInt32(DropDownListUserGroup.SelectedValue);
         
-            InsertUserBizLogic putInLogic = new InsertUserBizLogic();
-            if (!putInLogic.Execute(putIn).Result)
+            InsertUserBizLogic insertUserLogic = new InsertUserBizLogic();
+            if (!insertUserLogic.Execute(insertUser).Result)
                 return;
 
 
