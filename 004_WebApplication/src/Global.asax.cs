@@ -103,8 +103,7 @@ namespace WebApplication
                                 // loaded with a given name wins, even from another namespace.
                                 foreach (Type tBuff in CaContext.Current.PluginList)
                                 {
-                                    Type buffType = tBuff;
-                                    if (string.Equals(buffType.Name, t.Name))
+                                    if (string.Equals(tBuff.Name, t.Name))
                                     {
                                         isExists = true;
                                         break;
@@ -119,8 +118,7 @@ namespace WebApplication
                                 bool isExists = false;
                                 foreach (Type tBuff in CaContext.Current.PluginManagementList)
                                 {
-                                    Type buffType = tBuff;
-                                    if (string.Equals(buffType.Name, t.Name))
+                                    if (string.Equals(tBuff.Name, t.Name))
                                     {
                                         isExists = true;
                                         break;
@@ -203,7 +201,7 @@ namespace WebApplication
             //「SylarelException」である場合。異常表示かNG、OK処理をユーザーに返却します。
             if (e is SylarelException)
             {
-                SylarelException expr = (SylarelException)e as SylarelException;
+                SylarelException expr = (SylarelException)e;
 
                 if (expr.ErrorType == ErrorType.CriticalError)
                 {
@@ -239,7 +237,7 @@ namespace WebApplication
             //OK処理対象である
             else if (e is HttpException)
             {
-                HttpException expr = (HttpException)e as HttpException;
+                HttpException expr = (HttpException)e;
                 Logger.Error(e.Message, e);
                 // A 404 is sent to the 404 page only for aspx, htm and html paths; other missing
                 // files get the default response.

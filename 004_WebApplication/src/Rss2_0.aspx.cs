@@ -108,7 +108,7 @@ namespace WebApplication
             #endregion
 
             ListNewsForDisplayBizProcess process = new ListNewsForDisplayBizProcess();
-            process.TagID = Convert.ToInt32(QueryString_ID);
+            process.TagID = QueryString_ID;
 
             ListNewsForDisplayBizLogic logic = new ListNewsForDisplayBizLogic();
             ListNewsForDisplayBizResult bizResult = (ListNewsForDisplayBizResult)logic.Execute(process);
@@ -216,7 +216,7 @@ namespace WebApplication
             #endregion
 
             SingleForunInfoBizProcess forumProcess = new SingleForunInfoBizProcess();
-            forumProcess.ID = Convert.ToInt32(QueryString_ID);
+            forumProcess.ID = QueryString_ID;
 
             SingleForunInfoBizLogic forumLogic = new SingleForunInfoBizLogic();
             SingleForunInfoBizResult forumResult = (SingleForunInfoBizResult)forumLogic.Execute(forumProcess);
@@ -224,7 +224,7 @@ namespace WebApplication
             #region 获得贴子列表
 
             ListPostThreadBizProcess threadProcess = new ListPostThreadBizProcess();
-            threadProcess.ForumId = Convert.ToInt32(QueryString_ID);
+            threadProcess.ForumId = QueryString_ID;
             threadProcess.PageIndex = 0;
             threadProcess.OnePageMaxItemsCount = 20;        // the latest 20 threads
 

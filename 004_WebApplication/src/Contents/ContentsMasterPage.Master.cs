@@ -96,8 +96,6 @@ namespace WebApplication.Contents
             // is built for page 0; a non-numeric PageID throws FormatException.
             LabelNavi.Text = PriteRex.Menu.PageInfoMenu.Navigation(Convert.ToInt32(HttpContext.Current.Request.QueryString["PageID"]));
 
-            String currentCulture = SupportCulture.GetCultureFromUrl();
-
             // Unlike the admin check above, this dereferences ClientInfoContext.Current and
             // UserPrincipal without null checks, so both must exist on every request.
             if (ClientInfoContext.Current.UserPrincipal.IsLogined)

@@ -95,9 +95,7 @@ using System.Web.UI.HtmlControls;
                 cultureName = CaSettings.PageDefaultCulture;
             }
 
-            string tableString = string.Empty;
-
-            tableString = "<table border=0 cellpadding=0 cellspacing=0 width=95%>\r\n";
+            string tableString = "<table border=0 cellpadding=0 cellspacing=0 width=95%>\r\n";
            
             ListNewsBizResultElement listNewsBizResultElement;
             foreach (BizResultElement bizResultElement in bizResult.DataList)

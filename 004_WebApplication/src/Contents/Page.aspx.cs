@@ -115,8 +115,6 @@ namespace WebApplication.Contents
                 //コンテンツを書き込む
                 //===============================================
 
-                List<Control> ct = new List<Control>();
-
                 // Regex.Split always returns at least one element, so this branch runs for any
                 // index in range.
                 if (contents.Length > 0 && QueryString_PageIndex <= contents.Length)

@@ -41,7 +41,6 @@ namespace WebApplication.Contents
         protected void Page_Load(object sender, EventArgs e)
         {
             this.initQueryString();
-            string culture = SupportCulture.GetCultureFromUrl();
             //获取编辑的产品信息
             PriteRex.Logic.Products.GetProductDetailsBizProcess bizProcess = new PriteRex.Logic.Products.GetProductDetailsBizProcess();
             bizProcess.ID = QueryString_ProductID;
