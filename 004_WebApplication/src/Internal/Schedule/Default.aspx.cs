@@ -31,8 +31,8 @@ namespace WebApplication.Internal.Schedule
         /// </summary>
         private const string LinkFormat = "<a href=\"ScheduleDetail.aspx?ID={0}\">{1}～{2}&nbsp;&nbsp;{3}</a></br>";
         /// <summary>
-        /// Seven columns are assumed throughout. The fixed string[7] arrays and the 6 bounds in the
-        /// span math must change together with this value.
+        /// Seven columns are assumed throughout. The 6 bounds in the span math must change together
+        /// with this value.
         /// </summary>
         private const int DisplayDays = 7;
 
@@ -175,31 +175,31 @@ namespace WebApplication.Internal.Schedule
             Dictionary<string, List<string>> uncommonSchedule = new Dictionary<string, List<string>>();
 
             //复数页的场合，统计出人员一览
-            ListGroupUsersBizProcess p3 = new ListGroupUsersBizProcess();
+            ListGroupUsersBizProcess process = new ListGroupUsersBizProcess();
             // Group "-1" selects every group listed in InternalPageUserGroup as the member source.
             if (string.Equals(QueryString_GroupId, "-1"))
-                p3.GroupList = CaSettings.InternalPageUserGroup;
+                process.GroupList = CaSettings.InternalPageUserGroup;
             // The same page size feeds both the user query and the pager, so the pager's page
             // count matches the rows shown.
-            p3.OnePageMaxItemsCount = CaSettings.AdminTableMaxDataCount;
-            p3.PageIndex = QueryString_PageIndex;
-            ListGroupUsersBizLogic l3 = new ListGroupUsersBizLogic();
-            ListGroupUsersBizResult r = (ListGroupUsersBizResult)l3.Execute(p3);
+            process.OnePageMaxItemsCount = CaSettings.AdminTableMaxDataCount;
+            process.PageIndex = QueryString_PageIndex;
+            ListGroupUsersBizLogic userLogic = new ListGroupUsersBizLogic();
+            ListGroupUsersBizResult userResult = (ListGroupUsersBizResult)userLogic.Execute(process);
 
             //Pagerの设置
-            PageDivider1.ItemCount = r.TotalUserCount;
+            PageDivider1.ItemCount = userResult.TotalUserCount;
             PageDivider1.DispalyPageCount = CaSettings.AdminTablePageDividerDisplayCount;
             PageDivider1.OnePageMaxItemCount = CaSettings.AdminTableMaxDataCount;
             PageDivider1.Visible = true;
 
-            foreach (var item in r.DataList)
+            foreach (var item in userResult.DataList)
             {
                 ListGroupUsersBizResultElement element = (ListGroupUsersBizResultElement)item;
                 // Duplicate user names from the group query are collapsed so each user gets only
                 // one row.
                 if (!userSchedule.ContainsKey(element.UserName))
                 {
-                    userSchedule.Add(element.UserName, new string[7]);
+                    userSchedule.Add(element.UserName, new string[DisplayDays]);
                     userFriendlyName.Add(element.UserName, element.FriendlyName);
                     uncommonSchedule.Add(element.UserName, new List<string>());
                 }
@@ -426,7 +426,7 @@ namespace WebApplication.Internal.Schedule
             ListScheduleBizLogic l = new ListScheduleBizLogic();
             ListScheduleBizResult scheduleInfo = (ListScheduleBizResult)l.Execute(p);
 
-            string[] schedule = new string[7];
+            string[] schedule = new string[DisplayDays];
             List<string> otherSchedule = new List<string>();
 
             // Data Create
@@ -710,7 +710,7 @@ namespace WebApplication.Internal.Schedule
                 ListGroupUsersBizResultElement element = (ListGroupUsersBizResultElement)item;
                 if (!userSchedule.ContainsKey(element.UserName))
                 {
-                    userSchedule.Add(element.UserName, new string[7]);
+                    userSchedule.Add(element.UserName, new string[DisplayDays]);
                     userFriendlyName.Add(element.UserName, element.FriendlyName);
                     uncommonSchedule.Add(element.UserName, new List<string>());
                 }
@@ -725,7 +725,7 @@ namespace WebApplication.Internal.Schedule
             ListScheduleBizResult scheduleInfo = (ListScheduleBizResult)l.Execute(p);
 
             // Data Create
-            string[] aa = new string[7];
+            string[] groupSchedule = new string[DisplayDays];
 
             foreach (var item in scheduleInfo.DataList)
             {
@@ -743,31 +743,31 @@ namespace WebApplication.Internal.Schedule
                         // Group and Datetime assign array
                         if (e.StartTime.Date == dt.Date)
                         {
-                            aa[0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         else if (e.StartTime.Date == dt.AddDays(1).Date)
                         {
-                            aa[1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         else if (e.StartTime.Date == dt.AddDays(2).Date)
                         {
-                            aa[2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         else if (e.StartTime.Date == dt.AddDays(3).Date)
                         {
-                            aa[3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         else if (e.StartTime.Date == dt.AddDays(4).Date)
                         {
-                            aa[4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         else if (e.StartTime.Date == dt.AddDays(5).Date)
                         {
-                            aa[5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         else if (e.StartTime.Date == dt.AddDays(6).Date)
                         {
-                            aa[6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                     }
                     else if (e.Type == 1)
@@ -775,31 +775,31 @@ namespace WebApplication.Internal.Schedule
                         CycleDatetime td = CycleDatetime.Parse(e.RepeatString);
                         if (td.Compare(dt.Date))
                         {
-                            aa[0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[0] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         if (td.Compare(dt.AddDays(1).Date))
                         {
-                            aa[1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[1] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         if (td.Compare(dt.AddDays(2).Date))
                         {
-                            aa[2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[2] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         if (td.Compare(dt.AddDays(3).Date))
                         {
-                            aa[3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[3] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         if (td.Compare(dt.AddDays(4).Date))
                         {
-                            aa[4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[4] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         if (td.Compare(dt.AddDays(5).Date))
                         {
-                            aa[5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[5] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                         if (td.Compare(dt.AddDays(6).Date))
                         {
-                            aa[6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
+                            groupSchedule[6] += string.Format(link, e.ID, e.StartTime.ToString("HH:mm"), e.EndTime.ToString("HH:mm"), title);
                         }
                     }
                     else if (e.Type == 2)
@@ -981,7 +981,7 @@ namespace WebApplication.Internal.Schedule
                     line.Append("\"><img src=\"../../App_Themes/Default/Images/System/CommentHS.png\" alt=\"");
                     line.Append(MessageManager.GetValue("ScheduleD0001"));
                     line.Append("\" height=\"16\" /></a><br/>");
-                    line.Append(aa[i]);
+                    line.Append(groupSchedule[i]);
                     line.Append("</td>");
                 }
                 line.Append("</tr>");
@@ -991,7 +991,6 @@ namespace WebApplication.Internal.Schedule
                     line.Append(item);
                 }
 
-            string index;
             int count = 1;
             foreach (var de in userSchedule.Keys)
             {
@@ -1032,11 +1031,9 @@ namespace WebApplication.Internal.Schedule
                 }
                 line.Append("</tr>");
 
-                index = "";
                 foreach (var item in uncommonSchedule[de])
                 {
-                    index = item;
-                    line.Append(index);
+                    line.Append(item);
                 }
 
                 count++;
