@@ -49,23 +49,23 @@ namespace WebApplication.Contents
 
 
 
-            foreach (ListForumBizResultElement i in result.DataList)
+            foreach (ListForumBizResultElement forum in result.DataList)
             {
                 //à“ÿ¶¼
                 SylarelLinkHyperLink nameLink = new SylarelLinkHyperLink();
-                nameLink.Text = i.ForumName;
-                nameLink.NavigateUrl= WebSiteDefinition.ContentsPageDirectory + "Gallery.aspx?BbsId=" + i.ID;
+                nameLink.Text = forum.ForumName;
+                nameLink.NavigateUrl= WebSiteDefinition.ContentsPageDirectory + "Gallery.aspx?BbsId=" + forum.ID;
                 forumListTable.AddControl(nameLink);
 
                 Label Description = new Label();
-                Description.Text = i.Description;
+                Description.Text = forum.Description;
                 forumListTable.AddControl(Description);
 
-                if (i.Moderator == 1)
+                if (forum.Moderator == 1)
                 {
                     ReplaceHyperLink itemEditLink = new ReplaceHyperLink();
                     itemEditLink.Text = MessageManager.GetValue("AdminD0008");
-                    itemEditLink.NavigateUrl = "~/Admin/BBS/BbsEdit.aspx?BbsID=" + i.ID;
+                    itemEditLink.NavigateUrl = "~/Admin/BBS/BbsEdit.aspx?BbsID=" + forum.ID;
                     forumListTable.AddControl(itemEditLink);
                 }
 

@@ -108,9 +108,9 @@ namespace WebApplication.Contents
                 Label labelSum = new Label();
 
                 decimal sum = 0;
-                Int32 sumTot = 0;
-                if (Int32.TryParse(countTextBox.Text, out sumTot))
-                    sum = result.Price * sumTot;
+                Int32 count = 0;
+                if (Int32.TryParse(countTextBox.Text, out count))
+                    sum = result.Price * count;
                 else
                     sum = result.Price * 1;
 

@@ -62,9 +62,9 @@ namespace WebApplication.Contents
         protected void ButtonConfirm_Click(object sender, EventArgs e)
         {
             //NGなユーザー名をチェックする
-            foreach (var paren in PriteRex.CaSettings.ForbidsNickName)
+            foreach (var pattern in PriteRex.CaSettings.ForbidsNickName)
             {
-                Regex re = new Regex(paren, RegexOptions.IgnoreCase);
+                Regex re = new Regex(pattern, RegexOptions.IgnoreCase);
                 Match rematch = re.Match(TextBoxUserid.Text);
                 if (rematch.Success)
                 {
@@ -73,9 +73,9 @@ namespace WebApplication.Contents
                 }
             }
             //NGなニックネームをチェックする
-            foreach (var paren in PriteRex.CaSettings.ForbidsNickName)
+            foreach (var pattern in PriteRex.CaSettings.ForbidsNickName)
             {
-                Regex re = new Regex(paren, RegexOptions.IgnoreCase);
+                Regex re = new Regex(pattern, RegexOptions.IgnoreCase);
                 Match rematch = re.Match(TextBoxNickName.Text);
                 if (rematch.Success)
                 {
@@ -182,9 +182,9 @@ namespace WebApplication.Contents
         protected void ButtonCheckUserExists_Click(object sender, EventArgs e)
         {
             //NGなユーザー名をチェックする
-            foreach (var paren in PriteRex.CaSettings.ForbidsNickName)
+            foreach (var pattern in PriteRex.CaSettings.ForbidsNickName)
             {
-                Regex re = new Regex(paren, RegexOptions.IgnoreCase);
+                Regex re = new Regex(pattern, RegexOptions.IgnoreCase);
                 Match rematch = re.Match(TextBoxUserid.Text);
                 if (rematch.Success)
                 {

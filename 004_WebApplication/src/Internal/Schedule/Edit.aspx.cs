@@ -292,8 +292,8 @@ namespace WebApplication.Internal.Schedule
         private void initGroupList()
         {
             //データを取得する
-            var p = new ListGroupInfoBizLogic();
-            var r = (ListGroupInfoBizResult)p.Execute(null);
+            var l = new ListGroupInfoBizLogic();
+            var r = (ListGroupInfoBizResult)l.Execute(null);
 
             DropDownListGroup.ViewText = MessageManager.GetValue("ScheduleD0016");
             // Value "0" stands for all configured groups; the change handler treats it that way.
