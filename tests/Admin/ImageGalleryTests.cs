@@ -115,7 +115,7 @@ namespace Tests.Admin
         private List<Type> LoadPlugins()
         {
             string plugins = Directory.CreateDirectory(Path.Combine(bin, "Plugin")).FullName;
-            File.Copy(Path.Combine(bin, "../../../../004_WebApplication/src/Plugin/WebApplication.Admin.ImageGallery.dll"), Path.Combine(plugins, "Gallery.dll"), true);
+            File.Copy(Path.Combine(bin, "../../../../WebApplication/src/Plugin/WebApplication.Admin.ImageGallery.dll"), Path.Combine(plugins, "Gallery.dll"), true);
             List<Type> before = CaContext.Current.PluginList.Concat(CaContext.Current.PluginManagementList).ToList();
             typeof(WebApplication.Global).GetField("isPluginLoaded_", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
             StartSession();

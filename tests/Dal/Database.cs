@@ -26,7 +26,7 @@ namespace Tests.Dal
             string file = Path.Combine(folder, "site.db");
             Directory.CreateDirectory(folder);
             Process sqlite = Process.Start(new ProcessStartInfo("sqlite3", "-bail \"" + file + "\"") { UseShellExecute = false, RedirectStandardInput = true });
-            sqlite.StandardInput.Write(File.ReadAllText(Path.Combine(root, "004_WebApplication/src/App_Data/schema.sql")));
+            sqlite.StandardInput.Write(File.ReadAllText(Path.Combine(root, "WebApplication/src/App_Data/schema.sql")));
             sqlite.StandardInput.Write(File.ReadAllText(Path.Combine(bin, "Data/Database/rows.sql")));
             sqlite.StandardInput.Close();
             sqlite.WaitForExit();

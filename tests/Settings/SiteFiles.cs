@@ -24,7 +24,7 @@ namespace Tests.Settings
         public SiteFiles()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string web = Path.GetFullPath(Path.Combine(bin, "../../../../004_WebApplication/src"));
+            string web = Path.GetFullPath(Path.Combine(bin, "../../../../WebApplication/src"));
             Directory.CreateDirectory(Path.Combine(Folder, "App_Data/Message"));
             Directory.CreateDirectory(Path.Combine(Folder, "bin"));
             File.Copy(Path.Combine(web, "web.config"), Path.Combine(Folder, "web.config"));
