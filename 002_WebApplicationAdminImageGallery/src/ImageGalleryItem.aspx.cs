@@ -121,9 +121,9 @@ namespace WebApplication.Admin.ImageGallery
         private void CreateImageGallery()
         {
             //クエリーストリングで送られてくるファイル名で新規作成する準備
-            var xMMLAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.WRITE);
+            var xmlAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.WRITE);
             //Xmlの作成。
-            xMMLAccess.InsertRootNode("ImageGallery");
+            xmlAccess.InsertRootNode("ImageGallery");
         }
 
         /// <summary>
@@ -137,10 +137,10 @@ namespace WebApplication.Admin.ImageGallery
         private void ViewImageGallery()
         {
             // パスの取り出し↑で処理済
-            var xMMLAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.READ);
+            var xmlAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.READ);
 
             // 表示する画像のデータ一覧を取得している。
-            var photoInfoData = xMMLAccess.ReadXMLChildNodes("Image");
+            var photoInfoData = xmlAccess.ReadXMLChildNodes("Image");
 
             // A gallery with no Image nodes returns before InitTable, so no table is rendered.
             if (photoInfoData.Count == 0)
@@ -154,24 +154,24 @@ namespace WebApplication.Admin.ImageGallery
             // manager page, no header cells are added.
             MenuTable1.TurnBackNumber = 3;
             //画像情報のデータからファイルパスを取り出す
-            foreach (var longt in photoInfoData)
+            foreach (var imageNode in photoInfoData)
             {
                 // The loop runs once for each attribute on an Image node. Only "name" is written,
                 // but any other attribute would also produce a row and a delete button keyed on
                 // its value.
-                foreach (var photoPath in longt.AttributeCollection.Keys)
+                foreach (var attributeName in imageNode.AttributeCollection.Keys)
                 {
                     //1行目
                     //画像のタイトル。
                     var lblTitle = new Label();
-                    lblTitle.Text = longt.AttributeCollection[photoPath];
+                    lblTitle.Text = imageNode.AttributeCollection[attributeName];
                     MenuTable1.AddControl(lblTitle);
 
                     //networkでのpathが保存されているけど、中身はpath。
                     var photo = new ImageView();
                     photo.DefaultWidth = 100;
                     //リストに画像を表示する処理。
-                    photo.ImageUrl = "~" + longt.AttributeCollection[photoPath];
+                    photo.ImageUrl = "~" + imageNode.AttributeCollection[attributeName];
                     MenuTable1.AddControl(photo);
 
                     //delete
@@ -179,7 +179,7 @@ namespace WebApplication.Admin.ImageGallery
                     deleteButton.Text = MessageManager.GetValue("AdminD0031");
                     deleteButton.ConfirmMessage = MessageManager.GetValue("AdminD0037");
                     //FileNameは渡している名前。userDatasを使っているのでViewStateを使っている。
-                    deleteButton.UserDatas["FileName"] = longt.AttributeCollection[photoPath];
+                    deleteButton.UserDatas["FileName"] = imageNode.AttributeCollection[attributeName];
                     deleteButton.Click += new EventHandler(deleteButton_Click);
                     MenuTable1.AddControl(deleteButton);
                 }
@@ -202,10 +202,10 @@ namespace WebApplication.Admin.ImageGallery
         {
             // imageGalleryFilePath_ has already been set by Page_Load, which runs before click
             // handlers on a postback.
-            var xMMLAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.UPDATE);
+            var xmlAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.UPDATE);
 
             //どのnodeを消したらいいのか決定するための情報が必要。
-            xMMLAccess.DeleteNode("ImageGallery", "Image", "name", ((Button)sender).UserDatas["FileName"]);
+            xmlAccess.DeleteNode("ImageGallery", "Image", "name", ((Button)sender).UserDatas["FileName"]);
             //FileNameを渡さないと消すXMLがわからないので、画像をXMLファイルから削除するだけ。
 
             Response.Redirect(TransitionDefinition_Postback + "?" + "ImageGallery=" + QueryString_ImageGallery);
@@ -225,13 +225,13 @@ namespace WebApplication.Admin.ImageGallery
             else
             {
                 // パスの取り出し↑で処理済
-                var xMMLAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.UPDATE);
+                var xmlAccess = new XMLAccess(imageGalleryFilePath_, XMLAccessMode.UPDATE);
                 //xmlから取り出したデータ。画像のパスが保存されている。
-                var valuesMocks = new SYLAREL.Data.KeyOfValueData<string, string>();
+                var attributes = new SYLAREL.Data.KeyOfValueData<string, string>();
                 //ファイルのパスがここに保存されている。
-                valuesMocks["name"] = Request.Form["xImagePath"];
+                attributes["name"] = Request.Form["xImagePath"];
                 //一度、xmlのノードを取得し、そこのデータを起点に、Ksyを作ってデータを作成する！
-                xMMLAccess.InsertChildNode("Image", "", valuesMocks);
+                xmlAccess.InsertChildNode("Image", "", attributes);
 
                 // Xmlファイルのデータを表示する。
                 Response.Redirect(TransitionDefinition_Postback + "?" + "ImageGallery=" + QueryString_ImageGallery);

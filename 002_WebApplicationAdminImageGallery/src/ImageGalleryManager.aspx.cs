@@ -105,18 +105,18 @@ namespace WebApplication.Admin.ImageGallery
             foreach (var photoFilePath in photoFileList)
             {
                 //pathからファイル名を取得
-                string photoPrefix = Path.GetFileNameWithoutExtension(photoFilePath);
+                string galleryName = Path.GetFileNameWithoutExtension(photoFilePath);
 
                 //１行目
                 var photoName = new Label();
-                photoName.Text = photoPrefix;
+                photoName.Text = galleryName;
                 MenuTableImageGalleryList.AddControl(photoName);
 
                 var photoInfo = new Label();
                 // Shows the tag for embedding the gallery. For ImageGallery3 it gives
                 // "++ImageGallery(3)++". Replace removes every occurrence of the prefix, not only
                 // the leading one.
-                photoInfo.Text = "++ImageGallery(" + photoPrefix.Replace(ImageGalleryPrefix, "") + ")++";
+                photoInfo.Text = "++ImageGallery(" + galleryName.Replace(ImageGalleryPrefix, "") + ")++";
                 MenuTableImageGalleryList.AddControl(photoInfo);
 
                 // 修正
@@ -124,7 +124,7 @@ namespace WebApplication.Admin.ImageGallery
                 // The edit button carries only the number part. ImageGalleryItem rejects any value
                 // that is not an integer, so a file named like ImageGalleryFoo.xml gets an edit
                 // button that always leads to an error.
-                updateButton.UserDatas[ImageGalleryPrefix] = photoPrefix.Replace(ImageGalleryPrefix, "");
+                updateButton.UserDatas[ImageGalleryPrefix] = galleryName.Replace(ImageGalleryPrefix, "");
                 updateButton.Click += new EventHandler(updateButton_Click);
                 updateButton.Text = MessageManager.GetValue("AdminD0008");
                 MenuTableImageGalleryList.AddControl(updateButton);
@@ -134,7 +134,7 @@ namespace WebApplication.Admin.ImageGallery
                 deleteButton.Text = MessageManager.GetValue("AdminD0031");
                 deleteButton.ConfirmMessage = MessageManager.GetValue("AdminD0037");
                 // 削除する際はこっち
-                deleteButton.UserDatas["FileName"] = photoPrefix;
+                deleteButton.UserDatas["FileName"] = galleryName;
                 deleteButton.Click += new EventHandler(deleteButton_Click);
                 MenuTableImageGalleryList.AddControl(deleteButton);
             }
