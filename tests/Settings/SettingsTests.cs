@@ -20,17 +20,10 @@ namespace Tests.Settings
 
         public void Dispose() { files.Dispose(); }
 
-        /// <summary>A save answers true, or the site it restarts is gone before it answers.</summary>
-        private static void Saved(Func<bool> save)
-        {
-            try { Assert.True(save()); }
-            catch (AppDomainUnloadedException) { }
-        }
-
         [Fact]
         public void BasicSettingsSetTheCompanyNameTheAdminsAddressTheGateAndRegistration()
         {
-            Saved(() => files.Start().Basic("Acme Trading", "boss@acme.test", false, false));
+            Assert.True(files.Save(s => s.Basic("Acme Trading", "boss@acme.test", false, false)));
 
             Site site = files.Start();
             Assert.Equal("Acme Trading", site.CompanyName);
@@ -46,7 +39,7 @@ namespace Tests.Settings
         public void AdvancedSettingsAreSavedThePasswordEncryptedAKeyOfTheNamedFileInIt()
         {
             files.NameSettingsFile("<add key=\"AccessDbPath\" value=\"/var/site.db\" />");
-            Saved(() => files.Start().HighLevel("App_Data/site.mdb", "secret", "en-US", "~/Backup2", 30, 200, true));
+            Assert.True(files.Save(s => s.HighLevel("App_Data/site.mdb", "secret", "en-US", "~/Backup2", 30, 200, true)));
 
             Site site = files.Start();
             Assert.Equal("App_Data/site.mdb", site.Setting("AccessDbPath"));
@@ -61,7 +54,7 @@ namespace Tests.Settings
         [Fact]
         public void MailSettingsAreSavedThePasswordEncrypted()
         {
-            Saved(() => files.Start().Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost;b@localhost"));
+            Assert.True(files.Save(s => s.Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost;b@localhost")));
 
             Site site = files.Start();
             Assert.Equal(new[] { "127.0.0.1", "2525", "admin@localhost" }, new[] { site.Setting("MailSmtpServerName"), site.Setting("MailSmtpServerPort"), site.Setting("MailSmtpUsername") });
@@ -75,7 +68,7 @@ namespace Tests.Settings
         {
             string config = Path.Combine(files.Folder, "web.config");
             File.WriteAllText(config, File.ReadAllText(config).Replace("<add key=\"MailSmtpPs\" value=\"\" />", ""));
-            Saved(() => files.Start().Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost"));
+            Assert.True(files.Save(s => s.Email("127.0.0.1", "2525", "admin@localhost", "mailpw", "a@localhost")));
 
             Assert.Equal("mailpw", files.Start().CryptoSetting("MailSmtpPs"));
         }
@@ -83,7 +76,7 @@ namespace Tests.Settings
         [Fact]
         public void TheUserRulesAreSavedAndTheSiteFollowsThem()
         {
-            Saved(() => files.Start().UserRules(30, 3, 1, "4", true, "boss;root"));
+            Assert.True(files.Save(s => s.UserRules(30, 3, 1, "4", true, "boss;root")));
 
             Site site = files.Start();
             Assert.Equal(new[] { "30", "3", "1", "4", "True", "boss;root" },
@@ -93,7 +86,7 @@ namespace Tests.Settings
         [Fact]
         public void TheProductSettingsAreSaved()
         {
-            Saved(() => files.Start().ProductSettings(true, false, "2", "4"));
+            Assert.True(files.Save(s => s.ProductSettings(true, false, "2", "4")));
 
             Site site = files.Start();
             Assert.Equal(new[] { "True", "False", "2", "4" },
@@ -103,7 +96,7 @@ namespace Tests.Settings
         [Fact]
         public void ANewLanguageGetsItsMessageFilesItsContentsAndJoinsTheSupportedOnesOnce()
         {
-            Saved(() => files.Start().NewCulture("ja-JP"));
+            Assert.True(files.Save(s => s.NewCulture("ja-JP")));
             // the site restarted with it; making it again adds nothing
             Site site = files.Start();
             Assert.True(site.NewCulture("ja-JP"));

@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Web;
 using System.Web.Hosting;
 using PriteRex;
@@ -46,6 +48,48 @@ namespace Tests.Settings
         public Site Start()
         {
             return (Site)ApplicationHost.CreateApplicationHost(typeof(Site), "/", Folder);
+        }
+
+        /// <summary>
+        /// Runs a settings page's save in a site of its own and answers its result, or true when the
+        /// restart the save begins ends the site first. Under Mono that restart aborts a thread still
+        /// inside the site, and a call into the site while Mono frees it crashes the process; so the
+        /// save runs on a thread of its own, and nothing goes on until the site is gone.
+        /// </summary>
+        public bool Save(Func<Site, bool> save)
+        {
+            bool saved = true;
+            ExceptionDispatchInfo error = null;
+            ManualResetEvent unloading = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Site site = Start();
+                    site.SignalUnload(unloading);
+                    saved = save(site);
+                }
+                catch (AppDomainUnloadedException) { }
+                catch (ThreadAbortException) { }
+                catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
+            });
+            thread.Start();
+            thread.Join();
+            if (error != null) error.Throw();
+            unloading.WaitOne(10000);
+            for (int i = 0; i < 200 && (i < 2 || Unloading()); i++) Thread.Sleep(50);
+            return saved;
+        }
+
+        /// <summary>Mono frees an unloaded domain on a thread of this name.</summary>
+        private static bool Unloading()
+        {
+            foreach (string task in Directory.GetDirectories("/proc/self/task"))
+            {
+                try { if (File.ReadAllText(Path.Combine(task, "comm")).StartsWith("Domain unloader")) return true; }
+                catch (IOException) { }
+            }
+            return false;
         }
 
         public void Dispose()
@@ -100,6 +144,7 @@ namespace Tests.Settings
             return new ProductSettingBizLogic().Execute(p).Result;
         }
 
+        public void SignalUnload(EventWaitHandle unloading) { AppDomain.CurrentDomain.DomainUnload += (sender, e) => unloading.Set(); }
         public string Setting(string key) { return SettingManager.GetSettingValue(key); }
         public string CryptoSetting(string key) { return SettingManager.GetCryptoSettingValue(key); }
         public string CompanyName { get { return CaContext.Current.CompanyName; } }
