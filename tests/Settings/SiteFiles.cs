@@ -77,7 +77,9 @@ namespace Tests.Settings
             thread.Join();
             if (error != null) error.Throw();
             unloading.WaitOne(10000);
-            for (int i = 0; i < 200 && (i < 2 || Unloading()); i++) Thread.Sleep(50);
+            // The unloader thread starts once the DomainUnload handlers have run.
+            Thread.Sleep(100);
+            for (int i = 0; i < 200 && Unloading(); i++) Thread.Sleep(50);
             return saved;
         }
 
